@@ -9,7 +9,7 @@ namespace ZTools
         /// Runs the action on the thread that owns the object (the UI thread for a control),
         /// waiting for it; when called on that thread already the action runs directly.
         /// </summary>
-        public static void InvokeIfRequired<T>(T obj, Action<T> action) where T : ISynchronizeInvoke
+        public static void InvokeIfRequired<T>(this T obj, Action<T> action) where T : ISynchronizeInvoke
         {
             if (obj.InvokeRequired)
             {
