@@ -73,7 +73,7 @@ namespace Ixtelin.Reader.Net {
       // serialized file declares them. If one is missing or out of place, building the descriptor
       // fails when the class is first used.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.WrappersReflection.Descriptor, global::Ixtelin.Reader.Net.BasesReflection.Descriptor, global::Ixtelin.Reader.Net.GroupingReflection.Descriptor, global::Ixtelin.Reader.Ftp.FtpReflection.Descriptor, global::Ixtelin.Reader.Net.Fbus.FieldbusReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.WrappersReflection.Descriptor, global::Ixtelin.Reader.BasesReflection.Descriptor, global::Ixtelin.Reader.Net.GroupingReflection.Descriptor, global::Ixtelin.Reader.Ftp.FtpReflection.Descriptor, global::Ixtelin.Reader.Net.Fbus.FieldbusReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Ixtelin.Reader.Net.EthernetOpt), global::Ixtelin.Reader.Net.EthernetOpt.Parser, new[]{ "EnableDHCP", "IpAddress", "Submask", "Gateway" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Ixtelin.Reader.Net.TCPServerOpt), global::Ixtelin.Reader.Net.TCPServerOpt.Parser, new[]{ "Enabled", "Port" }, null, null, null, null),

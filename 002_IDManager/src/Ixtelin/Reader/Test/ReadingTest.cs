@@ -355,9 +355,9 @@ namespace Ixtelin.Reader.Test {
 
     /// <summary>Field number for the "Response" field.</summary>
     public const int ResponseFieldNumber = 1;
-    private global::Ixtelin.Reader.Test.RespBase response_;
+    private global::Ixtelin.Reader.RespBase response_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Runtime.CompilerServices.CompilerGeneratedAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Ixtelin.Reader.Test.RespBase Response {
+    public global::Ixtelin.Reader.RespBase Response {
       get { return response_; }
       set {
         response_ = value;
@@ -437,7 +437,7 @@ namespace Ixtelin.Reader.Test {
         if (response_ == null) {
           // An empty RespBase is created first so that the incoming one is merged into it field by
           // field, instead of an existing Response being replaced wholesale.
-          Response = new global::Ixtelin.Reader.Test.RespBase();
+          Response = new global::Ixtelin.Reader.RespBase();
         }
         Response.MergeFrom(other.Response);
       }
@@ -461,7 +461,7 @@ namespace Ixtelin.Reader.Test {
             // Repeated occurrences of field 1 merge into the same RespBase rather than replacing
             // it; later fields add to or override earlier ones.
             if (response_ == null) {
-              Response = new global::Ixtelin.Reader.Test.RespBase();
+              Response = new global::Ixtelin.Reader.RespBase();
             }
             input.ReadMessage(Response);
             break;

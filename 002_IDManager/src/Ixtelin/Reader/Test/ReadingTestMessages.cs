@@ -45,8 +45,8 @@ namespace Ixtelin.Reader.Test {
 
     /// <summary>Field number for the "response" field.</summary>
     public const int ResponseFieldNumber = 1;
-    private global::Ixtelin.Reader.Test.RespBase response_;
-    public global::Ixtelin.Reader.Test.RespBase Response {
+    private global::Ixtelin.Reader.RespBase response_;
+    public global::Ixtelin.Reader.RespBase Response {
       get { return response_; }
       set {
         response_ = value;
@@ -129,7 +129,7 @@ namespace Ixtelin.Reader.Test {
         if (response_ == null) {
           // A fresh RespBase is created and merged into, rather than taking other's instance, so
           // the two messages do not share it afterwards.
-          Response = new global::Ixtelin.Reader.Test.RespBase();
+          Response = new global::Ixtelin.Reader.RespBase();
         }
         Response.MergeFrom(other.Response);
       }
@@ -156,7 +156,7 @@ namespace Ixtelin.Reader.Test {
             // A repeated field 1 in the input merges into the existing Response instead of
             // replacing it.
             if (response_ == null) {
-              Response = new global::Ixtelin.Reader.Test.RespBase();
+              Response = new global::Ixtelin.Reader.RespBase();
             }
             input.ReadMessage(Response);
             break;
