@@ -704,7 +704,7 @@ namespace IDManager.View.Bank.VS602
                 row++;
 
                 //限制输出方向
-                if (bank.CodeOpt.CodeMode != CodeMode_E.CODE_MODE_INVAILD) dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)(bank.CodeOpt.CodeMode) - 1];
+                if (bank.CodeOpt.CodeMode != CodeMode_E.None) dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)(bank.CodeOpt.CodeMode) - 1];
                 row++;
 
                 //输出长度
@@ -714,10 +714,10 @@ namespace IDManager.View.Bank.VS602
                 dataGridViewBank[col, row++].Value = bank.CodeOpt.StartOffset.Value;
 
                 //偏光滤光镜
-                if (bank.LightOpt.Polarization > LightOpt.Types.Polarizing_E.INVALID)
+                if (bank.LightOpt.Polarization > LightOpt.Types.Polarizing_E.PolarUnknown)
                 {
                     int index = (int)(bank.LightOpt.Polarization);
-                    // Value 1 selects item 0 ("Disable"/"关"), and any other value above INVALID
+                    // Value 1 selects item 0 ("Disable"/"关"), and any other value above PolarUnknown
                     // selects item 1.
                     dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(index == 1 ? 0 : 1)];
                 }
@@ -731,7 +731,7 @@ namespace IDManager.View.Bank.VS602
                 // grid ends at Filter4Cnt, so there is room for four filters.
                 for (int i = 0; i < bank.Filters.Count; i++)
                 {
-                    if (bank.Filters[i].Type != FilterType_E.INVALID) dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)(bank.Filters[i].Type) - 1];
+                    if (bank.Filters[i].Type != FilterType_E.FilterUnknown) dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)(bank.Filters[i].Type) - 1];
                     row++;
                     dataGridViewBank[col, row++].Value = bank.Filters[i].Count.Value;
                 }

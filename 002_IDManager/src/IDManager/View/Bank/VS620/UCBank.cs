@@ -734,8 +734,8 @@ namespace IDManager.View.Bank.VS620
                 dataGridViewBank[partColumnIdx, i].Value = (dataGridViewBank[partColumnIdx, i] as DataGridViewComboBoxCell)?.Items[(bool)bank.CodeOpt.OutputLenLimit ? 1 : 0];
                 i++;
 
-                // CodeMode NULL leaves the default.
-                if (bank.CodeOpt.CodeMode != Ixtelin.Reader.Bank.CodeOpt.Types.CodeMode_E.NULL) dataGridViewBank[partColumnIdx, i].Value = (dataGridViewBank[partColumnIdx, i] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
+                // CodeMode None leaves the default.
+                if (bank.CodeOpt.CodeMode != Ixtelin.Reader.Bank.CodeOpt.Types.CodeMode_E.None) dataGridViewBank[partColumnIdx, i].Value = (dataGridViewBank[partColumnIdx, i] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
                 i++;
 
                 dataGridViewBank[partColumnIdx, i++].Value = bank.CodeOpt.OutputLen;
@@ -754,7 +754,7 @@ namespace IDManager.View.Bank.VS620
                 // filters.
                 for (int j = 0; j < bank.Filters.Count; j++)
                 {
-                    if (bank.Filters[j].Type != Ixtelin.Reader.Bank.FilterOpt.Types.FilterType_E.NULL) dataGridViewBank[partColumnIdx, i].Value = (dataGridViewBank[partColumnIdx, i] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[j].Type - 1];
+                    if (bank.Filters[j].Type != Ixtelin.Reader.Bank.FilterOpt.Types.FilterType_E.FilterUnknown) dataGridViewBank[partColumnIdx, i].Value = (dataGridViewBank[partColumnIdx, i] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[j].Type - 1];
                     i++;
                     dataGridViewBank[partColumnIdx, i++].Value = bank.Filters[j].Count;
                 }
