@@ -70,8 +70,8 @@ namespace ZTools.UI.DataGrid
                 }
             }
             Rectangle cell = e.CellBounds;
-            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-            using (Brush back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+            // A run is painted the same whether or not part of it is selected.
+            using (Brush back = new SolidBrush(e.CellStyle.BackColor))
             {
                 e.Graphics.FillRectangle(back, cell);
             }
@@ -85,7 +85,7 @@ namespace ZTools.UI.DataGrid
             Region clip = e.Graphics.Clip;
             e.Graphics.SetClip(cell);
             TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, run,
-                selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                e.CellStyle.ForeColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             e.Graphics.Clip = clip;
         }
