@@ -163,6 +163,9 @@ namespace IDManager.CommonUtility
         // TrueColor (24bit)
         case BitmapConvertOption.TrueColor24Bit:
           return CreateTrueColorBitmap(bitmap);
+        // No conversion: a copy in the source's size.
+        case BitmapConvertOption.None:
+          return bitmap == null ? null : new Bitmap(bitmap);
         default:
           return null;
       }

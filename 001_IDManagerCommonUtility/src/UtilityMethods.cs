@@ -23,7 +23,12 @@ namespace IDManager.CommonUtility
         /// <summary>
         /// 24bitカラー。
         /// </summary>
-        TrueColor24Bit = 2
+        TrueColor24Bit = 2,
+
+        /// <summary>
+        /// 変換なし（そのままの複製）。
+        /// </summary>
+        None = 3
     }
 
     /// <summary>

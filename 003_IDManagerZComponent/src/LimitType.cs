@@ -14,7 +14,24 @@ namespace IDManager.ZComponent
         Numeric = 1,
         Hex = 2,
         Ascii = 3,
-        LetterOrNumeric = 4
+        LetterOrNumeric = 4,
+
+        // Other names the panels give these kinds; each stands for the kind of box it is set on.
+        Digit = Numeric,
+        Int = Numeric,
+        Num = Numeric,
+        Whole = Numeric,
+        正整数 = Numeric,
+        EN02 = Hex,
+        ASCII = Ascii,
+        AscII = Ascii,
+        EN = Ascii,
+        SignedWhole = Ascii,
+        HexAndSpace = Ascii,
+        Alpha = LetterOrNumeric,
+        HalfAlphaNumeric = LetterOrNumeric,
+        AllowString = None,
+        Undefined = None
     }
 
 }

@@ -14,7 +14,7 @@ using ZTools.UI.DataGrid;
 
 namespace IDManager.View.Bank.VS210
 {
-    public partial class UCBank : ZComponent.IUCBank
+    public partial class UCBank : IUCBank
     {
         /// <summary>
         /// This is the number of bank columns; OnLoadSucc skips bank ids above it.
