@@ -46,13 +46,25 @@ namespace IDManager.ZComponent
         public decimal Minimum
         {
             get { return _minimum; }
-            set { _minimum = value; if (_maximum < value) _maximum = value; }
+            set { _minimum = value; if (_maximum < value) _maximum = value; KeepInRange(); }
         }
 
         public decimal Maximum
         {
             get { return _maximum; }
-            set { _maximum = value; if (_minimum > value) _minimum = value; }
+            set { _maximum = value; if (_minimum > value) _minimum = value; KeepInRange(); }
+        }
+
+        // A new range moves the value into it without raising ValueChanged: the panels set their
+        // ranges before any configuration is loaded.
+        private void KeepInRange()
+        {
+            decimal value = Math.Max(_minimum, Math.Min(_maximum, _value));
+            if (value != _value)
+            {
+                _value = value;
+                ShowValue();
+            }
         }
 
         // A value outside the range is clamped to it.

@@ -1,5 +1,4 @@
 using IDManager.Common;
-using UI = iVisionUI.Controller;
 
 
 namespace IDManager.View.Common {

@@ -67,7 +67,7 @@ namespace IDManager.View.Main.PictureViewer
 
     private readonly Regex _imageFileNameRegex = new Regex(REGEX_PATTERN_IMAGE_FIlE_NAME,
         RegexOptions.IgnoreCase);
-    private PictureViewerSettings _settings;
+    private PictureViewerFormSettings _settings;
     private IDManager.DAL.Reader _reader;
     private Image _disp1Image;
     private Image _disp2Image;

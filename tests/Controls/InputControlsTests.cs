@@ -1,0 +1,246 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using IDManager.Midware.UITools;
+using IDManager.Midware.UImageViewer;
+using IDManager.ZComponent;
+using Xunit;
+
+namespace IDManager.Tests.Controls
+{
+    // The settings panels' input controls: the characters each box takes, the value a numeric
+    // box reports and refuses, and the address the IP control hands to the Ethernet panels.
+    public class InputControlsTests
+    {
+        private class TypedTextBox : LimitedTextBox
+        {
+            public bool Type(char c)
+            {
+                var e = new KeyPressEventArgs(c);
+                OnKeyPress(e);
+                return !e.Handled;
+            }
+        }
+
+        private class TypedNumericTextBox : NumericTextBox
+        {
+            public bool Type(char c)
+            {
+                var e = new KeyPressEventArgs(c);
+                OnKeyPress(e);
+                if (!e.Handled)
+                    SelectedText = c.ToString();
+                return !e.Handled;
+            }
+
+            public void Key(Keys key) => OnKeyDown(new KeyEventArgs(key));
+
+            public bool Leave()
+            {
+                var e = new CancelEventArgs();
+                OnValidating(e);
+                return !e.Cancel;
+            }
+        }
+
+        private class DraggedViewer : UCLiveViewer
+        {
+            public void Drag(MouseButtons button, Point from, Point to)
+            {
+                OnMouseDown(new MouseEventArgs(button, 1, from.X, from.Y, 0));
+                OnMouseMove(new MouseEventArgs(button, 0, to.X, to.Y, 0));
+                OnMouseUp(new MouseEventArgs(button, 1, to.X, to.Y, 0));
+            }
+        }
+
+        [Fact]
+        public void FormHoldingEachInputControlOpens()
+        {
+            using (var form = new Form { Size = new Size(400, 300) })
+            {
+                var group = new DoubleBufferedGroupBox { Dock = DockStyle.Fill };
+                var combo = new CustomComboBox { Location = new Point(10, 80), ReadOnly = true };
+                combo.Items.AddRange(new object[] { "9600", "115200" });
+                var ip = new IPAddressInputView { Location = new Point(10, 110), Size = new Size(150, 22) };
+                group.Controls.AddRange(new Control[]
+                {
+                    new LimitedTextBox { Limit = LimitType.Hex, Location = new Point(10, 20) },
+                    new NumericTextBox { Location = new Point(10, 50), Maximum = 255 },
+                    combo,
+                    new CustomNumericUpDown { Location = new Point(150, 20) },
+                    new MatchCustomNumericUpDown { Location = new Point(150, 50), EnabledExtra = true, SlowWheel = true },
+                    ip,
+                    new UCLiveViewer { Location = new Point(200, 110), Size = new Size(150, 100), SizeMode = PictureBoxSizeMode.Zoom },
+                    new CenterZoomPictureBox { Location = new Point(10, 150), Size = new Size(60, 60), Image = new Bitmap(200, 100) },
+                });
+                form.Controls.Add(group);
+                form.Show();
+                combo.SelectedIndex = 1;
+                Application.DoEvents();
+
+                Assert.True(group.Controls.Cast<Control>().All(c => c.IsHandleCreated && c.Visible));
+                var boxes = ip.Controls.OfType<TextBox>().ToList();
+                Assert.Equal(4, boxes.Count);
+                Assert.True(boxes.All(b => b.Width > 10 && b.Bounds.Right <= ip.ClientSize.Width));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void LimitedTextBoxTakesOnlyWhatItsLimitAllows()
+        {
+            var cases = new (LimitType limit, string accepted, string refused)[]
+            {
+                (LimitType.None, "a1-･", ""),
+                (LimitType.Numeric, "09", "a-. "),
+                (LimitType.Hex, "09afAF", "gG- "),
+                (LimitType.Ascii, " ~aZ0", "･é"),
+                (LimitType.LetterOrNumeric, "aZ09", " -_é"),
+                // the names the panels use for the same kinds
+                (LimitType.Int, "5", "x"),
+                (LimitType.AscII, "x", "･"),
+            };
+            using (var box = new TypedTextBox())
+            {
+                foreach (var (limit, accepted, refused) in cases)
+                {
+                    box.Limit = limit;
+                    Assert.All(accepted, c => Assert.True(box.Type(c), $"{limit} refuses '{c}'"));
+                    Assert.All(refused, c => Assert.False(box.Type(c), $"{limit} takes '{c}'"));
+                    Assert.True(box.Type('\b'), $"{limit} refuses Backspace");
+                }
+            }
+        }
+
+        [Fact]
+        public void NumericTextBoxTakesNumbersInRangeAndRefusesTheRest()
+        {
+            using (var box = new TypedNumericTextBox { Minimum = 0, Maximum = 255 })
+            {
+                int changes = 0;
+                box.ValueChanged += (s, e) => changes++;
+
+                box.Text = "";
+                Assert.True(box.Type('2'));
+                Assert.True(box.Type('5'));
+                Assert.Equal(25m, box.Value);
+                Assert.False(box.Type('-'));
+                Assert.False(box.Type('.'));
+                Assert.False(box.Type('a'));
+
+                // out of range: Value keeps the last number in range
+                box.Text = "300";
+                Assert.Equal(25m, box.Value);
+                Assert.Equal(2, changes);
+
+                box.Value = 1000;
+                Assert.Equal(255m, box.Value);
+                Assert.Equal("255", box.Text);
+                box.Key(Keys.Up);
+                Assert.Equal(255m, box.Value);
+                box.Key(Keys.Down);
+                Assert.Equal(254m, box.Value);
+
+                box.AllowMinus = true;
+                box.DecimalPlaces = 1;
+                box.Minimum = -10;
+                box.Text = "";
+                Assert.True(box.Type('-'));
+                Assert.False(box.Type('-'));
+                Assert.True(box.Type('1'));
+                Assert.True(box.Type('.'));
+                Assert.False(box.Type('.'));
+                Assert.True(box.Type('5'));
+                Assert.Equal(-1.5m, box.Value);
+                Assert.True(box.Leave());
+                Assert.Equal("-1.5", box.Text);
+            }
+        }
+
+        [Fact]
+        public void NumericTextBoxCancelsLeavingWithTextOutOfRange()
+        {
+            using (var host = new Form())
+            using (var box = new TypedNumericTextBox { Minimum = 3, Maximum = 2550, AppName = "IDManager" })
+            {
+                host.Controls.Add(box);
+                host.Show();
+                box.Text = "2";
+                bool seenByHandler = false;
+                box.Validating += (s, e) => seenByHandler = e.Cancel;
+                // The warning is modal: close it from its own message loop.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+                        f.Close();
+                };
+                timer.Start();
+                bool left = box.Leave();
+                timer.Dispose();
+                Assert.False(left);
+                Assert.True(seenByHandler);
+                Assert.Equal(3m, box.Value);
+            }
+        }
+
+        [Fact]
+        public void IPAddressInputViewReportsOnlyWholeAddresses()
+        {
+            using (var view = new IPAddressInputView())
+            {
+                var boxes = view.Controls.OfType<TextBox>().ToList();
+                int changes = 0;
+                view.ValueChanged += (s, e) => changes++;
+                bool cancelled = false;
+                view.IPAddressValidating += (s, e) => cancelled = e.Cancel;
+
+                view.IPAddress = IPAddress.Parse("192.168.0.10");
+                Assert.Equal(new[] { "192", "168", "0", "10" }, boxes.Select(b => b.Text));
+                Assert.Equal(0, changes);
+
+                boxes[3].Text = "";
+                Assert.Null(view.IPAddress);
+                Assert.False(view.IsEmptyAddress());
+                Assert.Equal(0, changes);
+                view.GetType().GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new CancelEventArgs() });
+                Assert.True(cancelled);
+
+                boxes[3].Text = "300";
+                Assert.Equal("255", boxes[3].Text);
+                Assert.Equal(IPAddress.Parse("192.168.0.255"), view.IPAddress);
+                Assert.Equal(1, changes);
+
+                view.IPAddress = null;
+                Assert.True(view.IsEmptyAddress());
+            }
+        }
+
+        [Fact]
+        public void LiveViewerRegionsDrawnByMouseAreInSensorPixels()
+        {
+            using (var viewer = new DraggedViewer { Size = new Size(200, 100), SizeMode = PictureBoxSizeMode.Zoom, SensorSize = new Size(400, 200) })
+            {
+                int changes = 0;
+                viewer.ROIChanged += (s, e) => changes++;
+
+                viewer.Drag(MouseButtons.Left, new Point(20, 10), new Point(70, 60));
+                var roi = Assert.Single(viewer.GetSensorROIs());
+                Assert.Equal(1, roi.Id);
+                Assert.Equal(new Rectangle(40, 20, 100, 100), roi.Rect);
+
+                // dragging its inside moves it; the border stops it
+                viewer.Drag(MouseButtons.Left, new Point(40, 30), new Point(240, 30));
+                Assert.Equal(new Rectangle(300, 20, 100, 100), viewer.GetSensorROIs()[0].Rect);
+
+                viewer.Drag(MouseButtons.Right, new Point(180, 30), new Point(180, 30));
+                Assert.Empty(viewer.GetSensorROIs());
+                Assert.Equal(3, changes);
+            }
+        }
+    }
+}
