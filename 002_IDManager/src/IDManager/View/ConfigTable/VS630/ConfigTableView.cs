@@ -999,7 +999,7 @@ namespace IDManager.View.ConfigTable.VS630
         /// Opens an IP or hex dialog for the clicked cell. When the dialog is confirmed, the result
         /// is shown in the cell and stored in the option matching the item.
         /// </summary>
-        private void _ZCellButton_OnClick(object sender, ClickEventArgs e)
+        private void _ZCellButton_OnClick(object sender, ZCellButton.ClickEventArgs e)
         {
             var cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
             var item = cell.Tag as ConfigItem;
