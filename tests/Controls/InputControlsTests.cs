@@ -242,5 +242,37 @@ namespace IDManager.Tests.Controls
                 Assert.Equal(3, changes);
             }
         }
+
+        [Fact]
+        public void GridSettingLaysItsGridOfRegionsOverTheSensor()
+        {
+            using (var form = new Form { Size = new Size(300, 200) })
+            using (var viewer = new UCLiveViewer { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, SensorSize = new Size(400, 200) })
+            {
+                form.Controls.Add(viewer);
+                form.Show();
+                int changes = 0;
+                viewer.ROIChanged += (s, e) => changes++;
+                // The dialog is modal: set 4 columns and press OK from its own message loop.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<FrmGridROISetting>().FirstOrDefault();
+                    if (dlg == null) return;
+                    timer.Stop();
+                    ((NumericUpDown)dlg.Controls.Find("_numericUpDownDivH", true).Single()).Value = 4;
+                    ((Button)dlg.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                viewer.SetGridROIs();
+                timer.Dispose();
+
+                var rois = viewer.GetSensorROIs();
+                Assert.Equal(1, changes);
+                Assert.Equal(Enumerable.Range(1, 8), rois.Select(r => r.Id));
+                Assert.Equal(new Rectangle(0, 0, 100, 100), rois[0].Rect);
+                Assert.Equal(new Rectangle(300, 100, 100, 100), rois[7].Rect);
+            }
+        }
     }
 }

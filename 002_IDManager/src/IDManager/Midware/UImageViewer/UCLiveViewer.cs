@@ -15,7 +15,8 @@ namespace IDManager.Midware.UImageViewer
     /// Image view of the reader's sensor with the regions of interest and the outlines of decoded
     /// codes drawn over it. While ShowROI is set the user draws a region by dragging on the image,
     /// moves or resizes one by dragging it or its edges, and removes one with a right click; each
-    /// such change raises <see cref="ROIChanged"/>. Regions and outlines are in sensor pixels
+    /// such change raises <see cref="ROIChanged"/>. A right click beside the regions offers a grid of
+    /// regions over the whole sensor (<see cref="FrmGridROISetting"/>). Regions and outlines are in sensor pixels
     /// (<see cref="SensorSize"/>, or the image size while that is empty).
     /// With IsScale set the wheel zooms about the cursor and IsFit fits the image to the view;
     /// otherwise the image is laid out by SizeMode.
@@ -38,6 +39,10 @@ namespace IDManager.Midware.UImageViewer
         private Point _dragStart;
         private Rectangle _dragFrom;
         private ZRoi _editRoi;
+
+        // Grid offered by the open grid setting, in sensor pixels.
+        private List<Rectangle> _gridPreview;
+        private ContextMenuStrip _gridMenu;
 
         public event EventHandler ROIChanged;
 
@@ -239,6 +244,7 @@ namespace IDManager.Midware.UImageViewer
                 }
                 viewRects.ForEach(r => new ZRoi(r.Id, Rectangle.Empty, r.Rect).Draw(g, _showROIId));
                 _editRoi?.Draw(g);
+                _gridPreview?.ForEach(r => new ZRoi(0, Rectangle.Empty, scaler.RealRect2UIRect(r)).Draw(g));
             }
 
             using (var pen = new Pen(Color.LimeGreen, 2))
@@ -294,6 +300,15 @@ namespace IDManager.Midware.UImageViewer
                     _rois.Remove(hit);
                     Invalidate();
                     ROIChanged?.Invoke(this, EventArgs.Empty);
+                }
+                else if (contentRect.Contains(e.Location) && FindForm() != null)
+                {
+                    if (_gridMenu == null)
+                    {
+                        _gridMenu = new ContextMenuStrip();
+                        _gridMenu.Items.Add("网格ROI...", null, (s, a) => SetGridROIs());
+                    }
+                    _gridMenu.Show(this, e.Location);
                 }
                 return;
             }
@@ -390,6 +405,68 @@ namespace IDManager.Midware.UImageViewer
             Invalidate();
         }
 
+        /// <summary>
+        /// Opens the grid setting; on OK the grid's regions replace the present ones, or join them
+        /// when the dialog's keep box is ticked.
+        /// </summary>
+        internal void SetGridROIs()
+        {
+            Size sensor = ContentSize;
+            var param = new IGridParam
+            {
+                DivH = 2, DivV = 2, MinDivision = 1, MaxDivision = 128, MinInterval = -500, MaxInterval = 500,
+                MaxAvailableRegionNum = Constants.MaxRoiCount,
+            };
+            bool ok = false, keep;
+            using (var dlg = new FrmGridROISetting(param, sensor))
+            {
+                dlg.GridParameterUpdated += (s, e) =>
+                {
+                    _gridPreview = param.IsValidAllRegionSize(sensor) ? GridRects(param, sensor) : null;
+                    Invalidate();
+                };
+                dlg.OnOKClick += (s, e) => ok = true;
+                _gridPreview = GridRects(param, sensor);
+                Invalidate();
+                dlg.ShowDialog(FindForm());
+                keep = dlg._isKeep;
+            }
+            _gridPreview = null;
+            if (ok)
+            {
+                if (!keep)
+                {
+                    _rois.Clear();
+                }
+                int id = _rois.Count == 0 ? 1 : _rois.Max(r => r.Id) + 1;
+                foreach (Rectangle rect in GridRects(param, sensor).Take(Constants.MaxRoiCount - _rois.Count))
+                {
+                    _rois.Add(new ZSensorROI { Id = id++, Rect = rect });
+                }
+                ROIChanged?.Invoke(this, EventArgs.Empty);
+            }
+            Invalidate();
+        }
+
+        // DivH x DivV regions, row by row, IntervalH and IntervalV apart (negative: overlapping).
+        private static List<Rectangle> GridRects(IGridParam p, Size sensor)
+        {
+            var bounds = new Rectangle(Point.Empty, sensor);
+            int width = (sensor.Width - p.IntervalH * (p.DivH - 1)) / p.DivH;
+            int height = (sensor.Height - p.IntervalV * (p.DivV - 1)) / p.DivV;
+            var rects = new List<Rectangle>();
+            for (int row = 0; row < p.DivV; row++)
+            {
+                for (int col = 0; col < p.DivH; col++)
+                {
+                    Rectangle rect = Rectangle.Intersect(bounds, new Rectangle(col * (width + p.IntervalH), row * (height + p.IntervalV), width, height));
+                    if (rect.Width > 0 && rect.Height > 0)
+                        rects.Add(rect);
+                }
+            }
+            return rects;
+        }
+
         private static Rectangle Drag(Rectangle r, PointArea_E area, int dx, int dy)
         {
             int left = r.Left, top = r.Top, right = r.Right, bottom = r.Bottom;
@@ -427,6 +504,7 @@ namespace IDManager.Midware.UImageViewer
             {
                 _image?.Dispose();
                 _image = null;
+                _gridMenu?.Dispose();
             }
             base.Dispose(disposing);
         }
