@@ -1,3 +1,4 @@
+using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
 using System.Resources;
@@ -40,12 +41,19 @@ namespace IDManager.Tests
         [Fact]
         public void FormLayoutsLoadUnderMono()
         {
-            foreach (string form in new[] { "View.FormMain", "View.UCDeviceList", "View.Main.FrmInterfaceSel",
-                "View.Main.FrmAbout", "View.Main.RestoreSelect" })
+            // Every entry of every embedded .resources reads back under Mono.
+            var assembly = typeof(Resources).Assembly;
+            var names = assembly.GetManifestResourceNames();
+            foreach (string name in names)
             {
-                var res = new FormResources("IDManager." + form);
-                Assert.NotNull(res.GetResourceSet(CultureInfo.InvariantCulture, true, false));
+                var set = new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly)
+                    .GetResourceSet(CultureInfo.InvariantCulture, true, false);
+                foreach (DictionaryEntry entry in set)
+                    Assert.NotNull(entry.Value);
             }
+            foreach (string form in new[] { "View.FormMain", "View.UCDeviceList", "View.Main.FrmInterfaceSel",
+                "View.Main.FrmAbout", "View.Main.RestoreSelect", "View.Bank.VS110.UCBank" })
+                Assert.Contains("IDManager." + form + ".resources", names);
 
             var main = new FormResources("IDManager.View.FormMain");
             var form1 = new Form();
