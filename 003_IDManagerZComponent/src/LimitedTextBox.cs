@@ -15,6 +15,10 @@ namespace IDManager.ZComponent
         [DefaultValue(LimitType.None)]
         public LimitType Limit { get; set; }
 
+        // Whether a number may be negative; the panels' designers set it on every box, NumericTextBox reads it.
+        [DefaultValue(false)]
+        public bool AllowMinus { get; set; }
+
         // Whether the character may be typed at the caret. Control characters (Backspace, Ctrl+C ...)
         // never reach here.
         protected virtual bool IsAccepted(char c)

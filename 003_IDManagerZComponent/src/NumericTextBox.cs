@@ -31,9 +31,6 @@ namespace IDManager.ZComponent
         [DefaultValue("")]
         public string AppName { get; set; } = "";
 
-        [DefaultValue(false)]
-        public bool AllowMinus { get; set; }
-
         [DefaultValue(0)]
         public int DecimalPlaces
         {

@@ -8,7 +8,6 @@ using IDManager.ZComponent;
 using IDManager.DAL;
 using IDManager.Properties;
 using Google.Protobuf;
-using Ixtelin.Reader.Parameter;
 using ZTools;
 
 namespace IDManager.View

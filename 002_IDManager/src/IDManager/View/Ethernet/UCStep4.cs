@@ -1,4 +1,5 @@
 using System;
+using Point = System.Drawing.Point;
 using System.Collections.Generic;
 using IDManager.ZComponent;
 using System.Drawing;
@@ -9,7 +10,6 @@ using IDManager.CommonUtility;
 using System.Linq;
 using IDManager.View.Ethernet.Detail;
 using ZTools;
-using IDManager.IDEtherModel;
 using System.Net.Sockets;
 using Ixtelin.Reader;
 

@@ -208,7 +208,7 @@ namespace IDManager.View.IO
 
         private void SetLanControl()
         {
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 _checkBoxOK.Text = "OK";
                 _checkBoxNG.Text = "Comparison NG";

@@ -607,7 +607,7 @@ namespace IDManager.View.IO
             _groupBoxOut1 = new DoubleBufferedGroupBox();
             _groupBoxDuration = new DoubleBufferedGroupBox();
             label2 = new System.Windows.Forms.Label();
-            _numTime = new ZTools.UI.NumericTextBox();
+            _numTime = new IDManager.ZComponent.NumericTextBox();
             _rbDuration10 = new System.Windows.Forms.RadioButton();
             _rbDuration2 = new System.Windows.Forms.RadioButton();
             _rbDuration1 = new System.Windows.Forms.RadioButton();
@@ -991,7 +991,7 @@ namespace IDManager.View.IO
             _numTime.DecimalPlaces = 0;
             _numTime.ImeMode = System.Windows.Forms.ImeMode.Disable;
             _numTime.Increment = new decimal(new int[] { 1, 0, 0, 0 });
-            _numTime.Limit = ZTools.UI.LimitType.Numeric;
+            _numTime.Limit = IDManager.ZComponent.LimitType.Numeric;
             _numTime.Location = new System.Drawing.Point(150, 18);
             _numTime.Maximum = new decimal(new int[] { -1304428545, 434162106, 542, 0 });
             _numTime.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
@@ -1226,7 +1226,7 @@ namespace IDManager.View.IO
         private ComboBox _cbxExtLightParity;
         private DoubleBufferedGroupBox _groupBoxIn2;
         private Label label2;
-        private ZTools.UI.NumericTextBox _numTime;
+        private IDManager.ZComponent.NumericTextBox _numTime;
         private Ixtelin.Reader.Output.OutputChannelOpt _OutputChannel3;
 
         #endregion

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace IDManager.View.ImageSaving
 {
-    internal partial class UCImageSaving : DAL.IBaseCtrl, ImageSaving.IBindingView
+    internal partial class UCImageSaving : DAL.IBaseCtrl, IBindingView
     {
         /// <summary>
         /// 图像保存设置 
@@ -80,7 +80,7 @@ namespace IDManager.View.ImageSaving
         {
             // English replaces the resource texts set in the constructor. It must run after those
             // assignments, or they would overwrite it.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 //多语言修改
                 _groupBoxImageNameEdit.Text = "Edit Image File Name";

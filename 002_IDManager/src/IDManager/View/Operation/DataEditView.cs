@@ -115,7 +115,7 @@ namespace IDManager.View.Operation
         /// </summary>
         private void SetLanControl()
         {
-            var lan = Common.AppConfig.Instance.Lan;
+            var lan = IDManager.Common.AppConfig.Instance.Lan;
             if (lan == "en")
             {
                 var controlCollection = this.Controls;
@@ -421,7 +421,7 @@ namespace IDManager.View.Operation
 
             // The read-data placeholder is the one item that is always present, so the preview is
             // never empty.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 format.Append(CreateAddInfoString("Read data"));
             }

@@ -3,8 +3,6 @@ namespace IDManager.View.Operation
     using CommonUtility;
     using Common;
     using DAL;
-    using DAL.Hostcomm;
-    using iVision.Log;
     using iVision.UI;
     using Ixtelin.Reader.Net;
     using System;
@@ -153,9 +151,9 @@ namespace IDManager.View.Operation
             }
             try
             {
-                _rbMslModeNone.Checked = (_MasterSlaveOpt.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeDisable);
-                _rbMslModeMultiDrop.Checked = (_MasterSlaveOpt.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop);
-                _rbMslModeMultiHead.Checked = (_MasterSlaveOpt.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead);
+                _rbMslModeNone.Checked = (_MasterSlaveOpt.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable);
+                _rbMslModeMultiDrop.Checked = (_MasterSlaveOpt.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop);
+                _rbMslModeMultiHead.Checked = (_MasterSlaveOpt.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead);
                 _tbMslGroupName.Text = _MasterSlaveOpt.GrpName == null ? "" : _MasterSlaveOpt.GrpName;
                 // Multi-head count and the append flags are loaded only for a master. For a slave
                 // these controls keep their previous values.
@@ -188,13 +186,13 @@ namespace IDManager.View.Operation
         /// </summary>
         private void UpdateEnableControls(GroupingOpt setting)
         {
-            _groupBoxMslGroupName.Enabled = setting.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
-            _groupBoxMslId.Enabled = setting.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
-            _groupBoxMasterSlaveList.Enabled = setting.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
-            _groupBoxMslMultiHead.Enabled = (setting.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead)
+            _groupBoxMslGroupName.Enabled = setting.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
+            _groupBoxMslId.Enabled = setting.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
+            _groupBoxMasterSlaveList.Enabled = setting.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
+            _groupBoxMslMultiHead.Enabled = (setting.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead)
                 && _cbMslIdMaster.Checked;
-            _groupBoxMslDataAdd.Enabled = setting.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
-            _numericTextBoxbMslIdSlave.Enabled = setting.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable
+            _groupBoxMslDataAdd.Enabled = setting.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
+            _numericTextBoxbMslIdSlave.Enabled = setting.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable
                 && !_cbMslIdMaster.Checked;
         }
 
@@ -241,15 +239,15 @@ namespace IDManager.View.Operation
             {
                 if (_rbMslModeNone.Checked)
                 {
-                    _MasterSlaveOpt.GrpMode = GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
+                    _MasterSlaveOpt.GrpMode = Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
                 }
                 else if (_rbMslModeMultiDrop.Checked)
                 {
-                    _MasterSlaveOpt.GrpMode = GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop;
+                    _MasterSlaveOpt.GrpMode = Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop;
                 }
                 else if (_rbMslModeMultiHead.Checked)
                 {
-                    _MasterSlaveOpt.GrpMode = GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead;
+                    _MasterSlaveOpt.GrpMode = Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead;
                 }
             }
             OnValueChanged();
@@ -710,9 +708,9 @@ namespace IDManager.View.Operation
                             slaveid = System.Convert.ToString("主站");
                         else
                             slaveid = System.Convert.ToString(p.GroupOpt.SlaveOpt.NSlaveId);
-                        if (p.GroupOpt.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop)
+                        if (p.GroupOpt.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiDrop)
                             stationtype = System.Convert.ToString("多站通讯网络");
-                        else if (p.GroupOpt.GrpMode == GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead)
+                        else if (p.GroupOpt.GrpMode == Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeMultiHead)
                             stationtype = System.Convert.ToString("多个读取头");
                         else
                             stationtype = System.Convert.ToString("异常");
@@ -752,7 +750,7 @@ namespace IDManager.View.Operation
             // The grid is cleared even when no search follows. The search runs only when grouping
             // is enabled, and it uses the current group name from the model.
             this._masterSlaveDataGridView.ClearRows();
-            if (_MasterSlaveOpt.GrpMode != GroupingOpt.Types.GroupingMode_E.GrpModeDisable)
+            if (_MasterSlaveOpt.GrpMode != Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable)
                 CoreUIManager.Instance.FindGroup(_MasterSlaveOpt.GrpName);
         }
 

@@ -2,7 +2,6 @@ using Google.Protobuf;
 using IDManager.CommonUtility;
 using IDManager.DAL;
 using IDManager.ZComponent;
-using Ixtelin.Reader.Image;
 using Ixtelin.Reader.Timing;
 using System;
 using System.Windows.Forms;
@@ -43,7 +42,7 @@ namespace IDManager.View.Operation
         {
             // This runs after the resource texts are set in the constructor and overwrites them
             // with fixed English labels and an Arial font for the "en" setting.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 foreach (Control c in this.Controls)
                 {

@@ -1,6 +1,7 @@
 using IDManager.Common;
 using IDManager.DAL;
 using Ixtelin.Reader;
+using Verifier = Ixtelin.Reader.Verifier;
 using System;
 using System.Windows.Forms;
 

@@ -9,8 +9,6 @@ using IDManager.Common;
 using IDManager.DAL;
 using IDManager.Properties;
 using IDManager.ZComponent;
-using Ixtelin.Common.Extensions;
-using Ixtelin.Reader.Common;
 using Ixtelin.Reader.Serial;
 using Ixtelin.Reader.Datafmt;
 

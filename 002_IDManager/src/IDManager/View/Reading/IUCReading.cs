@@ -1,7 +1,5 @@
 using IDManager.DAL;
-using IDManager.UI;
 using System.Collections.Generic;
-using ZTool.Util;
 
 namespace IDManager.View.Reading
 {

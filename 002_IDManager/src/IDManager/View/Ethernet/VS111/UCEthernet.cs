@@ -9,9 +9,7 @@ using IDManager.Midware.UITools;
 using IDManager.CommonUtility;
 using Ixtelin.Reader.Net;
 using IDManager.View.Ethernet.Detail;
-using IDManager.Model;
 using Ixtelin.Reader;
-using ZComponent;
 using IDManager.View.Ethernet.VS111;
 ///<summary>
 ///以太网设置界面

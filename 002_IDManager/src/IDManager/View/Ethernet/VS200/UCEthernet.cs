@@ -8,7 +8,6 @@ using IDManager.View.Ethernet.Detail;
 using Ixtelin.Reader.Net;
 using System.Net;
 using IDManager.Common;
-using IDManager.Midware.Logic;
 using IDManager.DAL;
 
 namespace IDManager.View.Ethernet.VS200

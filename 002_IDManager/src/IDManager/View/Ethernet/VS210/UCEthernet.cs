@@ -3,7 +3,6 @@ using Ixtelin.Reader.Net;
 using IDManager.Common;
 using IDManager.CommonUtility;
 using IDManager.DAL;
-using Midware.Preferences.Data;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;

@@ -106,7 +106,7 @@ namespace IDManager.View.Ethernet.VS602
 
         public override void OnLoadSucc()
         {
-            var cfg = Ixtelin.Reader.Reader.GlobalOpt();
+            var cfg = Reader.GlobalOpt();
             if (cfg == null || cfg.EthernetOpt == null)
                 return;
             // May be called off the UI thread. BeginInvoke queues UpdateUI without waiting, and

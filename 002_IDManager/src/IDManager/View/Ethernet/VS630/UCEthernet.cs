@@ -7,7 +7,6 @@ using IDManager.CommonUtility;
 using IDManager.Common;
 using IDManager.Midware;
 using IDManager.DAL;
-using IDManager.Reader.Upgrade;
 using IDManager.View.Ethernet.Detail;
 
 namespace IDManager.View.Ethernet.VS630

@@ -41,7 +41,7 @@ namespace IDManager.View.Operation.VS111
         {
             // Case-sensitive match. Any other value keeps the Chinese captions from
             // InitializeComponent.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 // Only direct children are reached, here just tabControl1. The hosted views keep
                 // the Font they set themselves.

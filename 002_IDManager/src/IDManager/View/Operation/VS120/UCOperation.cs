@@ -46,7 +46,7 @@ namespace IDManager.View.Operation.VS120
         {
             // Case-sensitive match. Any other value keeps the Chinese captions set in
             // InitializeComponent.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 // Only direct children are reached, which here means just tabControl1. The hosted
                 // views set their own Font, so they keep it.

@@ -30,7 +30,7 @@ namespace IDManager.View.Operation.VS600
         }
         private void SetLanControl()
         {
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 // Only direct children change, so just the tab control and its captions. The four
                 // views set their own Font in the designer and keep it.

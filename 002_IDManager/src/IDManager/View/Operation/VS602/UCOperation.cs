@@ -1,31 +1,9 @@
-using ExpandableGridView;
-using iVisionUI.Controls;
 using IDManager.Common;
-using IDManager.Common.Beans;
-using IDManager.Common.Command;
-using IDManager.Common.DevFactory;
-using IDManager.Common.DevFactory.Impl.TwinCAT;
-using IDManager.Common.UACode;
 using IDManager.DAL;
-using IDManager.Entity;
-using ZComponent;
-using ZComponent.Comp;
-using ZComponent.Comp.Impl;
-using Mulitiplex;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZTools;
-using IDManager.Common.DevFactory.Impl;
-using IDManager.Common.DevFactory.Impl.Cognex;
-using DevExpress.XtraEditors;
-using ZTools.Config.XML;
-using IDManager.Common.Command.Impl;
-using System.Diagnostics;
-using System.Xml.XPath;
-using Google.Protobuf.WellKnownTypes;
-using IDManager.Common.DevFactory.Impt;
-using IDManager.View.ResultPrint.VS602;
 
 namespace IDManager.View.Operation.VS602
 {

@@ -30,13 +30,13 @@ namespace IDManager.View.Operation.VS620
         {
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabTiming = new System.Windows.Forms.TabPage();
-            this.ucTiming1 = new IDManager.View.Operation.VS620.OperationModeView();
+            this.ucTiming1 = new IDManager.View.Operation.OperationModeView();
             this.tabGrouping = new System.Windows.Forms.TabPage();
-            this.ucGrouping1 = new IDManager.View.Operation.VS620.MasterSlaveView();
+            this.ucGrouping1 = new IDManager.View.Operation.MasterSlaveView();
             this.tabVerifier = new System.Windows.Forms.TabPage();
-            this.ucVerifier1 = new IDManager.View.Operation.VS620.PrintVerificationView();
+            this.ucVerifier1 = new IDManager.View.Operation.PrintVerificationView();
             this.tabEditData = new System.Windows.Forms.TabPage();
-            this.ucDataFormat1 = new IDManager.View.Operation.VS620.DataEditView();
+            this.ucDataFormat1 = new IDManager.View.Operation.DataEditView();
             this.tabControl1.SuspendLayout();
             this.tabTiming.SuspendLayout();
             this.tabGrouping.SuspendLayout();

@@ -38,7 +38,7 @@ namespace IDManager.View.Reading.Depth
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this._dataGridView = new global::IDManager.View.Common.View.ZDataGridView();
-            this._segmentGraph = new global::IDManager.View.SegmentGraphView();
+            this._segmentGraph = new global::IDManager.View.Reading.Depth.SegmentGraphView();
             this.Item = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Value = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this._dataGridView)).BeginInit();

@@ -1,4 +1,3 @@
-using MyDMaxManager.Common;
 using Ixtelin.Reader.Test;
 using System;
 using System.Collections.Generic;
@@ -247,7 +246,7 @@ namespace IDManager.View.Reading.Depth
                 var graph = new Segment();
                 graph.BackColor = _isSuccessCompleted ? OK_COLOR : ERROR_COLOR;
                 graph.GradientBackColor = _isSuccessCompleted ? OK_SUB_COLOR : ERROR_SUB_COLOR;
-                graph.ScalePosition = finished ? ValueScalePosition.Before : ValueScalePosition.After;
+                graph.ScalePosition = finished ? ValueScalePosition.Hight : ValueScalePosition.Low;
                 graph.MinValue = finished ? result.Nearpos.Value : _segmentGraph.MinValue;
                 graph.MaxValue = finished ? result.Remotepos.Value : _segmentGraph.MaxValue;
                 _segmentGraph.Segments.Add(graph);
@@ -340,7 +339,7 @@ namespace IDManager.View.Reading.Depth
                 var graph = new Segment();
                 graph.BackColor = _isSuccessCompleted ? OK_COLOR : ERROR_COLOR;
                 graph.GradientBackColor = _isSuccessCompleted ? OK_SUB_COLOR : ERROR_SUB_COLOR;
-                graph.ScalePosition = finished ? ValueScalePosition.Before : ValueScalePosition.After;
+                graph.ScalePosition = finished ? ValueScalePosition.Hight : ValueScalePosition.Low;
                 graph.MinValue = finished ? rpt.Nearpos.Value : _segmentGraph.MinValue;
                 graph.MaxValue = finished ? rpt.Remotepos.Value : _segmentGraph.MaxValue;
                 _segmentGraph.Segments.Add(graph);

@@ -1,5 +1,5 @@
 using IDManager.DAL;
-using Ixtelin.Reader.Bank.MultiCodeOpt.Types;
+using static Ixtelin.Reader.Bank.MultiCodeOpt.Types;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

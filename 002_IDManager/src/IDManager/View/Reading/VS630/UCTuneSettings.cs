@@ -4,7 +4,7 @@ using Ixtelin.Reader.Bank;
 using Ixtelin.Reader.Tune;
 using iVision.UI;
 using IDManager.View.Reading.Tuning;
-using ZTools.UI;
+using IDManager.ZComponent;
 
 namespace IDManager.View.Reading.VS630
 {
@@ -41,7 +41,7 @@ namespace IDManager.View.Reading.VS630
         /// </summary>
         private void SetLanControl()
         {
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 //设置控件字体
                 foreach (Control c in Controls)

@@ -2,7 +2,7 @@ using Ixtelin.Reader.Bank;
 using Ixtelin.Reader.Tune;
 using iVision.UI;
 using IDManager.View.Reading.Tuning;
-using ZTools.UI;
+using IDManager.ZComponent;
 
 namespace IDManager.View.Reading.VS630
 {
@@ -140,7 +140,7 @@ namespace IDManager.View.Reading.VS630
             txtExpUpLimit.DecimalPlaces = 0;
             txtExpUpLimit.ImeMode = System.Windows.Forms.ImeMode.Disable;
             txtExpUpLimit.Increment = new decimal(new int[] { 1, 0, 0, 0 });
-            txtExpUpLimit.Limit = LimitType.Number;
+            txtExpUpLimit.Limit = LimitType.Numeric;
             txtExpUpLimit.Location = new System.Drawing.Point(227, 75);
             txtExpUpLimit.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             txtExpUpLimit.Minimum = new decimal(new int[] { 30, 0, 0, 0 });
