@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Google.Protobuf;
 using IDManager.DAL;
-using IDManager.DAL.ReaderEvents;
+using static IDManager.DAL.ReaderEvents;
 using IDManager.Midware.UImageViewer;
 using IDManager.Midware.UImageViewer.ROI;
 using IDManager.View.Terminal;

@@ -1,4 +1,3 @@
-using ICSharpCode.TextEditor;
 using IDManager.DAL;
 using IDManager.DAL.Protocol.Base;
 using iVision.UI;

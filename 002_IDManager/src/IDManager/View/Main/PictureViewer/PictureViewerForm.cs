@@ -18,7 +18,7 @@ using IDManager.CommonUtility;
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
 using IDManager.DAL.Device.VS600;
-using IDManager.DAL.ReaderEvents;
+using static IDManager.DAL.ReaderEvents;
 using IDManager.Properties;
 using IDManager.View.Common.View.PictureViewer;
 using IDManager.ZComponent;

@@ -1,9 +1,7 @@
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.ReaderEvents;
-using IDManager.Midware.FileUtil;
-using IDManager.Midware.ParameterCache;
+using static IDManager.DAL.ReaderEvents;
 using IDManager.Midware.UImageViewer;
 using Ixtelin.Reader.File;
 using System;
