@@ -46,6 +46,11 @@ namespace IDManager.Tests.Controls
             }
         }
 
+        private class WheeledUpDown : MatchCustomNumericUpDown
+        {
+            public void Wheel(int delta) => OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 0, 0, delta));
+        }
+
         private class DraggedViewer : UCLiveViewer
         {
             public void Drag(MouseButtons button, Point from, Point to)
@@ -272,6 +277,23 @@ namespace IDManager.Tests.Controls
                 Assert.Equal(Enumerable.Range(1, 8), rois.Select(r => r.Id));
                 Assert.Equal(new Rectangle(0, 0, 100, 100), rois[0].Rect);
                 Assert.Equal(new Rectangle(300, 100, 100, 100), rois[7].Rect);
+            }
+        }
+
+        [Fact]
+        public void NumericUpDownWheelStepsUnlessAHandlerStopsIt()
+        {
+            using (var upDown = new WheeledUpDown { Maximum = 100, Value = 10, EnabledExtra = true, SlowWheel = true })
+            {
+                upDown.Wheel(120);
+                Assert.Equal(11m, upDown.Value);
+                upDown.Wheel(-360);
+                Assert.Equal(10m, upDown.Value);
+
+                // the reading panels stop the wheel so that scrolling sends no device command
+                upDown.MouseWheel += (s, e) => ((HandledMouseEventArgs)e).Handled = true;
+                upDown.Wheel(120);
+                Assert.Equal(10m, upDown.Value);
             }
         }
     }
