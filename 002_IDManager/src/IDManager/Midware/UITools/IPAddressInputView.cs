@@ -16,7 +16,8 @@ namespace IDManager.Midware.UITools
     public class IPAddressInputView : UserControl
     {
         private readonly LimitedTextBox[] _fields = new LimitedTextBox[4];
-        private readonly Label[] _dots = new Label[3];
+        // Where the dots between the boxes are painted.
+        private readonly Rectangle[] _dots = new Rectangle[3];
         private IPAddress _reported;
         private bool _setting;
 
@@ -43,11 +44,6 @@ namespace IDManager.Midware.UITools
                 field.TextChanged += Field_TextChanged;
                 _fields[i] = field;
                 Controls.Add(field);
-                if (i < _dots.Length)
-                {
-                    _dots[i] = new Label { Text = ".", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, BackColor = Color.Transparent };
-                    Controls.Add(_dots[i]);
-                }
             }
             Size = new Size(130, 22);
         }
@@ -129,9 +125,19 @@ namespace IDManager.Midware.UITools
                 x += fieldWidth;
                 if (i < 3)
                 {
-                    _dots[i].SetBounds(x, top, dotWidth, height);
+                    _dots[i] = new Rectangle(x, 0, dotWidth, client.Height);
                     x += dotWidth;
                 }
+            }
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (Rectangle dot in _dots)
+            {
+                TextRenderer.DrawText(e.Graphics, ".", Font, dot, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
             }
         }
 
