@@ -79,6 +79,7 @@ namespace IDManager.Tests.Controls
                     new MatchCustomNumericUpDown { Location = new Point(150, 50), EnabledExtra = true, SlowWheel = true },
                     ip,
                     new UCLiveViewer { Location = new Point(200, 110), Size = new Size(150, 100), SizeMode = PictureBoxSizeMode.Zoom },
+                    new UCLiveviewToolBar { Location = new Point(200, 215), Size = new Size(150, 25) },
                     new CenterZoomPictureBox { Location = new Point(10, 150), Size = new Size(60, 60), Image = new Bitmap(200, 100) },
                 });
                 form.Controls.Add(group);

@@ -3,7 +3,7 @@ using System.IO;
 
 using Newtonsoft.Json;
 
-using CommonUtility;
+using IDManager.CommonUtility;
 using ZTools;
 
 namespace IDManager.Common
