@@ -16,7 +16,7 @@ namespace DeviceStandIn
         {
             var binary = new List<string>();
             bool text = false;
-            string usb = null;
+            string usb = null, com = null;
             string ip = "127.0.0.2";
             int hidPort = int.TryParse(Environment.GetEnvironmentVariable("IDM_HID_PORT"), out int p) ? p : 55390;
             for (int i = 0; i < args.Length; i++)
@@ -28,6 +28,7 @@ namespace DeviceStandIn
                     case "--text": text = true; break;
                     case "--usb": usb = next?.ToUpperInvariant(); i++; break;
                     case "--ip": ip = next; i++; break;
+                    case "--com": com = next; i++; break;
                     case "--hid-port": hidPort = int.Parse(next); i++; break;
                     default: return Usage("unknown option " + args[i]);
                 }
@@ -53,7 +54,10 @@ namespace DeviceStandIn
             {
                 if (usb != "VS300" && usb != "DPM")
                     return Usage("--usb takes VS300 or DPM");
-                new UsbHandheld(usb, hidPort).Start();
+                var handheld = new UsbHandheld(usb, hidPort);
+                handheld.Start();
+                if (com != null)
+                    handheld.StartCom(com);
             }
             Console.WriteLine("DeviceStandIn running; Ctrl+C ends it.");
             Thread.Sleep(Timeout.Infinite);
@@ -63,7 +67,7 @@ namespace DeviceStandIn
         static int Usage(string why)
         {
             Console.Error.WriteLine(why);
-            Console.Error.WriteLine("usage: DeviceStandIn [--binary VS110|...|VS640]... [--text] [--usb VS300|DPM] [--ip 127.0.0.2] [--hid-port 55390]");
+            Console.Error.WriteLine("usage: DeviceStandIn [--binary VS110|...|VS640]... [--text] [--usb VS300|DPM [--com PORT]] [--ip 127.0.0.2] [--hid-port 55390]");
             return 2;
         }
 

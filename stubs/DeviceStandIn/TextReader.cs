@@ -16,6 +16,7 @@ namespace DeviceStandIn
     {
         const int Width = 1280, Height = 1024;
         const string Who = "VS95";
+        static readonly Encoding Latin1 = Encoding.GetEncoding(28591);   // the program's text encoding
         readonly string _mac = "AA-BB-CC-DD-EE-95";
         readonly string _version = "V090100FBS-SIM";
         string _ip, _mask = "255.0.0.0", _gw = "127.0.0.1";
@@ -136,25 +137,24 @@ namespace DeviceStandIn
             int n;
             while ((n = peer.Stream.Read(buf, 0, buf.Length)) > 0)
             {
+                pending.AddRange(buf.Take(n));
                 if (_file != null)
                 {
-                    ReceiveFile(peer, buf, n);
+                    ReceiveFile(peer, pending);
                     continue;
                 }
-                pending.AddRange(buf.Take(n));
                 int cr;
-                while ((cr = pending.IndexOf((byte)'\r')) >= 0)
+                while (_file == null && (cr = pending.IndexOf((byte)'\r')) >= 0)
                 {
-                    string line = Encoding.UTF8.GetString(pending.ToArray(), 0, cr);
+                    string line = Latin1.GetString(pending.ToArray(), 0, cr);
                     pending.RemoveRange(0, cr + 1);
                     if (pending.Count > 0 && pending[0] == '\n') pending.RemoveAt(0);
                     string reply = Execute(line.Trim('\0', ' '));
                     if (reply != null)
-                    {
-                        peer.Send(Encoding.UTF8.GetBytes(reply));
-                        Thread.Sleep(2);   // one reply per write, as the reader answers line by line
-                    }
+                        peer.Send(Latin1.GetBytes(reply));
                 }
+                if (_file != null && pending.Count > 0)
+                    ReceiveFile(peer, pending);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DeviceStandIn
         string Execute(string line)
         {
             if (line.Length == 0) return null;
-            if (line.Contains("N,PROGRAM"))   // firmware update: lock-step bytes until EOT
+            if (line.Contains("N,PROGRAM"))   // firmware update: XMODEM blocks follow
             {
                 _file = new List<byte>();
                 return line + "\r\n";
@@ -179,7 +179,7 @@ namespace DeviceStandIn
                 case "softTrigger":
                 case "getFrame":
                     _triggers++;
-                    ThreadPool.QueueUserWorkItem(_ => Shot());
+                    ThreadPool.QueueUserWorkItem(_ => Shot(_frameMode || _online));
                     break;
                 case "setTest": int.TryParse(args, out _test); break;
                 case "setDefaltCfg": _param = Defaults(); break;
@@ -211,18 +211,33 @@ namespace DeviceStandIn
             }
         }
 
-        // File transfer after picturewaittosend()/barcodewaittosend()/ÿN,PROGRAM: every block is
-        // acknowledged with ACK (0x06); EOT (0x04) alone ends the file, which is acknowledged too.
-        void ReceiveFile(Peer peer, byte[] buf, int n)
+        // File transfer after picturewaittosend()/barcodewaittosend()/ÿN,PROGRAM: XMODEM blocks (SOH,
+        // number, its complement, 128 bytes, byte sum) each answered by ACK (NAK when the sum is
+        // wrong), then EOT, answered by ACK, ends the file.
+        void ReceiveFile(Peer peer, List<byte> pending)
         {
-            if (n == 1 && buf[0] == 0x04)
+            while (pending.Count > 0)
             {
-                Program.Log(Who, "file received, " + _file.Count + " bytes");
-                _file = null;
+                if (pending[0] == 0x04)
+                {
+                    pending.RemoveAt(0);
+                    int size = _file.Count;
+                    while (size > 0 && _file[size - 1] == 0x1A) size--;
+                    Program.Log(Who, "file received, " + size + " bytes");
+                    _file = null;
+                    peer.Send(new byte[] { 0x06 });
+                    return;
+                }
+                if (pending[0] != 0x01) { pending.RemoveAt(0); continue; }
+                if (pending.Count < 132) return;
+                byte[] block = pending.GetRange(0, 132).ToArray();
+                pending.RemoveRange(0, 132);
+                byte sum = 0;
+                for (int i = 3; i < 131; i++) sum += block[i];
+                bool ok = sum == block[131] && block[1] == (byte)~block[2];
+                if (ok) _file.AddRange(block.Skip(3).Take(128));
+                peer.Send(new byte[] { (byte)(ok ? 0x06 : 0x15) });
             }
-            else
-                _file.AddRange(buf.Take(n));
-            peer.Send(new byte[] { 0x06 });
         }
 
         // Continuous frames while OnlineExecution runs (or a read-rate test in mode 1).
@@ -232,16 +247,17 @@ namespace DeviceStandIn
             {
                 Thread.Sleep(1000 / Math.Max(1, Math.Min(30, int.TryParse(Get("FPS"), out int f) ? f : 5)));
                 if (_online || _test == 1)
-                    Shot();
+                    Shot(true);
             }
         }
 
-        // One frame to the newest image connection and one decode result to the command connection.
-        void Shot()
+        // One decode result to the command connection, with a frame to the newest image connection.
+        void Shot(bool withFrame)
         {
             int frame;
             lock (this) frame = ++_frames;
-            _imgPeer?.Send(Frame(frame));
+            if (withFrame)
+                _imgPeer?.Send(Frame(frame));
             bool anyCode = Get("CodeSelected").Split(',').Any(s => s.Trim() == "1");
             if (anyCode)
             {

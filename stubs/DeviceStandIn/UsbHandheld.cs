@@ -9,9 +9,13 @@
 //     [n payload bytes, n <= 93][zeros][byte 99: 1 when the message goes on in the next report].
 //     A message is a reply ("code value" items, each ended by 0x06), a decoded code (symbology id
 //     set, the code text) or a picture (a BMP or JPEG file, "8830048" / "8830046").
+// With --com PORT it also answers on that serial port (the far end of a virtual pair, 115200 8N1):
+// the program writes [FF 4D 0D][payload] (WriteComData) or raw file blocks (WriteComFile); replies,
+// codes (ended by CR LF) and pictures go back as plain bytes.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -36,6 +40,45 @@ namespace DeviceStandIn
         {
             new Listener(_who, () => "127.0.0.1", _port, ServeHid).Start();
             Program.Log(_who, "handheld at HID path standin-hid:127.0.0.1:" + _port);
+        }
+
+        public void StartCom(string portName)
+        {
+            var sp = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
+            sp.Open();
+            Program.Log(_who, "handheld on serial port " + portName);
+            new Thread(() => ServeCom(sp)) { IsBackground = true, Name = _who + " com" }.Start();
+        }
+
+        void ServeCom(SerialPort sp)
+        {
+            Action<byte[], string> send = (data, sym) =>
+            {
+                byte[] b = sym != null ? data.Concat(new byte[] { 13, 10 }).ToArray() : data;
+                lock (sp) sp.Write(b, 0, b.Length);
+            };
+            var buf = new byte[4096];
+            while (sp.IsOpen)
+            {
+                var got = new List<byte>(buf.Take(sp.Read(buf, 0, buf.Length)));
+                Thread.Sleep(20);   // the rest of what the program wrote at once
+                while (sp.BytesToRead > 0)
+                    got.AddRange(buf.Take(sp.Read(buf, 0, buf.Length)));
+                if (got.Count < 3 || got[0] != 0xFF || got[1] != 0x4D || got[2] != 0x0D)
+                {
+                    send(new byte[] { 0x06 }, null);   // a file block
+                    continue;
+                }
+                // one or more [FF 4D 0D][payload] messages
+                for (int at = 3; at <= got.Count;)
+                {
+                    int next = at;
+                    while (next + 2 < got.Count && !(got[next] == 0xFF && got[next + 1] == 0x4D && got[next + 2] == 0x0D)) next++;
+                    if (next + 2 >= got.Count) next = got.Count;
+                    Handle(got.GetRange(at, next - at).ToArray(), send);
+                    at = next + 3;
+                }
+            }
         }
 
         Dictionary<string, string> Defaults()
