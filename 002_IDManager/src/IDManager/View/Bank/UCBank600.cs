@@ -1,7 +1,5 @@
 using HidLibrary;
 using IDManager.DAL;
-using IDManager.IService;
-using IDManager.View.Scan;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZTools;
-using static IDManager.View.CallBack;
 
 namespace IDManager.View.Bank
 {

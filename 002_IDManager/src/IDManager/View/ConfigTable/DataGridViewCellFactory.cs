@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZTools.UI.DataGrid;
 using System.Diagnostics;
-using ZTools.UI.DataGrid.ValueRange;
+using static ZTools.UI.DataGrid.ValueRange;
 
 namespace IDManager.View.ConfigTable
 {

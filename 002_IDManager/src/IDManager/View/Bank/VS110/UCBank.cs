@@ -3,7 +3,6 @@ using IDManager.DAL;
 using IDManager.DAL.Storage.Configuration;
 using IDManager.ZComponent;
 using Ixtelin.Reader.Bank;
-using Ixtelin.Reader.Bank.Types;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,8 +1,6 @@
 using Google.Protobuf;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.Util;
-using IDManager.View.Dialogs.DevDialogs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,9 +1,5 @@
-using EVRALIA.Common;
-using EVRALIA.Common.Helpers;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.DAL.SP1000Model;
-using IDManager.View.Login;
 using Ixtelin.Reader.Bank;
 using System;
 using System.Collections.Generic;

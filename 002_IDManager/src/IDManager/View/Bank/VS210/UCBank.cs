@@ -2,7 +2,7 @@ using IDManager.Common;
 using IDManager.DAL;
 using IDManager.DAL.Storage.Configuration;
 using Ixtelin.Reader.Bank;
-using Ixtelin.Reader.Bank.CodeOpt.Types;
+using static Ixtelin.Reader.Bank.CodeOpt.Types;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -9,16 +9,9 @@ using System.Resources;
 using System.Windows.Forms;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.DAL.Exchange;
 using IDManager.DAL.Storage;
 using IDManager.DAL.Storage.Configuration;
-using IDManager.Handler;
-using IDManager.View.FrmCtrl;
-using IDManager.View.UserCtrl;
-using IDManager.Calneno;
-using iVisionUI.UI.DataGridViewControl;
 using Ixtelin.Reader.Bank;
-using Ixtelin.Reader.RoiTask;
 using ZTools;
 using ZTools.UI.DataGrid;
 

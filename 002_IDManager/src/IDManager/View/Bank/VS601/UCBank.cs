@@ -1,7 +1,4 @@
-using Ixtelin.Network.TCP;
 using Ixtelin.Reader.Bank;
-using Ixtelin.Reader.Common;
-using Ixtelin.Reader.Session;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

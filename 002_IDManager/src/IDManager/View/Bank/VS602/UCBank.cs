@@ -1,14 +1,8 @@
-using DevExpress.XtraEditors.Filtering;
 using IDManager.Common;
 using IDManager.DAL;
 using IDManager.DAL.Storage.Configuration;
-using IDManager.UniSvrComponnet;
-using IDManager.ViewModel.Bank;
 using IDManager.ZComponent;
-using iVisionUI.LookAndFeel;
-using ICSharpCode.TextEditor.Util;
 using Ixtelin.Reader.Bank;
-using Ixtelin.Reader.UploadUnit;
 using ZTools;
 using ZTools.UI.DataGrid;
 using ZTools.UI.MessageView;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using HidLibrary;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.DeviceControl;
 using IDManager.View.Common;
 using Ixtelin.Reader.Bank;
 using ZTools;
@@ -132,7 +131,7 @@ namespace IDManager.View.Bank.VS610
             // counts only the 22 item rows.
             StyleDataGridView(dataGridViewBank);
             _ZCellButton = new ZCellButton(dataGridViewBank);
-            this._ZCellButton.OnClick += new System.EventHandler<IDManager.View.Common.ZCellButton.ClickEventArgs>(this._ZCellButton_OnClick);
+            this._ZCellButton.OnClick += new System.EventHandler<IDManager.View.Bank.ZCellButton.ClickEventArgs>(this._ZCellButton_OnClick);
 
             #region 设置列1、列2
             if (AppConfig.Instance.Lan == "en")
@@ -566,7 +565,7 @@ namespace IDManager.View.Bank.VS610
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void _ZCellButton_OnClick(object sender, IDManager.View.Common.ZCellButton.ClickEventArgs e)
+        private void _ZCellButton_OnClick(object sender, IDManager.View.Bank.ZCellButton.ClickEventArgs e)
         {
             // This is a 1-based bank number, since column 2 is bank 1. It matches the Id used by
             // OnLoadSucc rather than a Banks list index.

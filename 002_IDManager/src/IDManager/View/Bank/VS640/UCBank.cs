@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using IDManager.Common;
 using IDManager.DAL;
 using IDManager.DAL.Storage.Configuration;
-using IDManager.View.Bank.Dialog;
-using iVisionUI.UI;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Bank;
 using DataGridView = System.Windows.Forms.DataGridView;

@@ -19,7 +19,6 @@ using Ixtelin.Reader.Timing;
 using Ixtelin.Reader.Datafmt;
 using Ixtelin.Reader.Input;
 using Ixtelin.Reader.Output;
-using Ixtelin.Reader.Masterslave;
 using ZTools;
 using ZTools.UI.DataGrid;
 using iVision.UI;

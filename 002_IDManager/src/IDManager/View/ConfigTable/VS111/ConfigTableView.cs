@@ -9,7 +9,6 @@ using IDManager.CommonUtility;
 using IDManager.DAL;
 using IDManager.View.Common.View;
 using iVision.UI;
-using ZComponent.BitmapViewer.Permanent;
 using ZTools;
 using ZTools.UI.DataGrid;
 using ValueType = ZTools.UI.DataGrid.ValueType_E;

@@ -12,7 +12,6 @@ using iVision.UI;
 using IDManager.CommonUtility;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.Model;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
 using ZTools;

@@ -6,14 +6,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using iVision.UI;
-using iVision.UI.Hid;
 using ZTools.UI.DataGrid;
 
 using IDManager.CommonUtility;
 using DAL = IDManager.DAL;
 // Configs
-using TriggerConfig = Ixtelin.Reader.Timing.SetTriggerCMD;
-using ZCtrl = ZComponent.Controls;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
 

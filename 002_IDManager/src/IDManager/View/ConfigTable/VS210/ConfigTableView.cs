@@ -19,9 +19,6 @@ using Ixtelin.Reader.Timing;
 using ZTools;
 using AdvancedDataGridView;
 using Google.Protobuf;
-using ConfigItem = IDManager.View.ConfigTable.VS210.ConfigItem;
-using ConfigItemHelper = IDManager.View.ConfigTable.VS210.ConfigItemHelper;
-using DataGridViewCellFactory = IDManager.View.ConfigTable.VS210.DataGridViewCellFactory;
 using System.Collections.Generic;
 
 namespace IDManager.View.ConfigTable.VS210

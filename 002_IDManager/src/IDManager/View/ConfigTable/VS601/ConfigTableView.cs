@@ -2,7 +2,6 @@ using AdvancedDataGridView;
 using Google.Protobuf;
 using IDManager.CommonUtility;
 using IDManager.Common;
-using IDManager.Model.Device;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
 using iVision.UI;
@@ -12,7 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ZComponent;
 using ZTools.UI.DataGrid;
 
 namespace IDManager.View.ConfigTable.VS601

@@ -3,8 +3,6 @@ using IDManager.Common;
 using IDManager.CommonUtility;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
-using IDManager.View.Configuration;
-using IDManager.View.Configuration.Froms;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Datafmt;
 using Ixtelin.Reader.Ftp;

@@ -9,7 +9,7 @@ using IDManager.CommonUtility;
 using IDManager.DAL;
 using iVision.UI;
 using ZTools;
-using static ZTools.UI.DataGrid;
+using ZTools.UI.DataGrid;
 
 namespace IDManager.View.ConfigTable.VS610
 {

@@ -1,8 +1,6 @@
-using ConfigOption;
 using IDManager.View.Bank;
 using IDManager.View.ConfigTable;
 using IDManager.View.ConfigTable.VS620;
-using IDManager.View.Monitor;
 using iVision.UI;
 using System;
 using System.Collections.Generic;

@@ -1,17 +1,12 @@
 using AdvancedDataGridView;
-using DataGridViewLib;
 using Google.Protobuf;
 using IDManager.Common;
 using IDManager.CommonUtility;
-using IDManager.Models;
-using IDManager.Utility;
-using iVision.Common.Interface;
 using iVision.UI;
 using IDManager.Properties;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
 using Ixtelin.Reader;
-using Ixtelin.Reader.Comm.TrigTiming;
 using Ixtelin.Reader.Datafmt;
 using Ixtelin.Reader.Ftp;
 using Ixtelin.Reader.Imgsaving;

@@ -1,8 +1,6 @@
 using AdvancedDataGridView;
 using IDManager.Common;
 using IDManager.CommonUtility;
-using IDManager.Controller;
-using IDManager.Model;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
 using iVision.UI;
