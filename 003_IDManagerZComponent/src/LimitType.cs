@@ -22,6 +22,8 @@ namespace IDManager.ZComponent
         Num = Numeric,
         Whole = Numeric,
         正整数 = Numeric,
+        Integer = Numeric, Number = Numeric, OnlyNum = Numeric, OnlyNumbers = Numeric,
+        IncludeUintNum = Numeric, PosiOrZero = Numeric,
         EN02 = Hex,
         ASCII = Ascii,
         AscII = Ascii,

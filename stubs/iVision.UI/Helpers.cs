@@ -12,7 +12,7 @@ namespace iVision.UI
     public static class ArrayEx
     {
         /// <summary>Upper-case hex digits of each byte, joined by separator.</summary>
-        public static string ToHexString(byte[] data, string separator)
+        public static string ToHexString(this byte[] data, string separator = "")
         {
             if (data == null) return string.Empty;
             var sb = new StringBuilder();

@@ -27,5 +27,6 @@ namespace ZTools.UI.DataGrid
         ezComboBox = DropList, COMBO_STRING_LIST = DropList, VT_DropList = DropList,
         Password = Custom, Text = Custom, ArrayString = Custom, Macro = Custom, MAC = Custom, ezText = Custom,
         ALPHA_NUMERIC_STRING = Custom, VT_BinaryInt = Custom,
+        INTEGER = Int, Str = String, HEX = Hex, IPADDR = NetIP, COMBOBOX = DropList, Ptr = Custom, BUTTON = Custom,
     }
 }

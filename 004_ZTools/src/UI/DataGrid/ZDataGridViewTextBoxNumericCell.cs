@@ -15,10 +15,10 @@ namespace ZTools.UI.DataGrid
 
         public ZDataGridViewTextBoxNumericCell() : this(int.MinValue, int.MaxValue) { }
 
-        public ZDataGridViewTextBoxNumericCell(int minValue, int maxValue)
+        public ZDataGridViewTextBoxNumericCell(int minVal, int maxVal)
         {
-            MinValue = minValue;
-            MaxValue = maxValue;
+            MinValue = minVal;
+            MaxValue = maxVal;
         }
 
         public int MinValue { get; set; }

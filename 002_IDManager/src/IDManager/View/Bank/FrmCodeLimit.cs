@@ -31,7 +31,7 @@ namespace IDManager.View.Bank
             StyleDataGridView(_dataGrid);
 
             // Any language setting other than "en" gets the Chinese headers.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 _dataGrid.Columns.Add("CodeType", "Code type");
                 _dataGrid.Columns.Add("Count", "Count");
@@ -74,7 +74,7 @@ namespace IDManager.View.Bank
 
         private void SetLanControl()
         {
-            if(Common.AppConfig.Instance.Lan == "en")
+            if(IDManager.Common.AppConfig.Instance.Lan == "en")
             {
             }
         }
@@ -120,7 +120,7 @@ namespace IDManager.View.Bank
                 int count = 0;
                 if(value == null || value.ToString().Length <= 0 || !int.TryParse(value.ToString(), out count) || count < 0 || count > 128)
                 {
-                    if (Common.AppConfig.Instance.Lan == "en")
+                    if (IDManager.Common.AppConfig.Instance.Lan == "en")
                     {
                         MessageBox.Show("Please enter all parameters within the range of 0-128");
                     }

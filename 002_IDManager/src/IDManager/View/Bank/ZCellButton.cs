@@ -8,7 +8,7 @@ namespace IDManager.View.Bank
     /// A small "..." button laid over the right end of one grid cell. The grid shows it over a
     /// cell whose value is edited in a dialog; a click reports that cell.
     /// </summary>
-    public class ZCellButton
+    public class ZCellButton : Button
     {
         public class ClickEventArgs : EventArgs
         {
@@ -23,50 +23,44 @@ namespace IDManager.View.Bank
             public int RowIndex { get; }
         }
 
-        public event EventHandler<ClickEventArgs> OnClick;
+        public new event EventHandler<ClickEventArgs> OnClick;
 
         private readonly DataGridView _grid;
-        private readonly Button _button = new Button();
         private int _col = -1, _row = -1;
 
         public ZCellButton(DataGridView grid)
         {
             _grid = grid;
-            _button.Text = "...";
-            _button.Visible = false;
-            _button.TabStop = false;
-            _button.UseVisualStyleBackColor = true;
-            _button.Click += (s, e) =>
+            Text = "...";
+            Visible = false;
+            TabStop = false;
+            UseVisualStyleBackColor = true;
+            Click += (s, e) =>
             {
                 int col = _col, row = _row;
                 HideCellButton();
                 if (col >= 0 && row >= 0)
                     OnClick?.Invoke(this, new ClickEventArgs(col, row));
             };
-            _grid.Controls.Add(_button);
+            _grid.Controls.Add(this);
             _grid.Scroll += (s, e) => HideCellButton();
         }
-
-        /// <summary>Where the button stands, in the grid's client coordinates.</summary>
-        public Rectangle Bounds => _button.Bounds;
-
-        public bool Visible => _button.Visible;
 
         public void DisplayCellButton(int columnIndex, int rowIndex)
         {
             Rectangle cell = _grid.GetCellDisplayRectangle(columnIndex, rowIndex, true);
             if (cell.Width <= 0 || cell.Height <= 0) return;
             int width = Math.Min(cell.Height + 8, cell.Width);
-            _button.Bounds = new Rectangle(cell.Right - width, cell.Top, width, cell.Height);
+            Bounds = new Rectangle(cell.Right - width, cell.Top, width, cell.Height);
             _col = columnIndex;
             _row = rowIndex;
-            _button.Visible = true;
-            _button.BringToFront();
+            Visible = true;
+            BringToFront();
         }
 
         public void HideCellButton()
         {
-            _button.Visible = false;
+            Visible = false;
             _col = _row = -1;
         }
     }

@@ -38,7 +38,7 @@ namespace IDManager.View.Bank.VS110
             this.panel1 = new System.Windows.Forms.Panel();
             this.doubleBufferedGroupBox1 = new IDManager.ZComponent.DoubleBufferedGroupBox();
             this._btnDetail = new System.Windows.Forms.Button();
-            this._numEditCodeCnt = new ZTools.UI.NumericTextBox();
+            this._numEditCodeCnt = new IDManager.ZComponent.NumericTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this._chkBoxEnableLess = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBank)).BeginInit();
@@ -144,7 +144,7 @@ namespace IDManager.View.Bank.VS110
             0,
             0,
             0});
-            this._numEditCodeCnt.Limit = ZTools.UI.LimitType.OnlyNum;
+            this._numEditCodeCnt.Limit = IDManager.ZComponent.LimitType.OnlyNum;
             this._numEditCodeCnt.Location = new System.Drawing.Point(109, 13);
             this._numEditCodeCnt.Maximum = new decimal(new int[] {
             200,
@@ -216,7 +216,7 @@ namespace IDManager.View.Bank.VS110
         private System.Windows.Forms.Panel panel1;
         private IDManager.ZComponent.DoubleBufferedGroupBox doubleBufferedGroupBox1;
         private System.Windows.Forms.Label label1;
-        private ZTools.UI.NumericTextBox _numEditCodeCnt;
+        private IDManager.ZComponent.NumericTextBox _numEditCodeCnt;
         private System.Windows.Forms.Button _btnDetail;
         private System.Windows.Forms.CheckBox _chkBoxEnableLess;
     }

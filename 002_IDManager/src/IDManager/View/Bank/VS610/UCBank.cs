@@ -17,7 +17,7 @@ using UserControl = System.Windows.Forms.UserControl;
 
 namespace IDManager.View.Bank.VS610
 {
-    public partial class UCBank : IDManager.View.Bank.VS610.IUCBank
+    public partial class UCBank : IUCBank
     {
         protected override CreateParams CreateParams
         {

@@ -861,7 +861,7 @@ namespace IDManager.View.Bank.VS620
             this.panel1 = new System.Windows.Forms.Panel();
             this.doubleBufferedGroupBox1 = new IDManager.ZComponent.DoubleBufferedGroupBox();
             this._btnDetail = new System.Windows.Forms.Button();
-            this._numEditCodeCnt = new ZTools.UI.NumericTextBox();
+            this._numEditCodeCnt = new IDManager.ZComponent.NumericTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this._chkBoxEnableLess = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBank)).BeginInit();
@@ -967,7 +967,7 @@ namespace IDManager.View.Bank.VS620
             0,
             0,
             0});
-            this._numEditCodeCnt.Limit = ZTools.UI.LimitType.OnlyNumbers;
+            this._numEditCodeCnt.Limit = IDManager.ZComponent.LimitType.OnlyNumbers;
             this._numEditCodeCnt.Location = new System.Drawing.Point(127, 11);
             this._numEditCodeCnt.Maximum = new decimal(new int[] {
             200,
@@ -1043,7 +1043,7 @@ namespace IDManager.View.Bank.VS620
         private Panel panel1;
         private DoubleBufferedGroupBox doubleBufferedGroupBox1;
         private Label label1;
-        private ZTools.UI.NumericTextBox _numEditCodeCnt;
+        private IDManager.ZComponent.NumericTextBox _numEditCodeCnt;
         private Button _btnDetail;
         private CheckBox _chkBoxEnableLess;
     }

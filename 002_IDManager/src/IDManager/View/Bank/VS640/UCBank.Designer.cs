@@ -45,7 +45,7 @@ namespace IDManager.View.Bank.VS640
             this.doubleBufferedGroupBox1 = new IDManager.ZComponent.DoubleBufferedGroupBox();
             this._chkBoxEnableLess = new System.Windows.Forms.CheckBox();
             this._btnDetail = new System.Windows.Forms.Button();
-            this._numEditCodeCnt = new ZTools.UI.NumericTextBox();
+            this._numEditCodeCnt = new IDManager.ZComponent.NumericTextBox();
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBank)).BeginInit();
             this.tableLayoutPanel1.SuspendLayout();
@@ -162,7 +162,7 @@ namespace IDManager.View.Bank.VS640
             0,
             0,
             0});
-            this._numEditCodeCnt.Limit = ZTools.UI.LimitType.Numeric;
+            this._numEditCodeCnt.Limit = IDManager.ZComponent.LimitType.Numeric;
             this._numEditCodeCnt.Location = new System.Drawing.Point(151, 12);
             this._numEditCodeCnt.Maximum = new decimal(new int[] {
             200,

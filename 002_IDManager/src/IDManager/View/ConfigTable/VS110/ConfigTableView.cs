@@ -26,6 +26,8 @@ using Ixtelin.Reader.Ftp;
 using Ixtelin.Reader.Net.Fbus;
 using IDManager.Properties;
 using IDManager.View.Common.View;
+using Event_E = Ixtelin.Reader.Input.Event_E;
+using Point = System.Drawing.Point;
 
 namespace IDManager.View.ConfigTable.VS110
 {

@@ -23,6 +23,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using ValueType = ZTools.UI.DataGrid.ValueType_E;
+using Event_E = Ixtelin.Reader.Input.Event_E;
 
 #if true
 namespace IDManager.View.ConfigTable.VS602

@@ -28,6 +28,7 @@ using System.Windows.Forms;
 using ZTools.UI.DataGrid;
 using static IDManager.View.Bank.ZCellButton;
 using ValueType = ZTools.UI.DataGrid.ValueType_E;
+using Event_E = Ixtelin.Reader.Input.Event_E;
 
 namespace IDManager.View.ConfigTable.VS630
 {
