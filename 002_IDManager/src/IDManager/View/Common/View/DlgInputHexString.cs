@@ -1,22 +1,24 @@
 using System;
 using System.Drawing;
-using System.Text;
+using System.Linq;
 using System.Windows.Forms;
+using ZTools.UI.DataGrid;
 
 namespace IDManager.View.Common.View
 {
     /// <summary>
-    /// Asks for up to maxLen bytes typed as hex, two digits a byte; spaces between them are
-    /// allowed. The bytes are in HexString.
+    /// Asks for up to maxLen bytes for a config table cell, typed as hex, two digits a byte, with
+    /// spaces between them allowed. OK is enabled only while the text follows the table's Hex rule;
+    /// the bytes are then in HexString.
     /// </summary>
     public class DlgInputHexString : Form
     {
         private readonly TextBox _textBox = new TextBox();
-        private readonly int _maxLen;
+        private readonly ValueRange _rule;
 
         public DlgInputHexString(int maxLen)
         {
-            _maxLen = maxLen;
+            _rule = new ValueRange { ValueType = ValueType_E.Hex, Minimum = 0, Maximum = maxLen };
             Text = "Hex";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
@@ -27,54 +29,23 @@ namespace IDManager.View.Common.View
             hint.Text = string.Format("Hex bytes (at most {0}), e.g. 0D 0A", maxLen);
             _textBox.SetBounds(12, 36, 336, 23);
             _textBox.CharacterCasing = CharacterCasing.Upper;
-            Button ok = new Button { Text = "OK", Bounds = new Rectangle(192, 70, 75, 25) };
+            Button ok = new Button { Text = "OK", Bounds = new Rectangle(192, 70, 75, 25), DialogResult = DialogResult.OK };
             Button cancel = new Button { Text = "Cancel", Bounds = new Rectangle(273, 70, 75, 25), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) =>
-            {
-                byte[] bytes = Parse(_textBox.Text, _maxLen);
-                if (bytes == null)
-                {
-                    MessageBox.Show(this, string.Format("Please enter 0 to {0} bytes as pairs of hex digits", _maxLen));
-                    return;
-                }
-                HexString = bytes;
-                DialogResult = DialogResult.OK;
-            };
+            _textBox.TextChanged += (s, e) => ok.Enabled = _rule.IsValidValue(_textBox.Text);
             Controls.AddRange(new Control[] { hint, _textBox, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
         }
 
-        private byte[] _bytes = new byte[0];
-
+        /// <summary>The bytes of the text; set, it shows them as hex pairs.</summary>
         public byte[] HexString
         {
-            get { return _bytes; }
-            set
+            get
             {
-                _bytes = value ?? new byte[0];
-                StringBuilder text = new StringBuilder();
-                foreach (byte b in _bytes)
-                    text.Append(text.Length > 0 ? " " : "").Append(b.ToString("X2"));
-                _textBox.Text = text.ToString();
+                string hex = _textBox.Text.Replace(" ", "");
+                return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
             }
-        }
-
-        /// <summary>
-        /// The bytes of hex text, spaces left out; null when a digit is not hex, a pair is
-        /// incomplete or there are more than maxLen bytes.
-        /// </summary>
-        public static byte[] Parse(string text, int maxLen)
-        {
-            string hex = (text ?? "").Replace(" ", "");
-            if (hex.Length % 2 != 0 || hex.Length / 2 > maxLen) return null;
-            byte[] bytes = new byte[hex.Length / 2];
-            for (int i = 0; i < bytes.Length; i++)
-            {
-                if (!Uri.IsHexDigit(hex[2 * i]) || !Uri.IsHexDigit(hex[2 * i + 1])) return null;
-                bytes[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            }
-            return bytes;
+            set { _textBox.Text = string.Join(" ", (value ?? new byte[0]).Select(b => b.ToString("X2"))); }
         }
     }
 }

@@ -1,15 +1,16 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ZTools.UI.DataGrid;
 
 namespace IDManager.View.Common.View
 {
     /// <summary>
-    /// Asks for a dotted IPv4 address. OK is taken only for four numbers of 0 to 255; the address
-    /// is then in IPAddress.
+    /// Asks for a dotted IPv4 address for a config table cell. OK is enabled only while the text
+    /// is four numbers of 0 to 255 (the table's NetIP rule); the address is then in IPAddress.
     /// </summary>
     public class DlgInputIPAddress : Form
     {
+        private static readonly ValueRange Rule = new ValueRange { ValueType = ValueType_E.NetIP };
         private readonly TextBox _textBox = new TextBox();
 
         public DlgInputIPAddress()
@@ -22,17 +23,9 @@ namespace IDManager.View.Common.View
 
             _textBox.SetBounds(12, 12, 236, 23);
             _textBox.MaxLength = 15;
-            Button ok = new Button { Text = "OK", Bounds = new Rectangle(92, 45, 75, 25) };
+            Button ok = new Button { Text = "OK", Bounds = new Rectangle(92, 45, 75, 25), DialogResult = DialogResult.OK, Enabled = false };
             Button cancel = new Button { Text = "Cancel", Bounds = new Rectangle(173, 45, 75, 25), DialogResult = DialogResult.Cancel };
-            ok.Click += (s, e) =>
-            {
-                if (!IsValidAddress(_textBox.Text))
-                {
-                    MessageBox.Show(this, "Please enter a valid IP address, such as 192.168.1.10");
-                    return;
-                }
-                DialogResult = DialogResult.OK;
-            };
+            _textBox.TextChanged += (s, e) => ok.Enabled = Rule.IsValidValue(_textBox.Text);
             Controls.AddRange(new Control[] { _textBox, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
@@ -42,21 +35,6 @@ namespace IDManager.View.Common.View
         {
             get { return _textBox.Text.Trim(); }
             set { _textBox.Text = value; }
-        }
-
-        /// <summary>Four dot-separated decimal numbers, each 0 to 255.</summary>
-        public static bool IsValidAddress(string text)
-        {
-            string[] parts = (text ?? "").Trim().Split('.');
-            if (parts.Length != 4) return false;
-            foreach (string part in parts)
-            {
-                if (part.Length == 0 || part.Length > 3) return false;
-                foreach (char c in part)
-                    if (c < '0' || c > '9') return false;
-                if (int.Parse(part) > 255) return false;
-            }
-            return true;
         }
     }
 }
