@@ -5,55 +5,57 @@ using System.Windows.Forms;
 namespace IDManager.View.Bank
 {
     /// <summary>
-    /// A small "..." button laid over the right end of one grid cell. The grid shows it over a
-    /// cell whose value is edited in a dialog; a click reports that cell.
+    /// Small "..." button laid over one cell of a grid, for cells edited through a dialog. The grid
+    /// shows it on a cell with <see cref="DisplayCellButton"/>; a click raises
+    /// <see cref="OnClick"/> with that cell's column and row.
     /// </summary>
     public class ZCellButton : Button
     {
         public class ClickEventArgs : EventArgs
         {
+            public int ColumnIndex { get; }
+
+            public int RowIndex { get; }
+
             public ClickEventArgs(int columnIndex, int rowIndex)
             {
                 ColumnIndex = columnIndex;
                 RowIndex = rowIndex;
             }
-
-            public int ColumnIndex { get; }
-
-            public int RowIndex { get; }
         }
 
-        public new event EventHandler<ClickEventArgs> OnClick;
-
         private readonly DataGridView _grid;
-        private int _col = -1, _row = -1;
+        private int _columnIndex = -1;
+        private int _rowIndex = -1;
+
+        public new event EventHandler<ClickEventArgs> OnClick;
 
         public ZCellButton(DataGridView grid)
         {
             _grid = grid;
             Text = "...";
-            Visible = false;
             TabStop = false;
-            UseVisualStyleBackColor = true;
-            Click += (s, e) =>
-            {
-                int col = _col, row = _row;
-                HideCellButton();
-                if (col >= 0 && row >= 0)
-                    OnClick?.Invoke(this, new ClickEventArgs(col, row));
-            };
-            _grid.Controls.Add(this);
-            _grid.Scroll += (s, e) => HideCellButton();
+            Visible = false;
+            Cursor = Cursors.Hand;
+            grid.Controls.Add(this);
+            // A scroll moves the cells away from under the button.
+            grid.Scroll += (sender, e) => HideCellButton();
+            Click += (sender, e) => OnClick?.Invoke(this, new ClickEventArgs(_columnIndex, _rowIndex));
         }
 
+        /// <summary>Shows the button at the right end of the cell, or hides it if the cell is not in view.</summary>
         public void DisplayCellButton(int columnIndex, int rowIndex)
         {
             Rectangle cell = _grid.GetCellDisplayRectangle(columnIndex, rowIndex, true);
-            if (cell.Width <= 0 || cell.Height <= 0) return;
-            int width = Math.Min(cell.Height + 8, cell.Width);
+            if (cell.Width <= 0 || cell.Height <= 0)
+            {
+                HideCellButton();
+                return;
+            }
+            int width = Math.Min(cell.Width, Math.Max(cell.Height, 24));
             Bounds = new Rectangle(cell.Right - width, cell.Top, width, cell.Height);
-            _col = columnIndex;
-            _row = rowIndex;
+            _columnIndex = columnIndex;
+            _rowIndex = rowIndex;
             Visible = true;
             BringToFront();
         }
@@ -61,7 +63,6 @@ namespace IDManager.View.Bank
         public void HideCellButton()
         {
             Visible = false;
-            _col = _row = -1;
         }
     }
 }
