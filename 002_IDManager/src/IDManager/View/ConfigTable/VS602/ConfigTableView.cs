@@ -3,8 +3,6 @@ using IDManager.Common;
 using IDManager.CommonUtility;
 using IDManager.View.Bank;
 using IDManager.View.Common.View;
-using IDManager.View.Configuration;
-using IDManager.View.Configuration.Froms;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Datafmt;
 using Ixtelin.Reader.Ftp;
@@ -25,6 +23,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using ValueType = ZTools.UI.DataGrid.ValueType_E;
+using Event_E = Ixtelin.Reader.Input.Event_E;
 
 #if true
 namespace IDManager.View.ConfigTable.VS602
