@@ -55,6 +55,7 @@ namespace IDManager.View.Ethernet
 
             _lastPlcMode = lastplcProc;
 
+            _config = config;
             _step4.Settings = config;
             _step4.SelectingMslMode = mslmode;
             _step4.IsOutDataLimitOff = isOutDataLimitOff;
