@@ -52,15 +52,20 @@ namespace IDManager.ZComponent
             set { _maximum = value; if (_minimum > value) _minimum = value; KeepInRange(); }
         }
 
-        // A new range moves the value into it without raising ValueChanged: the panels set their
-        // ranges before any configuration is loaded.
+        // A new range moves the value into it without raising ValueChanged or TextChanged: the
+        // panels set their ranges before any configuration is loaded, when their change handlers
+        // have nothing to write into yet.
+        private bool _ranging;
+
         private void KeepInRange()
         {
             decimal value = Math.Max(_minimum, Math.Min(_maximum, _value));
             if (value != _value)
             {
                 _value = value;
+                _ranging = true;
                 ShowValue();
+                _ranging = false;
             }
         }
 
@@ -136,7 +141,8 @@ namespace IDManager.ZComponent
                     OnValueChanged(EventArgs.Empty);
                 }
             }
-            base.OnTextChanged(e);
+            if (!_ranging)
+                base.OnTextChanged(e);
         }
 
         protected override void OnValidating(CancelEventArgs e)

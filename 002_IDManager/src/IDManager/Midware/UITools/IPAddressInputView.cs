@@ -22,7 +22,7 @@ namespace IDManager.Midware.UITools
 
         public event EventHandler ValueChanged;
 
-        public event CancelEventHandler IPAddressValidating;
+        public event EventHandler<CancelEventArgs> IPAddressValidating;
 
         public IPAddressInputView()
         {
