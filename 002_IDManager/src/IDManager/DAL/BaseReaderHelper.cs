@@ -2,8 +2,6 @@ using Ixtelin.Reader;
 using Ixtelin.Reader.Net;
 using Ixtelin.Reader.Bank;
 using Ixtelin.Reader.Bank.Code;
-using Ixtelin.Protocol.R2000;
-using Ixtelin.Protocol.R1500;
 using Ixtelin.Reader.Tune;
 
 namespace IDManager.DAL

@@ -5,16 +5,8 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using IDManager.Common;
 using IDManager.DAL.Communicate;
-using IDManager.DAL.Communicate.Stream;
 using IDManager.DAL.Protocol;
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.Protocol.Commands.Config;
-using IDManager.DAL.Protocol.Commands.Device;
-using IDManager.DAL.Protocol.Commands.File;
-using IDManager.DAL.Protocol.Commands.Heartbeat;
-using IDManager.DAL.Protocol.Commands.Scan;
-using IDManager.DAL.Protocol.Commands.Test;
-using IDManager.DAL.Protocol.Commands.UserCmd;
 using IDManager.DAL.Storage.Configuration;
 using SuperSimpleTcp;
 using ZTools;
@@ -142,8 +134,8 @@ namespace IDManager.DAL
             // Only HID and serial keep their USB type; every other value is passed on as Unknown.
             switch (usbType)
             {
-                case Communicate.DeviceConnections.USBType_E.UsbHid:
-                case Communicate.DeviceConnections.USBType_E.SerialPort:
+                case Communicate.DeviceConnections.USBType_E.Keyboard:
+                case Communicate.DeviceConnections.USBType_E.Com:
                     return _ConnectionManager.Connect(connType, sn, ver, usbType);
                 default:
                     return _ConnectionManager.Connect(connType, sn, ver, Communicate.DeviceConnections.USBType_E.Unknown);
@@ -528,6 +520,8 @@ namespace IDManager.DAL
                             break;
                         case (int)CmdType_E.SendFile:
                             Ixtelin.Reader.File.SendFileResp sendFileResp = Ixtelin.Reader.File.SendFileResp.Parser.ParseFrom(command.DataPart);
+                            // Lets the file transfer send its next package.
+                            IDManager.DAL.FileTransfer.FileTransferBase.autoEvent.Set();
                             // Percent sent, integer division: package 5 of 20 gives 25. PkgCnt
                             // above zero avoids dividing by zero.
                             if (sendFileResp != null && sendFileResp.PkgCnt != null && sendFileResp.PkgIndex != null && sendFileResp.PkgCnt>0)

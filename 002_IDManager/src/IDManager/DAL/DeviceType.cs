@@ -1,4 +1,3 @@
-using iVisionUI.Common;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Dev;
 

@@ -7,10 +7,8 @@ using Ixtelin.Reader.Net;
 using Ixtelin.Reader.Tune;
 using Ixtelin.Reader.File;
 using Ixtelin.Reader.Test;
-using Ixtelin.Reader.Record;
-using Ixtelin.Reader.Lmg;
-using Ixtelin.Reader.CodeJpg;
 using Ixtelin.Reader.Bank;
+using Ixtelin.Reader.Bank.Code;
 using Ixtelin.Reader.Dev;
 using Ixtelin.Reader.Timing;
 using Ixtelin.Reader.Misc;
@@ -142,7 +140,7 @@ namespace IDManager.DAL
                 {
                     // Enable is read through Value, so a code whose Enable wrapper is null throws
                     // here.
-                    if (code.CodeTypeE != CodeTypeE.Undefined && code.Enable.Value)
+                    if (code.CodeTypeE != CodeType_E.CodeUnknown && code.Enable.Value)
                     {
                         // The returned name is discarded; the call has no effect on the result.
                         BarcodeHelper.BarcodeName(code.CodeTypeE);
@@ -162,7 +160,7 @@ namespace IDManager.DAL
             {
                 foreach (var code in bank.CodeOpt.Codes)
                 {
-                    if (code.CodeTypeE != CodeTypeE.Undefined && code.Enable.Value)
+                    if (code.CodeTypeE != CodeType_E.CodeUnknown && code.Enable.Value)
                     {
                         if (_enableCodes.Length != 0) _enableCodes += ",";
                         _enableCodes += BarcodeHelper.BarcodeName(code.CodeTypeE);

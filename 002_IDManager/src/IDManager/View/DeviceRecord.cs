@@ -1,4 +1,4 @@
-using IDManager.DAL.Communicate.DeviceConnections;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Storage.Configuration;
 
 namespace IDManager.View

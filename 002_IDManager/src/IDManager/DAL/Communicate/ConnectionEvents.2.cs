@@ -1,45 +1,33 @@
 using IDManager.DAL.Protocol.Base;
-using Ixtelin.Reader;
-using System;
 using System.Collections.Generic;
-using System.Drawing;
 
 namespace IDManager.DAL.Communicate
 {
     /// <summary>
     /// Receive a command event.
     /// </summary>
-    public class CommandEventArgs : EventArgs
+    public partial class CommandEventArgs
     {
-        /// <summary>
-        /// Command.
-        /// </summary>
-        public List<Command> Commands { get; private set; }
-        /// <summary>
-        /// Only one of Commands and Commands1 is set, depending on the constructor; the other stays
-        /// null.
-        /// </summary>
-        public List<string> Commands1 { get; private set; }
         /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="command"></param>
-        public CommandEventArgs(List<Command> command)
+        public CommandEventArgs(List<Command> command) : base(null)
         {
-            Commands = command;
+            _commands = command;
         }
         /// <summary>
         /// Used for plain-text replies, which are not parsed into Command objects.
         /// </summary>
-        public CommandEventArgs(List<string> command)
+        public CommandEventArgs(List<string> command) : base(null)
         {
-            Commands1 = command;
+            _commands1 = command;
         }
     }
     /// <summary>
     /// Receive a data event.
     /// </summary>
-    public class DataEventArgs : EventArgs
+    public partial class DataEventArgs
     {
         /// <summary>
         /// Data.
@@ -50,34 +38,16 @@ namespace IDManager.DAL.Communicate
         /// Constructor.
         /// </summary>
         /// <param name="data"></param>
-        public DataEventArgs(List<byte[]> data)
+        public DataEventArgs(List<byte[]> data) : base(null)
         {
             Data = data;
-        }
-    }
-
-
-    /// <summary>
-    /// Receive a image event.
-    /// </summary>
-    public class ImageEventArgs : EventArgs
-    {
-        public GrabImgEntity Image { get; private set; }
-
-        /// <summary>
-        /// Construtor.
-        /// </summary>
-        /// <param name="image"></param>
-        public ImageEventArgs(GrabImgEntity image)
-        {
-            Image = image;
         }
     }
 
     /// <summary>
     /// Receive a file event.
     /// </summary>
-    public class FileEventArgs : EventArgs
+    public partial class FileEventArgs
     {
         /// <summary>
         /// File name.
@@ -93,7 +63,7 @@ namespace IDManager.DAL.Communicate
         /// Constructor.
         /// </summary>
         /// <param name="fileName"></param>
-        public FileEventArgs(string fileName, string srcFileName, string destName)
+        public FileEventArgs(string fileName, string srcFileName, string destName) : base(null)
         {
             FileName = fileName;
             SrcFileName = srcFileName;

@@ -145,7 +145,7 @@ namespace IDManager.DAL.Communicate
     /// Only one of Commands and Commands1 is set, depending on the constructor used; the other
     /// stays null, so handlers must check both.
     /// </summary>
-    public class CommandEventArgs : CommonEventArgs
+    public partial class CommandEventArgs : CommonEventArgs
     {
         private List<Command> _commands;
         private List<string> _commands1;
@@ -167,7 +167,7 @@ namespace IDManager.DAL.Communicate
             _commands1 = cmds;
         }
     }
-    public class DataEventArgs : CommonEventArgs
+    public partial class DataEventArgs : CommonEventArgs
     {
         private string _commands;
         public string Commands
@@ -207,7 +207,7 @@ namespace IDManager.DAL.Communicate
     /// <summary>
     /// FileInfo here is the type from the imported reader file namespace, not System.IO.FileInfo.
     /// </summary>
-    public class FileEventArgs : CommonEventArgs
+    public partial class FileEventArgs : CommonEventArgs
     {
         private FileInfo _FileInfo;
         private byte[] _FileContent;

@@ -191,7 +191,7 @@ namespace IDManager.DAL.Communicate
                                 // raises a disconnect and fails.
                                 if (_device.IsOpen)
                                 {
-                                    GlobalEvents.Instance.DisconnectEvent(usbSN);
+                                    GlobalEvents.Instance.DisconnectEvent(usbSN, false);
                                     Logger.Error("冲突");
                                     return false;
 
@@ -304,7 +304,7 @@ namespace IDManager.DAL.Communicate
             if (sp != null)
             {
                 Logger.Debug("Sp_Disposed");
-                GlobalEvents.Instance.DisconnectEvent(usbSN);
+                GlobalEvents.Instance.DisconnectEvent(usbSN, false);
                 watcher?.Stop();
                 watcher?.Dispose();
                 sp = null;
@@ -554,7 +554,7 @@ namespace IDManager.DAL.Communicate
             {
 
                 MessageBox.Show("设备已拔出，配置未保存", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-                GlobalEvents.Instance.DisconnectEvent(usbSN);
+                GlobalEvents.Instance.DisconnectEvent(usbSN, false);
                 _device.CloseDevice();
                 _device.Dispose();
             }
@@ -578,7 +578,7 @@ namespace IDManager.DAL.Communicate
                 _device.CloseDevice();
                 _device.Dispose();
                 _device = null;
-                GlobalEvents.Instance.DisconnectEvent(usbSN);
+                GlobalEvents.Instance.DisconnectEvent(usbSN, false);
                 
             }
             if (sp != null)
@@ -614,7 +614,7 @@ namespace IDManager.DAL.Communicate
         /// <param name="adaptorIp"></param>
         public void SetUdpAdaptor(string adaptorIp)
         {
-            _UdpManager?.Start(adaptorIp);
+            _UdpManager?.Start(adaptorIp, 0);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using IDManager.Forms;
 using System;
 
 namespace IDManager.DAL.Communicate

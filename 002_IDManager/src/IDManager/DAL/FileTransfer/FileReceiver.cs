@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
-using System.IO;
 using System.Linq;
 using System.Security.Policy;
 using IDManager.DAL.Communicate;
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.Protocol.Convert;
 using Ixtelin.Reader.File;
 
 namespace IDManager.DAL.FileTransfer

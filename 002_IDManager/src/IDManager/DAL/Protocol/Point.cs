@@ -1,5 +1,3 @@
-using IDManager.Utility;
-
 namespace IDManager.DAL.Protocol
 {
     /// <summary>

@@ -1,27 +1,17 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 using IDManager.DAL;
-using IDManager.DAL.ConfigData;
 using Newtonsoft.Json;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Bank;
 using Ixtelin.Reader.Bank.Code;
 using Ixtelin.Reader.Dev;
-using Ixtelin.Reader.Help;
 using Ixtelin.Reader.Net;
-using Ixtelin.Reader.Ocr;
-using Ixtelin.Reader.Ocr.Recipe;
-using Ixtelin.Reader.Ocr.Rule;
-using Ixtelin.Reader.Protocol;
 using System.IO.Ports;
 using System.Timers;
 using System.Windows.Forms;
 using IDManager.Midware.Tools;
 using Google.Protobuf.WellKnownTypes;
-using iVisionUI;
-using iVisionUI.Common;
 
-namespace IDManager.Forms.Module
+namespace IDManager.DAL
 {
 	/// <summary>
 	/// The provider attribute lets the WinForms designer open subclasses of this abstract control.

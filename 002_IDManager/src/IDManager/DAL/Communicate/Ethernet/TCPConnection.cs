@@ -1,5 +1,4 @@
 using IDManager.Common;
-using IDManager.DAL.DataProvider;
 using IDManager.DAL.Protocol.Base;
 using System;
 using System.Net.Sockets;
@@ -114,7 +113,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                 }
                 break;
             }
-            return this._client.IsConnected ? RetCode_E.OK : RetCode_E.ConnectFail;
+            return this._client.IsConnected ? RetCode_E.OK : RetCode_E.TCPConnectFailed;
         }
 
         public override void Disconnect()

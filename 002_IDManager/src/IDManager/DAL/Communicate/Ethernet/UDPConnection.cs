@@ -1,5 +1,4 @@
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.DataProvider;
 using IDManager.Common;
 
 namespace IDManager.DAL.Communicate.Ethernet

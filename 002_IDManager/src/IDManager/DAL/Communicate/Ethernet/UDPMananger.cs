@@ -4,7 +4,6 @@ using System.Text;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.DataProvider;
 using IDManager.Common;
 using System.Net;
 using ZTools;
@@ -124,7 +123,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                             {
                                 switch (cmd.CmdType)
                                 {
-                                    case (uint)Command.CmdType_E.FindDev:
+                                    case (byte)Command.CmdType_E.FindDev:
                                         // FindDev replies count only within 3000 ms of the last
                                         // find, force-IP or group request, since all three reset
                                         // the start tick.
@@ -145,7 +144,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                                             }
                                         }
                                         break;
-                                    case (uint)Command.CmdType_E.CMD_DEVIP:
+                                    case (byte)Command.CmdType_E.CMD_DEVIP:
                                         Ixtelin.Reader.ForceIpResp fiResp = Ixtelin.Reader.ForceIpResp.Parser.ParseFrom(cmd.DataPart);
                                         if (fiResp != null)
                                         {
@@ -159,7 +158,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                                             }
                                         }
                                         break;
-                                    case (uint)Command.CmdType_E.CMD_FIND_GROUP:
+                                    case (byte)Command.CmdType_E.CMD_FIND_GROUP:
                                         // Group replies use a 2000 ms window that matches the
                                         // group timer, deduplicated by IP address.
                                         if (SysTime.CurrentTickMs() < this._startFindTicks + 2000)

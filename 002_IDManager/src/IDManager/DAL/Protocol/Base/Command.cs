@@ -83,6 +83,17 @@ namespace IDManager.DAL.Protocol.Base
             RptDoFTest = 0xcd,
             RptFocusResult = 0xce,
         }
+
+        /// <summary>
+        /// The names the UDP discovery code uses for CommandType_E values (CoreUIManager's
+        /// dispatch names come with RptSelfCheck.Types.CmdType_E, which has the same values).
+        /// </summary>
+        public enum CmdType_E
+        {
+            FindDev = CommandType_E.FindDevice,
+            CMD_DEVIP = CommandType_E.ForceIp,
+            CMD_FIND_GROUP = CommandType_E.FindGroup,
+        }
         #endregion
 
         #region prop

@@ -1,4 +1,3 @@
-using ExpandableGridView.Helpers;
 using Google.Protobuf;
 using IDManager.DAL.Protocol.Base;
 using IDManager.View;
@@ -14,7 +13,6 @@ using ZTools;
 using System.Collections.Generic;
 using System.Text;
 using Newtonsoft.Json;
-using ZComponent;
 
 namespace IDManager.DAL.Protocol.Base
 {

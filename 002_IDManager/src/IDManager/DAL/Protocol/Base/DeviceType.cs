@@ -6,7 +6,7 @@ namespace IDManager.DAL.Protocol.Base
     {       
         public static DeviceClass_E ToDeviceType(int val)
         {
-            return (val < 0 || val >= (int)DeviceClass_E.Max)
+            return (val < 0 || val >= (int)DeviceClass_E.Maximum)
                 ? DeviceClass_E.Unknown : (DeviceClass_E)val;
         }       
     }

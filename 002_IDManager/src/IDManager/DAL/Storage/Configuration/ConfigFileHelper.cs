@@ -1,3 +1,4 @@
+using Google.Protobuf;
 using Ixtelin.Reader;
 using System.IO;
 using Newtonsoft.Json;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using Ixtelin.Reader;
 using Ixtelin.Reader.Dev;
 using Google.Protobuf.WellKnownTypes;
-using IDManager.Utility;
 using IDManager.View;
-using IDManager.BLL;
 
 namespace IDManager.DAL.Storage.Configuration
 {

@@ -1,0 +1,147 @@
+using Google.Protobuf;
+using IDManager.Common;
+using IDManager.DAL;
+using IDManager.DAL.Communicate;
+using IDManager.DAL.Protocol.Base;
+using IDManager.View;
+using Ixtelin.Reader.File;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Xunit;
+using FileInfo = Ixtelin.Reader.File.FileInfo;
+
+namespace IDManager.Tests.Dal
+{
+    // The reader jobs through CoreUIManager as the program joins them, against ReaderPeer on
+    // loopback: discovery by broadcast from the adaptor address, connecting, the config round
+    // trip, text readers, files both ways.
+    [Collection("Dal")]
+    public class ReaderLinkTests : IDisposable
+    {
+        private readonly ReaderPeer _peer = new ReaderPeer();
+        private static CoreUIManager Core => CoreUIManager.Instance;
+
+        public ReaderLinkTests()
+        {
+            AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
+            AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
+            if (UCDeviceList.Instance == null)
+                UCDeviceList.Instance = new UCDeviceList();
+            Core.DeviceSN = null;
+        }
+
+        public void Dispose()
+        {
+            Core.Disconnect(_peer.Sn);
+            Core.Disconnect(_peer.Mac);
+            _peer.Dispose();
+        }
+
+        // The UDP and TCP clients keep receiving after the test (async void loops); started off
+        // xunit's synchronization context, the test need not wait for them to end.
+        private static T Off<T>(Func<T> run) => Task.Run(run).Result;
+
+        private void Discover()
+        {
+            // Each round makes new readers (the text list comes first, then both); wait for them.
+            Reader old = Core.ReaderOfSerialNum(_peer.Sn);
+            Off(() => { Core.FindDevice(DeviceConnections.ConnType_E.Ethernet); return 0; });
+            Assert.True(Until(() => Core.ReaderOfSerialNum(_peer.Sn) is Reader r && r != old && Core.ReaderOfSerialNum(_peer.Mac) != null));
+        }
+
+        private static bool Until(Func<bool> done, int ms = 5000)
+        {
+            for (int t = 0; t < ms && !done(); t += 20)
+                Thread.Sleep(20);
+            return done();
+        }
+
+        [Fact]
+        public void DiscoveryFillsTheDeviceRecords()
+        {
+            Discover();
+            Assert.Equal(_peer.BinIp, Core.DeviceManager.DeviceIP(_peer.Sn));
+            Assert.Equal("255.0.0.0", Core.DeviceManager.CurrentConfig(_peer.Sn).GetDeviceRecord().NetMask);
+            var text = Core.DeviceManager.CurrentConfig(_peer.Mac).GetRecord();
+            Assert.Equal(_peer.TextIp, text.IPAddress);
+            Assert.Equal("V090100FBS-1.0", text.BootVer);
+        }
+
+        [Fact]
+        public void ConnectLoadsTheConfigAndSendsItBack()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Sn);
+            var loaded = new AutoResetEvent(false);
+            var saved = new AutoResetEvent(false);
+            reader.Events.LoadConfigSucc += (s, e) => loaded.Set();
+            reader.Events.RecieveSetConfigResponse += (s, e) => saved.Set();
+
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Sn, "")));
+            Assert.True(loaded.WaitOne(5000));
+            Assert.Equal("SIM-READER", Core.DeviceManager.CurrentConfig(_peer.Sn).GlobalCfg.DeviceName.ToStringUtf8());
+
+            var changing = Core.DeviceManager.ChangingConfig(_peer.Sn);
+            changing.GlobalCfg.DeviceName = ByteString.CopyFromUtf8("RENAMED");
+            Core.ExecCommand(CommandBank.SaveConfig(changing.NormalCfg, changing.GlobalCfg));
+            Assert.True(saved.WaitOne(5000));
+            Assert.Equal("RENAMED", _peer.Config.GlobalOpt.DeviceName.ToStringUtf8());
+
+            Core.ExecCommand(CommandBank.LoadConfig());
+            Assert.True(loaded.WaitOne(5000));
+            Assert.Equal("RENAMED", Core.DeviceManager.CurrentConfig(_peer.Sn).GlobalCfg.DeviceName.ToStringUtf8());
+        }
+
+        [Fact]
+        public void TextReaderRepliesAreCutIntoLines()
+        {
+            // Each reply comes in two writes, split inside the line.
+            _peer.TextReply = line =>
+            {
+                string r = line.Substring(0, line.Length - 3) + (line.Contains("AutoExpRange") ? "7,7,7,7,7)\r\n" : "7)\r\n");
+                return new[] { r.Substring(0, r.Length - 4), r.Substring(r.Length - 4) };
+            };
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Mac);
+            var loaded = new ManualResetEvent(false);
+            reader.Events.LoadConfigSucc += (s, e) => loaded.Set();
+
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Mac, "V090100FBS-1.0")));
+            Assert.True(loaded.WaitOne(10000));
+            Assert.True(Until(() => _peer.Lines.Count == CommandBank.getAllParam().Count));
+            Assert.Equal(new[] { "7" }, Core.DeviceManager.ParamMap["Gain"]);
+            Assert.Equal(new[] { "7" }, Core.DeviceManager.ParamMap["ExpMode"]);
+        }
+
+        [Fact]
+        public void FilesGoAsAcknowledgedPackagesAndComeBackWhole()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Sn);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Sn, "")));
+
+            byte[] content = Enumerable.Range(0, 3 * 4096 + 100).Select(i => (byte)(i * 7)).ToArray();
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, content);
+            var progress = new List<int>();
+            reader.Events.SendFileProgress += (s, e) => { lock (progress) progress.Add(e.Progress); };
+            Assert.True(Core.SendConfigFile(path));
+            Assert.True(Until(() => progress.Contains(100)));
+            Assert.Equal(FileType_E.FtypConfig, _peer.Packages[0].FileInfo.FileType);
+            Assert.Equal(content, _peer.Packages.SelectMany(p => p.FilePkg.Data.ToByteArray()).ToArray());
+            Assert.Equal(new[] { 25, 50, 75, 100 }, progress);
+            File.Delete(path);
+
+            FileEventArgs got = null;
+            reader.Events.ReceiveFile += (s, e) => got = e;
+            _peer.SendFileToProgram(new FileInfo { FileType = FileType_E.FtypImage, FileSize = content.Length, FileName = ByteString.CopyFromUtf8("a.bmp") }, content, 1000);
+            Assert.True(Until(() => got != null));
+            Assert.Equal(content, got.FileContent);
+            Assert.Equal("a.bmp", got.FileInfo.FileName.ToStringUtf8());
+        }
+    }
+}
