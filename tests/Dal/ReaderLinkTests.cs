@@ -143,5 +143,28 @@ namespace IDManager.Tests.Dal
             Assert.Equal(content, got.FileContent);
             Assert.Equal("a.bmp", got.FileInfo.FileName.ToStringUtf8());
         }
+
+        [Fact]
+        public void CodesAndLiveImagesComeBackByChannel()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Sn);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Sn, "")));
+            Ixtelin.Reader.RptCode codes = null;
+            ZImage image = null;
+            reader.Events.ReceiveCodes += (s, e) => codes = e.Codes;
+            reader.Events.ReceiveImage += (s, e) => image = e.Image;
+
+            var rpt = new Ixtelin.Reader.RptCode { Codes = { new Ixtelin.Reader.CodeResult { Code = ByteString.CopyFromUtf8("HELLO"), BankId = 2 } } };
+            _peer.Push(55286, ReaderPeer.Frame(Command.CommandType_E.RptCode, 0, rpt, _peer.Sn));
+            // BankId, type, timestamp, RAW, width 4, height 2, length 8, pixels (big-endian numbers)
+            byte[] blob = { 1, 2, 0, 0, 0, 9, (byte)ImgFormat_E.ImgFmtRaw, 0, 4, 0, 2, 0, 0, 0, 8, 1, 2, 3, 4, 5, 6, 7, 8 };
+            _peer.Push(55276, ProtocolBase.Pack(new Command(false) { CmdType = (byte)Command.CommandType_E.SendImagePtcol, SerialNumber = _peer.Sn, DataPart = blob }));
+
+            Assert.True(Until(() => codes != null && image != null));
+            Assert.Equal("HELLO", codes.Codes[0].Code.ToStringUtf8());
+            Assert.True(image.IsValidImage());
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, image.ImageData);
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace IDManager.Tests.Dal
 
         private readonly List<IDisposable> _open = new List<IDisposable>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
-        private Stream _imageChannel;
+        private readonly Dictionary<int, Stream> _channels = new Dictionary<int, Stream>();
 
         public ReaderPeer()
         {
@@ -74,6 +74,12 @@ namespace IDManager.Tests.Dal
             return ProtocolBase.Pack(new Command(true) { CmdType = (byte)type, CmdIndex = index, SerialNumber = sn, DataPart = msg.ToByteArray() });
         }
 
+        /// <summary>Writes raw bytes on the channel the program opened to the given port.</summary>
+        public void Push(int port, byte[] data)
+        {
+            lock (_channels) _channels[port].Write(data, 0, data.Length);
+        }
+
         /// <summary>Sends the file as SendFile packages (not responses) on the image channel.</summary>
         public void SendFileToProgram(FileInfo info, byte[] content, int size)
         {
@@ -83,14 +89,13 @@ namespace IDManager.Tests.Dal
                 var pkg = new SendFile { FilePkg = new FilePackage { Index = i, PkgCnt = count, Data = ByteString.CopyFrom(content, (i - 1) * size, Math.Min(size, content.Length - (i - 1) * size)) } };
                 if (i == 1) pkg.FileInfo = info;
                 byte[] frame = ProtocolBase.Pack(new Command(false) { CmdType = (byte)Command.CommandType_E.SendFile, SerialNumber = Sn, DataPart = pkg.ToByteArray() });
-                _imageChannel.Write(frame, 0, frame.Length);
+                Push(55276, frame);
             }
         }
 
         private void ServeBinary(TcpClient client, Stream s)
         {
-            if (((IPEndPoint)client.Client.LocalEndPoint).Port == 55276)
-                _imageChannel = s;
+            lock (_channels) _channels[((IPEndPoint)client.Client.LocalEndPoint).Port] = s;
             while (ReadRequest(s, out byte type, out byte index, out byte[] data))
             {
                 IMessage reply = null;

@@ -18,7 +18,8 @@ namespace IDManager.DAL.Protocol.Base
             if (cmd == null)
                 return null;
             int dataLen = (cmd.DataPart == null) ? 0 : cmd.DataPart.Length;
-            int deviceSNLen = (cmd.SerialNumber == null) ? 0 : cmd.SerialNumber.Length;
+            // The SN field is 10 bytes; any other length sends no SN (and no HasSN flag).
+            int deviceSNLen = (cmd.SerialNumber == null || cmd.SerialNumber.Length != 10) ? 0 : 10;
 
             if (dataLen > 0)
                 cmd.Flag |= (int)Command.FlagBit_E.HasData;
