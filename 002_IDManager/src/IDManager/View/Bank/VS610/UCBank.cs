@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using HidLibrary;
 using IDManager.Common;
 using IDManager.DAL;
-using IDManager.DeviceControl;
 using IDManager.View.Common;
 using Ixtelin.Reader.Bank;
 using ZTools;
