@@ -13,12 +13,9 @@ using IDManager.Common;
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
 using static IDManager.DAL.GlobalEvents;
-using IDManager.DAL.Lib;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Protocol.Base;
-using IDManager.DAL.Report;
-using IDManager.Emgu;
 using System.Text.RegularExpressions;
-using ZComponent.NpoiModule;
 using ZTools;
 using static IDManager.DAL.Protocol.Base.CommandBank;
 

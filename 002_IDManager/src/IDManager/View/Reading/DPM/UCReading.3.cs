@@ -1,19 +1,13 @@
-using DevExpress.Utils.Internal;
-using DevExpress.XtraRichEdit.Fields.Expression;
 using HidLibrary;
-using IDManager.Data;
 using IDManager.DAL;
 using IDManager.DAL.Protocol.Base;
 using IDManager.DAL.Storage;
-using IDManager.Data;
 using IDManager.ZComponent;
-using iVisionUI;
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using ZTools;
-using static IDManager.View.Reading.DPMResolution.UC_DPMResolution;
 
 namespace IDManager.View.Reading.DPM
 {

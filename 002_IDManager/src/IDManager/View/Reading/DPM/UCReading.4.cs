@@ -7,30 +7,16 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Media;
 using DevExpress.XtraEditors;
-using IDManager.Setting;
-using MyTools;
-using Emgu.CV;
-using Emgu.CV.Structure;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Security;
 using iVision;
-using IDEngine;
-using IDEngine.ID;
 using System.Collections.ObjectModel;
 using IDManager;
-using ICSharpCode.TextEditor.Document;
 using HidLibrary;
-using IDEngine.Command;
-using IDEngine.Setting;
-using CommonUtility;
-using ZComponent;
-using IDManager.HW;
 using IDManager.View;
 using System.Xml.Serialization;
-using ZResourceProtocol;
-using ZConnectProtocol.Feature.Reading;
 using System.Drawing.Imaging;
 using IDManager.View.Reading.DPM;
 using Ixtelin.Reader;
@@ -38,17 +24,7 @@ using Ixtelin.Reader.Test;
 
 using System.Globalization;
 
-using IDEngine.Monitor;
-using IDManager.Log;
-using IDManager.Performance;
-using ZRule;
 using System.Data.SqlClient;
-using ZTools.ICR;
-using ExpandableGridView;
-using ZXingWrapper;
-using ZConnectCore;
-using ZFaceProtocol;
-using MyTools.Extension;
 #endregion
 namespace IDManager.View.Reading.DPM
 {

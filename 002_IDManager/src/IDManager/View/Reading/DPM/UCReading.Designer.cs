@@ -7,7 +7,6 @@ namespace IDManager.View.Reading.DPM
         /// <summary> 
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Component Designer generated code
 
@@ -28,17 +27,17 @@ namespace IDManager.View.Reading.DPM
             this.panel3 = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
             this.cbxImage = new System.Windows.Forms.ComboBox();
-            this.TargetValue = new IDManager.ZComponent.CustomNumericUpDown();
-            this.expMaxWhite = new IDManager.ZComponent.CustomNumericUpDown();
-            this.expMinWhite = new IDManager.ZComponent.CustomNumericUpDown();
-            this.GainMax = new IDManager.ZComponent.CustomNumericUpDown();
-            this.GainMin = new IDManager.ZComponent.CustomNumericUpDown();
+            this.TargetValue = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.expMaxWhite = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.expMinWhite = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.GainMax = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.GainMin = new IDManager.ZComponent.MatchCustomNumericUpDown();
             this.label10 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this._grpBoxSensorSize = new IDManager.ZComponent.DoubleBufferedGroupBox();
-            this._numDropGain = new IDManager.ZComponent.CustomNumericUpDown();
-            this._numDropExposure = new IDManager.ZComponent.CustomNumericUpDown();
+            this._numDropGain = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this._numDropExposure = new IDManager.ZComponent.MatchCustomNumericUpDown();
             this.label4 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.ctxMenuCodeConsole = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -136,13 +135,13 @@ namespace IDManager.View.Reading.DPM
             this.panel10 = new System.Windows.Forms.Panel();
             this.Bluepanel = new System.Windows.Forms.Panel();
             this._chkBlue = new System.Windows.Forms.CheckBox();
-            this.expMaxBlue = new IDManager.ZComponent.CustomNumericUpDown();
-            this.expMinBlue = new IDManager.ZComponent.CustomNumericUpDown();
+            this.expMaxBlue = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.expMinBlue = new IDManager.ZComponent.MatchCustomNumericUpDown();
             this.label29 = new System.Windows.Forms.Label();
             this.Redpanel = new System.Windows.Forms.Panel();
             this._chkRed = new System.Windows.Forms.CheckBox();
-            this.expMaxRed = new IDManager.ZComponent.CustomNumericUpDown();
-            this.expMinRed = new IDManager.ZComponent.CustomNumericUpDown();
+            this.expMaxRed = new IDManager.ZComponent.MatchCustomNumericUpDown();
+            this.expMinRed = new IDManager.ZComponent.MatchCustomNumericUpDown();
             this.label28 = new System.Windows.Forms.Label();
             this.WhitePanel = new System.Windows.Forms.Panel();
             this._chkWhite = new System.Windows.Forms.CheckBox();

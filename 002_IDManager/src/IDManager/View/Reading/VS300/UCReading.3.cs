@@ -10,24 +10,15 @@ using System.Windows;
 using System.Windows.Forms;
 using IDManager.CommonUtility;
 using IDManager.DAL;
-using IDManager.DAL.CommEvents;
-using IDManager.DAL.CommLog;
 using IDManager.DAL.Communicate;
-using IDManager.DAL.Communicate.DeviceConnections;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Protocol;
+using IDManager.DAL.Communicate.USB;
 using IDManager.DAL.Protocol.Base;
 using IDManager.Midware.UImageViewer;
 using IDManager.Midware.UImageViewer.ROI;
-using IDManager.Util;
-using IDManager.ZComponent.Exceptions;
-using IDManager.ZComponent.UIFramwork;
-using IDManager.ZComponent.Util;
 using Google.Protobuf;
 using IDManager.Common;
-using IDManager.DAL.Mat;
-using IDManager.Form;
-using IDManager.Helpers;
-using IDManager.VM;
 using IDManager.ZComponent;
 using ZTools;
 using ZEventArgs = IDManager.DAL.GlobalEvents;
@@ -89,10 +80,6 @@ namespace IDManager.View.Reading.VS300
 
       _isShowPic = _chkShowPic.Checked;
     }
-
-    public static bool _isShowPic = false;
-
-    public static int mode;
 
 
     private void Num_DiscountAmount_MouseWheel(object sender, MouseEventArgs e)

@@ -1,35 +1,12 @@
-using IDManager.BLL.BuildCode;
-using IDManager.BLL.Controller.Burnning;
-using IDManager.BLL.DataConvert;
-using IDManager.BLL.Model;
-using IDManager.BLL.Service;
-using IDManager.BLL.Service.Reporting;
-using IDManager.BLL.Technology;
 using IDManager.DAL;
-using IDManager.DAL.CoreManager;
-using IDManager.DAL.Reading;
 using IDManager.ZComponent;
-using iVision.Common;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using ZTools;
-using IDManager.DAL.Global;
 using Google.Protobuf.Collections;
-using MaterialHandling.BLL.Service;
-using MaterialHandling.BLL.Service.Reporting;
-using IDManager.BLL.Controller.Reading;
-using IDManager.BLL.Access;
-using IDManager.BLL.Controller.Code;
-using IDManager.ZComponent.Modal;
-using IDManager.DAL.Language;
-using IDManager.BLL.Controller.Print;
-using IDManager.BLL.BrushCode;
-using IDManager.BLL.Loger;
-using IDManager.BLL.Controller.ReadingConfirm;
-using IDManager.BLL.Controller.Export;
 using DevExpress.XtraEditors;
-using IDManager.DAL.Communicate.DeviceConnections;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Communicate;
 using IDManager.DAL.Protocol.Base;
 
@@ -94,9 +71,6 @@ namespace IDManager.View.Reading.VS300
         /// <summary>
         /// 监视图中是否显示照片
         /// </summary>
-        public static bool _isShowPic;
-
-        public static int mode;
       
 
         private void _chkShowPic_CheckedChanged(object sender, EventArgs e)

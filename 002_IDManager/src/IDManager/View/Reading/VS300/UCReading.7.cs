@@ -5,8 +5,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.Timers;
 using System.Net.NetworkInformation;
-using iVisionUI.UI;
-using Microsoft.Office.Interop.Excel;
 
 namespace IDManager.View.Reading.VS300
 {
@@ -17,11 +15,6 @@ namespace IDManager.View.Reading.VS300
         /// thread-safe for writes from several threads.
         /// </summary>
         public static Dictionary<string, string> _ChangedParam = new Dictionary<string, string>();
-        public static bool _isShowPic = false;
-        /// <summary>
-        /// -1 means no test mode is selected yet; valid modes start at 0.
-        /// </summary>
-        public static int mode = -1;
         public delegate void FreezeUI(bool bFreeze);
 
         /// <summary>

@@ -13,7 +13,7 @@ using ZTools;
 using IDManager.Common;
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
-using IDManager.DAL.Communicate.DeviceConnections;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Protocol.Base;
 using IDManager.View.Reading.Depth;
 using static IDManager.DAL.GlobalEvents;
@@ -47,8 +47,6 @@ namespace IDManager.View.Reading.VS300
         private ImgType imgType;
         private System.Windows.Forms.Panel pnlDetail;
         private System.Windows.Forms.ComboBox cbxImage;// 成像模式组合框
-
-        public static Dictionary<string, string> _ChangedParam;
         private TableLayoutPanel tabLayoutMain;
         private TableLayoutPanel tabLayoutRight;
         private TableLayoutPanel tabLayoutLeft;
@@ -65,19 +63,19 @@ namespace IDManager.View.Reading.VS300
         private TextBox _textBoxTestData;
         private UCDepthResult ucDepthResult1;
         private ZComponent.DoubleBufferedGroupBox _grpBoxSensorSize;
-        private CustomNumericUpDown _numDropGain;
-        private CustomNumericUpDown _numDropExposure;
+        private MatchCustomNumericUpDown _numDropGain;
+        private MatchCustomNumericUpDown _numDropExposure;
         private Label label4;
         private Label label2;
         private CheckBox _chkBoxSaveImage;
         private Button _btnOpenDir;
         private Panel panel3;
         private ZComponent.DoubleBufferedGroupBox _grpAuto;
-        private CustomNumericUpDown TargetValue;
-        private CustomNumericUpDown expMax;
-        private CustomNumericUpDown expMin;
-        private CustomNumericUpDown GainMax;
-        private CustomNumericUpDown GainMin;
+        private MatchCustomNumericUpDown TargetValue;
+        private MatchCustomNumericUpDown expMax;
+        private MatchCustomNumericUpDown expMin;
+        private MatchCustomNumericUpDown GainMax;
+        private MatchCustomNumericUpDown GainMin;
         private Label label10;
         private Label label9;
         private Label label8;

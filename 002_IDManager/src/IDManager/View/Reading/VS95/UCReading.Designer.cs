@@ -18,19 +18,19 @@ namespace IDManager.View.Reading.VS95
 			this.pnlDetail = new System.Windows.Forms.Panel();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this._grpAuto = new IDManager.ZComponent.DoubleBufferedGroupBox();
-			this._GainMax = new ZTools.UI.NumericTextBox();
-			this._GainMin = new ZTools.UI.NumericTextBox();
-			this._expMax = new ZTools.UI.NumericTextBox();
-			this._expMin = new ZTools.UI.NumericTextBox();
-			this._TargetValue = new ZTools.UI.NumericTextBox();
+			this._GainMax = new IDManager.ZComponent.NumericTextBox();
+			this._GainMin = new IDManager.ZComponent.NumericTextBox();
+			this._expMax = new IDManager.ZComponent.NumericTextBox();
+			this._expMin = new IDManager.ZComponent.NumericTextBox();
+			this._TargetValue = new IDManager.ZComponent.NumericTextBox();
 			this.label10 = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.cbxImage = new System.Windows.Forms.ComboBox();
 			this._grpBoxSensorSize = new IDManager.ZComponent.DoubleBufferedGroupBox();
-			this._numDropGain = new IDManager.ZComponent.CustomNumericUpDown();
-			this._numDropExposure = new IDManager.ZComponent.CustomNumericUpDown();
+			this._numDropGain = new IDManager.ZComponent.MatchCustomNumericUpDown();
+			this._numDropExposure = new IDManager.ZComponent.MatchCustomNumericUpDown();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.ctxMenuCodeConsole = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -146,7 +146,7 @@ namespace IDManager.View.Reading.VS95
 			this.label7 = new System.Windows.Forms.Label();
 			this.textBoxSPort = new System.Windows.Forms.TextBox();
 			this.checkBoxServer = new System.Windows.Forms.CheckBox();
-			this._cusPicNum = new IDManager.ZComponent.CustomNumericUpDown();
+			this._cusPicNum = new IDManager.ZComponent.MatchCustomNumericUpDown();
 			this.groupBoxTCP = new System.Windows.Forms.GroupBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
@@ -362,7 +362,7 @@ namespace IDManager.View.Reading.VS95
 			0,
 			0,
 			0});
-			this._GainMax.Limit = ZTools.UI.LimitType.Int;
+			this._GainMax.Limit = IDManager.ZComponent.LimitType.Int;
 			this._GainMax.Location = new System.Drawing.Point(121, 14);
 			this._GainMax.Maximum = new decimal(new int[] {
 			16,
@@ -396,7 +396,7 @@ namespace IDManager.View.Reading.VS95
 			0,
 			0,
 			0});
-			this._GainMin.Limit = ZTools.UI.LimitType.Int;
+			this._GainMin.Limit = IDManager.ZComponent.LimitType.Int;
 			this._GainMin.Location = new System.Drawing.Point(62, 14);
 			this._GainMin.Maximum = new decimal(new int[] {
 			16,
@@ -430,7 +430,7 @@ namespace IDManager.View.Reading.VS95
 			0,
 			0,
 			0});
-			this._expMax.Limit = ZTools.UI.LimitType.Int;
+			this._expMax.Limit = IDManager.ZComponent.LimitType.Int;
 			this._expMax.Location = new System.Drawing.Point(121, 40);
 			this._expMax.Maximum = new decimal(new int[] {
 			9600,
@@ -464,7 +464,7 @@ namespace IDManager.View.Reading.VS95
 			0,
 			0,
 			0});
-			this._expMin.Limit = ZTools.UI.LimitType.Int;
+			this._expMin.Limit = IDManager.ZComponent.LimitType.Int;
 			this._expMin.Location = new System.Drawing.Point(62, 40);
 			this._expMin.Maximum = new decimal(new int[] {
 			1000,
@@ -498,7 +498,7 @@ namespace IDManager.View.Reading.VS95
 			0,
 			0,
 			0});
-			this._TargetValue.Limit = ZTools.UI.LimitType.Int;
+			this._TargetValue.Limit = IDManager.ZComponent.LimitType.Int;
 			this._TargetValue.Location = new System.Drawing.Point(62, 67);
 			this._TargetValue.Maximum = new decimal(new int[] {
 			255,

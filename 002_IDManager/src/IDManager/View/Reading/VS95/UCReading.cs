@@ -585,7 +585,6 @@ namespace IDManager.View.Reading.VS95
 
             public bool Tri_param { get; set; }
         }
-        public FreezeUI FreezeUIHandler;
 
         public int _ClientEnable = 0;
 
@@ -631,8 +630,8 @@ namespace IDManager.View.Reading.VS95
         private System.Windows.Forms.TabPage tabPage2;
         public UCReadTest ucReadTest1;
         private IDManager.ZComponent.DoubleBufferedGroupBox _grpBoxSensorSize;
-        private IDManager.ZComponent.CustomNumericUpDown _numDropGain;
-        private IDManager.ZComponent.CustomNumericUpDown _numDropExposure;
+        private IDManager.ZComponent.MatchCustomNumericUpDown _numDropGain;
+        private IDManager.ZComponent.MatchCustomNumericUpDown _numDropExposure;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.CheckBox _chkBoxSaveImage;
@@ -689,7 +688,7 @@ namespace IDManager.View.Reading.VS95
         private System.Windows.Forms.CheckBox _chkAllSelected;
         private System.Windows.Forms.CheckBox _chkVer;
         public System.Windows.Forms.RadioButton radioBtnContinuous;
-        private IDManager.ZComponent.CustomNumericUpDown _cusPicNum;
+        private IDManager.ZComponent.MatchCustomNumericUpDown _cusPicNum;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage3;
@@ -752,10 +751,10 @@ namespace IDManager.View.Reading.VS95
         private System.Windows.Forms.CheckBox _chkAxis;
         private System.Windows.Forms.Panel panel6;
         private System.Windows.Forms.CheckBox _chkErrRead;
-        private ZTools.UI.NumericTextBox _TargetValue;
-        private ZTools.UI.NumericTextBox _expMin;
-        private ZTools.UI.NumericTextBox _expMax;
-        private ZTools.UI.NumericTextBox _GainMin;
-        private ZTools.UI.NumericTextBox _GainMax;
+        private IDManager.ZComponent.NumericTextBox _TargetValue;
+        private IDManager.ZComponent.NumericTextBox _expMin;
+        private IDManager.ZComponent.NumericTextBox _expMax;
+        private IDManager.ZComponent.NumericTextBox _GainMin;
+        private IDManager.ZComponent.NumericTextBox _GainMax;
     }
 }
