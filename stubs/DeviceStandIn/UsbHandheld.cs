@@ -9,6 +9,8 @@
 //     [n payload bytes, n <= 93][zeros][byte 99: 1 when the message goes on in the next report].
 //     A message is a reply ("code value" items, each ended by 0x06), a decoded code (symbology id
 //     set, the code text) or a picture (a BMP or JPEG file, "8830048" / "8830046").
+//   PC -> device, report 0x00: product string request, answered by a report 0x00 holding
+//     "HHS-1C-CDD" (VS300) or "HHS-3C-CDD" (DPM) in UTF-16LE.
 // With --com PORT it also answers on that serial port (the far end of a virtual pair, 115200 8N1):
 // the program writes [FF 4D 0D][payload] (WriteComData) or raw file blocks (WriteComFile); replies,
 // codes (ended by CR LF) and pictures go back as plain bytes.
@@ -113,6 +115,15 @@ namespace DeviceStandIn
                 var report = new byte[head[0] | head[1] << 8];
                 if (!ReadAll(peer.Stream, report) || report.Length < 2)
                     break;
+                if (report[0] == 0x00)   // descriptor request: the product string (UTF-16LE), in a report with id 0
+                {
+                    byte[] product = Encoding.Unicode.GetBytes(_model == "DPM" ? "HHS-3C-CDD" : "HHS-1C-CDD");
+                    var frame = new byte[3 + product.Length];
+                    frame[0] = (byte)(product.Length + 1); frame[1] = (byte)((product.Length + 1) >> 8);
+                    product.CopyTo(frame, 3);
+                    peer.Send(frame);
+                    continue;
+                }
                 if (report[0] != 0xFD)
                     continue;
                 byte[] payload;

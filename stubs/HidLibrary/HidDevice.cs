@@ -11,6 +11,8 @@
 //   report id, then the report data]. Write sends the caller's buffer as one report (its first
 //   byte is the report id); each report the handheld sends is handed to ReadReport / Read.
 // - After connecting, the stand-in sends nothing until it gets a report.
+// - ReadProduct asks for the product string with a one-byte report of id 0 on a connection of its
+//   own; the handheld answers with one report of id 0 holding the string in UTF-16LE.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -238,6 +240,36 @@ namespace HidLibrary
             data[0] = report.ReportId;
             report.Data.CopyTo(data, 1);
             return new HidDeviceData(data);
+        }
+
+        /// <summary>
+        /// The product string (UTF-16LE) the handheld reports, asked on a short separate connection
+        /// as a report with id 0 and answered by one report with id 0; false when nothing answers.
+        /// </summary>
+        public bool ReadProduct(out byte[] data)
+        {
+            data = new byte[0];
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(_host, _port);
+                    client.ReceiveTimeout = 1000;
+                    NetworkStream stream = client.GetStream();
+                    stream.Write(new byte[] { 2, 0, 0, 0 }, 0, 4);
+                    var header = new byte[2];
+                    if (!ReadExactly(stream, header)) return false;
+                    var body = new byte[header[0] | header[1] << 8];
+                    if (body.Length == 0 || !ReadExactly(stream, body) || body[0] != 0) return false;
+                    data = new byte[body.Length - 1];
+                    Array.Copy(body, 1, data, 0, data.Length);
+                    return true;
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is SocketException)
+            {
+                return false;
+            }
         }
 
         private void ReadLoop(TcpClient client, BlockingCollection<HidReport> reports)
