@@ -166,5 +166,27 @@ namespace IDManager.Tests.Dal
             Assert.True(image.IsValidImage());
             Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, image.ImageData);
         }
+
+        [Fact]
+        public void TextReaderFramesComeOnTheImagePort()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Mac);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Mac, "V090100FBS-1.0")));
+            ZImage image = null;
+            reader.Events.ReceiveImage += (s, e) => image = e.Image;
+
+            Off(() => Core.ExecCommand(CommandBank.TurnOnOffLive(true, 1)));   // opens the image port
+            Assert.True(Until(() => _peer.HasChannel(30000)));
+            byte[] frame = new byte[12 + 1280 * 1024];
+            frame[1] = 1024 >> 8; frame[5] = 1280 >> 8; frame[100] = 77;
+            _peer.Push(30000, frame.Take(500000).ToArray());
+            _peer.Push(30000, frame.Skip(500000).ToArray());
+
+            Assert.True(Until(() => image != null));
+            Assert.Equal(1024, image.Width);
+            Assert.Equal(1280, image.Height);
+            Assert.Equal(77, image.ImageData[88]);
+        }
     }
 }

@@ -67,11 +67,17 @@ namespace IDManager.Tests.Dal
             foreach (int port in new[] { 55266, 55276, 55286, 55256 })
                 Tcp(BinIp, port, ServeBinary);
             Tcp(TextIp, 30001, ServeText);
+            Tcp(TextIp, 30000, (c, st) => { lock (_channels) _channels[30000] = st; });
         }
 
         public static byte[] Frame(Command.CommandType_E type, byte index, IMessage msg, string sn)
         {
             return ProtocolBase.Pack(new Command(true) { CmdType = (byte)type, CmdIndex = index, SerialNumber = sn, DataPart = msg.ToByteArray() });
+        }
+
+        public bool HasChannel(int port)
+        {
+            lock (_channels) return _channels.ContainsKey(port);
         }
 
         /// <summary>Writes raw bytes on the channel the program opened to the given port.</summary>
