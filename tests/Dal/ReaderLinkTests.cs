@@ -188,5 +188,27 @@ namespace IDManager.Tests.Dal
             Assert.Equal(1280, image.Height);
             Assert.Equal(77, image.ImageData[88]);
         }
+
+        [Fact]
+        public void TextReaderFirmwareGoesAsAcknowledgedBlocks()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Mac);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Mac, "V090100FBS-1.0")));
+            Assert.True(Until(() => _peer.Lines.Count == CommandBank.getAllParam().Count));
+            var progress = new List<int>();
+            reader.Events.SendFileProgress += (s, e) => { lock (progress) progress.Add(e.Progress); };
+
+            byte[] content = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, content);
+            Assert.True(Core.UpgradeFw(FwUpdateType_E.UtypApp, path, 1));
+
+            Assert.True(Until(() => _peer.Uploaded && progress.Contains(100)));
+            Assert.Equal(content, _peer.Upload.Take(300));
+            Assert.All(_peer.Upload.Skip(300), b => Assert.Equal(0x1A, b));
+            Assert.Equal(0, CoreUIManager.file_state);
+            File.Delete(path);
+        }
     }
 }

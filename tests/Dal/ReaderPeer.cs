@@ -83,6 +83,7 @@ namespace IDManager.Tests.Dal
         /// <summary>Writes raw bytes on the channel the program opened to the given port.</summary>
         public void Push(int port, byte[] data)
         {
+            SpinWait.SpinUntil(() => HasChannel(port), 5000);   // the accept may lag the connect
             lock (_channels) _channels[port].Write(data, 0, data.Length);
         }
 
@@ -153,14 +154,36 @@ namespace IDManager.Tests.Dal
             return true;
         }
 
+        // Lines end in CR (LF may follow); after "N,PROGRAM" come XMODEM blocks (SOH, number, its
+        // complement, 128 bytes, byte sum), each answered ACK, and EOT, answered ACK.
         private void ServeText(TcpClient client, Stream s)
         {
-            var reader = new StreamReader(s, Encoding.ASCII);
-            string line;
-            while ((line = ReadLine(reader)) != null)
+            var latin1 = Encoding.GetEncoding(28591);
+            var line = new List<byte>();
+            int c;
+            while ((c = ReadByte(s)) >= 0)
             {
-                lock (Lines) Lines.Add(line);
-                foreach (string part in TextReply(line))
+                if (Upload != null)
+                {
+                    if (c == 0x01)
+                    {
+                        byte[] block = new byte[131];
+                        if (!ReadAll(s, block)) return;
+                        Upload.AddRange(block.Skip(2).Take(128));
+                    }
+                    else if (c == 0x04)
+                        Uploaded = true;
+                    s.WriteByte(0x06);
+                    continue;
+                }
+                if (c == '\n' && line.Count == 0) continue;
+                line.Add((byte)c);
+                if (c != '\r') continue;
+                string text = latin1.GetString(line.ToArray()) + "\n";
+                line.Clear();
+                lock (Lines) Lines.Add(text);
+                if (text.Contains("N,PROGRAM")) Upload = new List<byte>();
+                foreach (string part in TextReply(text))
                 {
                     byte[] b = Encoding.ASCII.GetBytes(part);
                     s.Write(b, 0, b.Length);
@@ -169,17 +192,14 @@ namespace IDManager.Tests.Dal
             }
         }
 
-        private static string ReadLine(StreamReader r)
+        public List<byte> Upload;
+        public volatile bool Uploaded;
+
+        private static int ReadByte(Stream s)
         {
-            var sb = new StringBuilder();
-            int c;
-            while ((c = r.Read()) >= 0)
-            {
-                sb.Append((char)c);
-                if (sb.Length > 1 && sb[sb.Length - 2] == '\r' && sb[sb.Length - 1] == '\n')
-                    return sb.ToString();
-            }
-            return null;
+            try { return s.ReadByte(); }
+            catch (IOException) { return -1; }
+            catch (ObjectDisposedException) { return -1; }
         }
 
         private static bool ReadAll(Stream s, byte[] b)

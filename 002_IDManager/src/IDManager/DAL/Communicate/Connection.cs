@@ -253,6 +253,9 @@ namespace IDManager.DAL.Communicate
                 RaiseText(lines);
         }
 
+        /// <summary>
+        /// One event a line, so a line its handler fails on costs no other.
+        /// </summary>
         private void RaiseText(List<string> lines)
         {
             foreach (string line in lines)
@@ -261,8 +264,15 @@ namespace IDManager.DAL.Communicate
                     stop = 1;
                 else if (line.Contains("OnlineExecution") || line.Contains("modeFrame"))
                     stop = 0;
+                try
+                {
+                    _Events.HandleCommandReceived(this, SerialNumber, new List<string> { line });
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex.ToString());
+                }
             }
-            _Events.HandleCommandReceived(this, SerialNumber, lines);
         }
 
         /// <summary>
