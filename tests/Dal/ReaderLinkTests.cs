@@ -210,5 +210,13 @@ namespace IDManager.Tests.Dal
             Assert.Equal(0, CoreUIManager.file_state);
             File.Delete(path);
         }
+
+        [Fact]
+        public void TextForceIpIsBroadcastFromTheAdaptor()
+        {
+            Discover();
+            Off(() => { Core.ForceIp("127.0.0.9+255.0.0.0+127.0.0.1"); return 0; });
+            Assert.True(Until(() => { lock (_peer.TextProbes) return _peer.TextProbes.Any(p => p.StartsWith("4f3d-CIP+127.0.0.9+255.0.0.0+127.0.0.1+")); }));
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace IDManager.Tests.Dal
             GlobalOpt = new GlobalOpt { DeviceName = ByteString.CopyFromUtf8("SIM-READER") },
         };
         public readonly List<SendFile> Packages = new List<SendFile>();
-        public readonly List<string> Lines = new List<string>();
+        public readonly List<string> Lines = new List<string>(), TextProbes = new List<string>();
         public Func<string, string[]> TextReply = line => new[] { line };
 
         private readonly List<IDisposable> _open = new List<IDisposable>();
@@ -62,12 +62,18 @@ namespace IDManager.Tests.Dal
                     DevInfo = new Ixtelin.Reader.Dev.DeviceInfo { Sn = Sn, DevType = Ixtelin.Reader.Dev.DeviceType_E.DtypeVs600, MacAddress = "00-11-22-33-44-55", DevName = "VS600" },
                     NetworkOpt = new Ixtelin.Reader.Net.EthernetOpt { IpAddress = BinIp.Replace('.', '-'), Submask = "255-0-0-0", Gateway = "127-0-0-1" },
                 }, Sn) : null);
-            Udp(10000, (from, data) => Encoding.UTF8.GetString(data) == "4f3d-FND"
+            Udp(10000, (from, data) => Record(Encoding.UTF8.GetString(data)) == "4f3d-FND"
                 ? Encoding.UTF8.GetBytes("4f3d-MAC+" + TextIp + "+" + string.Join("-", Enumerable.Range(0, 6).Select(i => Mac.Substring(2 * i, 2))) + "+255-0-0-0+127-0-0-1+VS95SIM+V090100FBS-1.0") : null);
             foreach (int port in new[] { 55266, 55276, 55286, 55256 })
                 Tcp(BinIp, port, ServeBinary);
             Tcp(TextIp, 30001, ServeText);
             Tcp(TextIp, 30000, (c, st) => { lock (_channels) _channels[30000] = st; });
+        }
+
+        private string Record(string probe)
+        {
+            lock (TextProbes) TextProbes.Add(probe);
+            return probe;
         }
 
         public static byte[] Frame(Command.CommandType_E type, byte index, IMessage msg, string sn)

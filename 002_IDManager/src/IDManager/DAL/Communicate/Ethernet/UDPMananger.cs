@@ -284,6 +284,7 @@ namespace IDManager.DAL.Communicate.Ethernet
         {
             try
             {
+                this.StartOnAdaptor();
                 Transmission msg = new Transmission(data);
                 TransmissionResult result = await this._udpClientServer.SendAsync("255.255.255.255", this._port, msg);
                 if (result != null)
@@ -299,6 +300,22 @@ namespace IDManager.DAL.Communicate.Ethernet
                 ZTools.UDP.Util.DialogUtils.ShowErrorDialog(ex.Message);
             }
         }
+        /// <summary>
+        /// Force IP and find group can be a manager's first sends (the text one never finds
+        /// devices), so they start its socket on the adaptor as SendCommand does.
+        /// </summary>
+        private void StartOnAdaptor()
+        {
+            if (!this.IsServerStarted)
+            {
+                try
+                {
+                    this.Start(AppConfig.Instance.NwkAdaptorIP, 0);
+                }
+                catch { }
+            }
+        }
+
         /// <summary>
         /// Sends a command by broadcast.
         /// </summary>
@@ -341,6 +358,7 @@ namespace IDManager.DAL.Communicate.Ethernet
         {
             try
             {
+                this.StartOnAdaptor();
                 Transmission msg = new Transmission(data);
                 TransmissionResult result = await this._udpClientServer.SendAsync("255.255.255.255", this._port, msg);
                 if (result != null)
