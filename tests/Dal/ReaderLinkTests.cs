@@ -143,5 +143,72 @@ namespace IDManager.Tests.Dal
             Assert.Equal(content, got.FileContent);
             Assert.Equal("a.bmp", got.FileInfo.FileName.ToStringUtf8());
         }
+
+        [Fact]
+        public void CodesAndLiveImagesComeBackByChannel()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Sn);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Sn, "")));
+            Ixtelin.Reader.RptCode codes = null;
+            ZImage image = null;
+            reader.Events.ReceiveCodes += (s, e) => codes = e.Codes;
+            reader.Events.ReceiveImage += (s, e) => image = e.Image;
+
+            var rpt = new Ixtelin.Reader.RptCode { Codes = { new Ixtelin.Reader.CodeResult { Code = ByteString.CopyFromUtf8("HELLO"), BankId = 2 } } };
+            _peer.Push(55286, ReaderPeer.Frame(Command.CommandType_E.RptCode, 0, rpt, _peer.Sn));
+            // BankId, type, timestamp, RAW, width 4, height 2, length 8, pixels (big-endian numbers)
+            byte[] blob = { 1, 2, 0, 0, 0, 9, (byte)ImgFormat_E.ImgFmtRaw, 0, 4, 0, 2, 0, 0, 0, 8, 1, 2, 3, 4, 5, 6, 7, 8 };
+            _peer.Push(55276, ProtocolBase.Pack(new Command(false) { CmdType = (byte)Command.CommandType_E.SendImagePtcol, SerialNumber = _peer.Sn, DataPart = blob }));
+
+            Assert.True(Until(() => codes != null && image != null));
+            Assert.Equal("HELLO", codes.Codes[0].Code.ToStringUtf8());
+            Assert.True(image.IsValidImage());
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, image.ImageData);
+        }
+
+        [Fact]
+        public void TextReaderFramesComeOnTheImagePort()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Mac);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Mac, "V090100FBS-1.0")));
+            ZImage image = null;
+            reader.Events.ReceiveImage += (s, e) => image = e.Image;
+
+            Off(() => Core.ExecCommand(CommandBank.TurnOnOffLive(true, 1)));   // opens the image port
+            Assert.True(Until(() => _peer.HasChannel(30000)));
+            byte[] frame = new byte[12 + 1280 * 1024];
+            frame[1] = 1024 >> 8; frame[5] = 1280 >> 8; frame[100] = 77;
+            _peer.Push(30000, frame.Take(500000).ToArray());
+            _peer.Push(30000, frame.Skip(500000).ToArray());
+
+            Assert.True(Until(() => image != null));
+            Assert.Equal(1024, image.Width);
+            Assert.Equal(1280, image.Height);
+            Assert.Equal(77, image.ImageData[88]);
+        }
+
+        [Fact]
+        public void TextReaderFirmwareGoesAsAcknowledgedBlocks()
+        {
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Mac);
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Mac, "V090100FBS-1.0")));
+            Assert.True(Until(() => _peer.Lines.Count == CommandBank.getAllParam().Count));
+            var progress = new List<int>();
+            reader.Events.SendFileProgress += (s, e) => { lock (progress) progress.Add(e.Progress); };
+
+            byte[] content = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, content);
+            Assert.True(Core.UpgradeFw(FwUpdateType_E.UtypApp, path, 1));
+
+            Assert.True(Until(() => _peer.Uploaded && progress.Contains(100)));
+            Assert.Equal(content, _peer.Upload.Take(300));
+            Assert.All(_peer.Upload.Skip(300), b => Assert.Equal(0x1A, b));
+            Assert.Equal(0, CoreUIManager.file_state);
+            File.Delete(path);
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace IDManager.Tests.Dal
 
         private readonly List<IDisposable> _open = new List<IDisposable>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
-        private Stream _imageChannel;
+        private readonly Dictionary<int, Stream> _channels = new Dictionary<int, Stream>();
 
         public ReaderPeer()
         {
@@ -67,11 +67,24 @@ namespace IDManager.Tests.Dal
             foreach (int port in new[] { 55266, 55276, 55286, 55256 })
                 Tcp(BinIp, port, ServeBinary);
             Tcp(TextIp, 30001, ServeText);
+            Tcp(TextIp, 30000, (c, st) => { lock (_channels) _channels[30000] = st; });
         }
 
         public static byte[] Frame(Command.CommandType_E type, byte index, IMessage msg, string sn)
         {
             return ProtocolBase.Pack(new Command(true) { CmdType = (byte)type, CmdIndex = index, SerialNumber = sn, DataPart = msg.ToByteArray() });
+        }
+
+        public bool HasChannel(int port)
+        {
+            lock (_channels) return _channels.ContainsKey(port);
+        }
+
+        /// <summary>Writes raw bytes on the channel the program opened to the given port.</summary>
+        public void Push(int port, byte[] data)
+        {
+            SpinWait.SpinUntil(() => HasChannel(port), 5000);   // the accept may lag the connect
+            lock (_channels) _channels[port].Write(data, 0, data.Length);
         }
 
         /// <summary>Sends the file as SendFile packages (not responses) on the image channel.</summary>
@@ -83,14 +96,13 @@ namespace IDManager.Tests.Dal
                 var pkg = new SendFile { FilePkg = new FilePackage { Index = i, PkgCnt = count, Data = ByteString.CopyFrom(content, (i - 1) * size, Math.Min(size, content.Length - (i - 1) * size)) } };
                 if (i == 1) pkg.FileInfo = info;
                 byte[] frame = ProtocolBase.Pack(new Command(false) { CmdType = (byte)Command.CommandType_E.SendFile, SerialNumber = Sn, DataPart = pkg.ToByteArray() });
-                _imageChannel.Write(frame, 0, frame.Length);
+                Push(55276, frame);
             }
         }
 
         private void ServeBinary(TcpClient client, Stream s)
         {
-            if (((IPEndPoint)client.Client.LocalEndPoint).Port == 55276)
-                _imageChannel = s;
+            lock (_channels) _channels[((IPEndPoint)client.Client.LocalEndPoint).Port] = s;
             while (ReadRequest(s, out byte type, out byte index, out byte[] data))
             {
                 IMessage reply = null;
@@ -142,14 +154,36 @@ namespace IDManager.Tests.Dal
             return true;
         }
 
+        // Lines end in CR (LF may follow); after "N,PROGRAM" come XMODEM blocks (SOH, number, its
+        // complement, 128 bytes, byte sum), each answered ACK, and EOT, answered ACK.
         private void ServeText(TcpClient client, Stream s)
         {
-            var reader = new StreamReader(s, Encoding.ASCII);
-            string line;
-            while ((line = ReadLine(reader)) != null)
+            var latin1 = Encoding.GetEncoding(28591);
+            var line = new List<byte>();
+            int c;
+            while ((c = ReadByte(s)) >= 0)
             {
-                lock (Lines) Lines.Add(line);
-                foreach (string part in TextReply(line))
+                if (Upload != null)
+                {
+                    if (c == 0x01)
+                    {
+                        byte[] block = new byte[131];
+                        if (!ReadAll(s, block)) return;
+                        Upload.AddRange(block.Skip(2).Take(128));
+                    }
+                    else if (c == 0x04)
+                        Uploaded = true;
+                    s.WriteByte(0x06);
+                    continue;
+                }
+                if (c == '\n' && line.Count == 0) continue;
+                line.Add((byte)c);
+                if (c != '\r') continue;
+                string text = latin1.GetString(line.ToArray()) + "\n";
+                line.Clear();
+                lock (Lines) Lines.Add(text);
+                if (text.Contains("N,PROGRAM")) Upload = new List<byte>();
+                foreach (string part in TextReply(text))
                 {
                     byte[] b = Encoding.ASCII.GetBytes(part);
                     s.Write(b, 0, b.Length);
@@ -158,17 +192,14 @@ namespace IDManager.Tests.Dal
             }
         }
 
-        private static string ReadLine(StreamReader r)
+        public List<byte> Upload;
+        public volatile bool Uploaded;
+
+        private static int ReadByte(Stream s)
         {
-            var sb = new StringBuilder();
-            int c;
-            while ((c = r.Read()) >= 0)
-            {
-                sb.Append((char)c);
-                if (sb.Length > 1 && sb[sb.Length - 2] == '\r' && sb[sb.Length - 1] == '\n')
-                    return sb.ToString();
-            }
-            return null;
+            try { return s.ReadByte(); }
+            catch (IOException) { return -1; }
+            catch (ObjectDisposedException) { return -1; }
         }
 
         private static bool ReadAll(Stream s, byte[] b)
