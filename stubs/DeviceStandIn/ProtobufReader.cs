@@ -1,8 +1,9 @@
 // Part of DeviceStandIn (a stand-in for reader devices): a binary reader, VS110 to VS640. Frames
 // are the program's own Command (packed as ProtocolBase.Pack does, see Pack), payloads are the
-// program's Ixtelin.Reader messages. Discovery, force IP and find group on UDP 55266 (one socket on 0.0.0.0 for all binary
-// readers); TCP 55266 commands and their replies, 55276 files and images (SendFile packages, live
-// view blobs), 55286 reports (codes, update result, tune, tests, focus), 55256 raw code data.
+// program's Ixtelin.Reader messages. Discovery, force IP and find group on UDP 55266 (one socket
+// on 0.0.0.0 for all binary readers); TCP 55266 commands and their replies, 55276 files and images
+// (SendFile packages, live view blobs), 55286 reports (codes, update result, tune, tests, focus),
+// 55256 raw code data.
 using System;
 using System.Collections.Generic;
 using System.Linq;
