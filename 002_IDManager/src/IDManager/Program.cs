@@ -1,6 +1,9 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using IDManager.Common;
+using IDManager.Properties;
 
 namespace IDManager
 {
@@ -11,11 +14,25 @@ namespace IDManager
         /// </summary>
         public static string ApplicationName => Constants.ApplicationName;
 
+        /// <summary>
+        /// Loads the adaptor settings from the config file and sets the language the forms read
+        /// (AppConfig.Lan, and the UI culture for the localized resources) from the saved
+        /// setting.
+        /// </summary>
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Start();
+        }
+
+        internal static void Start()
+        {
+            AppConfig.Instance.LoadFromFile();
+            // FormMain treats any saved value other than "en" as Chinese.
+            AppConfig.Instance.Lan = Settings.Default.lan == "en" ? "en" : "zh";
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppConfig.Instance.Lan);
         }
     }
 }

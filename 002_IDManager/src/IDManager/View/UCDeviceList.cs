@@ -85,7 +85,7 @@ namespace IDManager.View
 
         private void SetLanControl()
         {
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 foreach (Control c in Controls)
                 {
@@ -124,7 +124,7 @@ namespace IDManager.View
                 SetDeivceStatus(e.SerialNum, false);
                 if (!_intend2disconnect)
                 {
-                    if (Common.AppConfig.Instance.Lan == "en")
+                    if (IDManager.Common.AppConfig.Instance.Lan == "en")
                     {
                         MessageBox.Show("The device is disconnected.", "Tips", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                     }
@@ -145,7 +145,7 @@ namespace IDManager.View
             uiDataGridView1.BeginInvoke(new MethodInvoker(() =>
             {
                 SetUSBStatus(e.Sn, false);
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("The device is disconnected.", "Tips", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                 }
@@ -165,7 +165,7 @@ namespace IDManager.View
             {
                 string devPath =
                     System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath)
-                        , Common.Constants.Path.DeviceIcon);
+                        , IDManager.Common.Constants.Path.DeviceIcon);
 
                 System.IO.DirectoryInfo folder = new System.IO.DirectoryInfo(devPath);
                 System.IO.FileInfo[] files = folder.GetFiles("*", System.IO.SearchOption.AllDirectories);
@@ -196,7 +196,7 @@ namespace IDManager.View
                 , DataGridViewContentAlignment.MiddleCenter, true);
             uiDataGridView1.AddImageColumn(" ", "DeviceType",100
                 , DataGridViewContentAlignment.MiddleCenter, true);
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 uiDataGridView1.AddColumn("Device Name\rMode(IP address)", "DeviceName",60
                     , DataGridViewContentAlignment.TopLeft, true);
             else
@@ -733,7 +733,7 @@ namespace IDManager.View
             
             if(currow < 0)
             {
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("Please select the device you want to remove");
                 }
@@ -745,7 +745,7 @@ namespace IDManager.View
             }
             DialogResult dr; 
             mCurIndex = uiDataGridView1.SelectedIndex;
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 dr =
                 MessageBox.Show($"Do you want to delete the selected reader from the list？", "Tips"
@@ -781,7 +781,7 @@ namespace IDManager.View
             int currow = uiDataGridView1.SelectedIndex;
             if (currow < 0)
             {
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("Select a reader to connect.");
                 }
@@ -857,7 +857,7 @@ namespace IDManager.View
             int currow = uiDataGridView1.SelectedIndex;
             if (currow < 0)
             {
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("Select a reader to connect.");
                 }
@@ -903,7 +903,7 @@ namespace IDManager.View
             int currow = uiDataGridView1.SelectedIndex;
             if (currow < 0)
             {
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("Select a reader to connect.");
                 }
@@ -930,7 +930,7 @@ namespace IDManager.View
             int currow = uiDataGridView1.SelectedIndex;
             if (currow < 0)
             {
-                if (Common.AppConfig.Instance.Lan == "en")
+                if (IDManager.Common.AppConfig.Instance.Lan == "en")
                 {
                     MessageBox.Show("Select a reader to connect.");
                 }
@@ -983,7 +983,7 @@ namespace IDManager.View
         static bool IsInSameSubnet(IPAddress myIp, IPAddress subnetMask)
         {
             IPAddress networkAddress = GetNetworkAddress(myIp, subnetMask);
-            IPAddress serverNetworkAddress = GetNetworkAddress(IPAddress.Parse(Common.AppConfig.Instance.NwkAdaptorIP), IPAddress.Parse(Common.AppConfig.Instance.NwkAdaptorSubnet));
+            IPAddress serverNetworkAddress = GetNetworkAddress(IPAddress.Parse(IDManager.Common.AppConfig.Instance.NwkAdaptorIP), IPAddress.Parse(IDManager.Common.AppConfig.Instance.NwkAdaptorSubnet));
             if (serverNetworkAddress.Equals(networkAddress))
             {
                 return true;

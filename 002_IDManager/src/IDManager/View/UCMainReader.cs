@@ -1,6 +1,6 @@
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
-using IDManager.DAL.Communicate.DeviceConnections;
+using static IDManager.DAL.Communicate.DeviceConnections;
 using IDManager.DAL.Storage.Configuration;
 using IDManager.View.Bank;
 using IDManager.View.ConfigTable;

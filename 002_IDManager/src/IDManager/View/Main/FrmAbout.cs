@@ -1,5 +1,4 @@
 using IDManager.Common;
-using IDManager.Globalization;
 using System;
 using System.Drawing;
 using System.Reflection;

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
-using IDManager.DAL.File;
 using IDManager.DAL.Protocol.Base;
-using IDManager.Midware.ParameterCache;
 using IDManager.View.Communication;
 using Ixtelin.Reader.Ctrl;
 
@@ -33,7 +31,7 @@ namespace IDManager.View.Main
         {
             // Only "en" swaps the fonts; any other language keeps the fonts from the form
             // resources. Only direct children of the form are changed.
-            if (Common.AppConfig.Instance.Lan == "en")
+            if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
                 Control.ControlCollection controls = this.Controls;
                 foreach (Control c in controls)
