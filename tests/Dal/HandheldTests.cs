@@ -25,7 +25,15 @@ namespace IDManager.Tests.Dal
 
         public void Dispose()
         {
-            CoreUIManager.Instance.Disconnect("HID1");
+            try
+            {
+                CoreUIManager.Instance.Disconnect("HID1");
+            }
+            catch (InvalidOperationException)
+            {
+                // The device closes first; then the disconnect event reaches a device list that
+                // has no window here (no BeginInvoke).
+            }
             _listener.Stop();
         }
 
