@@ -47,6 +47,8 @@ namespace IDManager.Tests.Dal
 
         private void Discover()
         {
+            // Nothing the reader jobs start in the background is the test's to wait for.
+            SynchronizationContext.SetSynchronizationContext(null);
             // Each round makes new readers (the text list comes first, then both); wait for them.
             Reader old = Core.ReaderOfSerialNum(_peer.Sn);
             Off(() => { Core.FindDevice(DeviceConnections.ConnType_E.Ethernet); return 0; });
