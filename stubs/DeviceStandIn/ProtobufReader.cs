@@ -1,6 +1,6 @@
 // Part of DeviceStandIn (a stand-in for reader devices): a binary reader, VS110 to VS640. Frames
-// are the program's own Command (packed as ProtocolBase.Pack does, see Pack), payloads are the
-// program's Ixtelin.Reader messages. Discovery, force IP and find group on UDP 55266 (one socket
+// are packed by the program's own ProtocolBase.Pack, payloads are the program's Ixtelin.Reader
+// messages. Discovery, force IP and find group on UDP 55266 (one socket
 // on 0.0.0.0 for all binary readers); TCP 55266 commands and their replies, 55276 files and images
 // (SendFile packages, live view blobs), 55286 reports (codes, update result, tune, tests, focus),
 // 55256 raw code data.
@@ -96,31 +96,7 @@ namespace DeviceStandIn
             var cmd = new Command(response) { CmdType = type, CmdIndex = index, SerialNumber = _sn };
             byte[] data = payload?.ToByteArray();
             if (data != null && data.Length > 0) cmd.DataPart = data;
-            return Pack(cmd);
-        }
-
-        // ProtocolBase.Pack's layout, until ProtocolBase compiles in the program (it waits on
-        // CoreUIManager): 5A 5A, flag bytes 31-24 and 23-16, length bits 31-24, flag bits 7-0, SN,
-        // type, index, length bits 23-0, header byte sum, data, 16-bit data sum, A5.
-        static byte[] Pack(Command cmd)
-        {
-            byte[] data = cmd.DataPart ?? new byte[0];
-            if (cmd.SerialNumber.Length == 10) cmd.Flag |= (int)Command.FlagBit_E.HasSN;
-            var b = new List<byte> { 0x5A, 0x5A, (byte)(cmd.Flag >> 24), (byte)(cmd.Flag >> 16), (byte)(data.Length >> 24), (byte)cmd.Flag };
-            if (cmd.SerialNumber.Length == 10) b.AddRange(Encoding.UTF8.GetBytes(cmd.SerialNumber));
-            b.Add(cmd.CmdType);
-            b.Add(cmd.CmdIndex);
-            if (data.Length > 0) b.AddRange(new[] { (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length });
-            b.Add((byte)ZTools.CheckSum.GetCheckSum(b.ToArray(), 2, b.Count - 2));
-            if (data.Length > 0)
-            {
-                uint sum = ZTools.CheckSum.GetCheckSum(data, 0, data.Length);
-                b.AddRange(data);
-                b.Add((byte)(sum >> 8));
-                b.Add((byte)sum);
-            }
-            b.Add(0xA5);
-            return b.ToArray();
+            return ProtocolBase.Pack(cmd);
         }
 
         static RespBase Ok(bool ok = true)
@@ -134,7 +110,7 @@ namespace DeviceStandIn
             return new SetConfigOptResp { Response = Ok(ok) };
         }
 
-        /// <summary>Takes the complete frames off the front of buf (the layout Pack writes).</summary>
+        /// <summary>Takes the complete frames off the front of buf (the layout ProtocolBase.Pack writes).</summary>
         static List<Command> Unpack(List<byte> buf)
         {
             var list = new List<Command>();
@@ -549,7 +525,7 @@ namespace DeviceStandIn
             Put(b, 7, Width, 2); Put(b, 9, Height, 2); Put(b, 11, (uint)px.Length, 4);
             Array.Copy(px, 0, b, 15, px.Length);
             var cmd = new Command(false) { CmdType = (byte)CT.SendImagePtcol, SerialNumber = _sn, DataPart = b };
-            return Pack(cmd);
+            return ProtocolBase.Pack(cmd);
         }
 
         static void Put(byte[] b, int at, uint v, int size)
