@@ -319,7 +319,7 @@ namespace IDManager.Tests.Panels
             }
         }
 
-        static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control root) where T : Control
+        internal static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control root) where T : Control
         {
             foreach (Control c in root.Controls)
             {

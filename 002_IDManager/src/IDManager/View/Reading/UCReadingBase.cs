@@ -364,7 +364,7 @@ namespace IDManager.View.Reading
         }
 
         /// <summary>
-        /// Progress while tuning; at the end the tune stops, and on success the codes it read are
+        /// Progress while tuning; at 100% the tune stops, and on success the codes it read are
         /// shown. Keeping the result loads the tuned configuration from the reader, declining
         /// shows the configuration as it was.
         /// </summary>
@@ -373,12 +373,16 @@ namespace IDManager.View.Reading
             if (result == null)
                 return;
             _lblStatus.Text = $"{_testButtons[TestType_E.AutoTune].Text}: {result.Progress ?? 0}%";
-            if (!result.Success.HasValue)
+            // Only the report at 100% ends the tune; it tells whether the tune succeeded.
+            if (result.Progress != 100)
                 return;
             StopTest(TestType_E.AutoTune);
-            Log(_lblStatus.Text + (result.Success.Value ? " OK" : " NG"));
-            if (!result.Success.Value)
+            Log(_lblStatus.Text + (result.Success == true ? " OK" : " NG"));
+            if (result.Success != true)
+            {
+                MessageBox.Show(this, AppConfig.Instance.Lan == "en" ? "Tuning failed" : "学习失败");
                 return;
+            }
             var counts = new Dictionary<Ixtelin.Reader.Bank.Code.CodeType_E, int>();
             var banks = new List<int>();
             foreach (var box in result.Results)
