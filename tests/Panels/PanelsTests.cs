@@ -12,8 +12,9 @@ using Xunit;
 
 namespace IDManager.Tests.Panels
 {
-    // The settings tabs of a binary reader: each fills from the reader's changing configuration,
-    // an edit writes into it and asks the host to mark the configuration to be sent.
+    // Rules the settings tabs rest on, on a configuration held in memory: how a loaded value
+    // shows, the network wizard's route, the reading tests' turns, the VS630 tune options and the
+    // script editor.
     public class PanelsTests
     {
         static int _count;
@@ -96,98 +97,21 @@ namespace IDManager.Tests.Panels
             return (T)root.Controls.Find(name, true).First();
         }
 
-        // A panel as UCMainReader makes it: initialised with the reader, then filled on load,
-        // with its upload handler counting the requests to mark the configuration changed.
-        static T Open<T>(T panel, Reader reader, Action<T, IBaseCtrl.UploadRS> hook, out Func<int> uploads) where T : IBaseCtrl
-        {
-            int n = 0;
-            panel.Initialize(reader);
-            panel.OnLoadSucc();
-            hook(panel, b => { if (b) n++; });
-            uploads = () => n;
-            return panel;
-        }
-
         [Fact]
-        public void OperationTab_BurstReadModeGoesIntoTheTriggerOptions()
+        public void RS232Tab_ShowsAPresetHeaderAsItsChoiceAndAnyOtherAsOwnBytes()
         {
-            var reader = NewReader(DeviceType_E.DtypeVs600);
-            var tab = Open(new View.Operation.VS600.UCOperation(), reader, (p, h) => p.UploadOperationModeHandler += b => h(b), out var uploads);
-            Assert.True(Find<RadioButton>(tab, "_rbReadModeSingle").Checked);
-
-            Find<RadioButton>(tab, "_rbReadModeBurst").Checked = true;
-
-            Assert.Equal(Ixtelin.Reader.Timing.TriggerOpt.Types.TrigMode_E.TrigModeBurst, reader.NormalConfig().TriggerOpt.TriggerOpt.TrigModeE);
-            Assert.True(uploads() > 0);
-        }
-
-        [Fact]
-        public void IOTab_InputFunctionGoesIntoTheInputChannel()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs600);
-            var tab = Open(new View.IO.UCIOSetting(), reader, (p, h) => p.UploadIOHandler += h, out var uploads);
-            var func = Find<ComboBox>(tab, "_comboBoxIn1Func");
-            Assert.Equal(0, func.SelectedIndex);
-
-            func.SelectedIndex = 1;
-
-            Assert.Equal((Ixtelin.Reader.Input.Event_E)2, reader.InputOpt().InputOpt.Channels[0].Funcs);
-            Assert.True(uploads() > 0);
-        }
-
-        [Fact]
-        public void RS232Tab_ShowsThePresetHeaderAndWritesTheBaudRate()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs600, (n, g) => g.SerialPortOpt.SerialPortOpt.Header = ByteString.CopyFrom(0x02));
-            var tab = Open(new View.RS232.UCRS232(), reader, (p, h) => p.UploadRSHandler += h, out var uploads);
+            var preset = NewReader(DeviceType_E.DtypeVs600, (n, g) => g.SerialPortOpt.SerialPortOpt.Header = ByteString.CopyFrom(0x02));
+            var tab = new View.RS232.UCRS232();
+            tab.Initialize(preset);
+            tab.OnLoadSucc();
             Assert.True(Find<RadioButton>(tab, "_rbHeadStx").Checked);
 
-            var baud = Find<ComboBox>(tab, "_comboBoxBaudRate");
-            var before = reader.GlobalOpt().SerialPortOpt.SerialPortOpt.Baudrate;
-            baud.SelectedIndex = baud.SelectedIndex == 0 ? 1 : 0;
-
-            Assert.NotEqual(before, reader.GlobalOpt().SerialPortOpt.SerialPortOpt.Baudrate);
-            Assert.True(uploads() > 0);
-        }
-
-        [Fact]
-        public void ImageSavingTab_FtpForOkImagesGoesIntoTheSavingOptions()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs600);
-            var tab = Open(new View.ImageSaving.UCImageSaving(), reader, (p, h) => p.UploadImageSaveHandler += b => h(b), out var uploads);
-            Assert.True(tab.Enabled);
-
-            Find<RadioButton>(tab, "_rbOkImageFtp").Checked = true;
-
-            Assert.Equal(Ixtelin.Reader.Imgsaving.ImgSaving_E.ImgSavingFtp, reader.NormalConfig().ImageOpt.ImageSavingOpt.OkImageSaving);
-            Assert.True(uploads() > 0);
-        }
-
-        [Fact]
-        public void OtherSettingTab_EnterLockGoesIntoTheMiscOptions()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs600);
-            var tab = Open(new View.UCOtherSetting(), reader, (p, h) => p.UploadOtherHandler += b => h(b), out var uploads);
-            var lockEnter = Find<CheckBox>(tab, "_cbLockENT");
-
-            lockEnter.Checked = !lockEnter.Checked;
-
-            Assert.Equal(lockEnter.Checked, reader.NormalConfig().MiscOpt.MiscOpt.BLockEnterBtn);
-            Assert.True(uploads() > 0);
-        }
-
-        [Fact]
-        public void EthernetTab_TypedAddressGoesIntoTheNetworkOptions()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs600);
-            var tab = Open(new View.Ethernet.VS600.UCEthernet(), reader, (p, h) => p.UploadEthernetHandler += b => h(b), out var uploads);
-            var address = Find<Control>(tab, "_ctlEtherIPAddress");
-            Assert.Equal("127.0.0.1", address.Controls.OfType<TextBox>().Select(t => t.Text).Aggregate((a, b) => a + "." + b));
-
-            address.Controls.OfType<TextBox>().Last().Text = "9";
-
-            Assert.Equal("127.0.0.9", reader.EthernetOpt().IpAddress);
-            Assert.True(uploads() > 0);
+            var own = NewReader(DeviceType_E.DtypeVs600, (n, g) => g.SerialPortOpt.SerialPortOpt.Header = ByteString.CopyFrom(0x02, 0x41));
+            tab = new View.RS232.UCRS232();
+            tab.Initialize(own);
+            tab.OnLoadSucc();
+            Assert.True(Find<RadioButton>(tab, "_rbHeadSelf").Checked);
+            Assert.Equal("0241", Find<TextBox>(tab, "_tbHostHeadHex").Text);
         }
 
         [Fact]
@@ -224,23 +148,6 @@ namespace IDManager.Tests.Panels
         }
 
         [Fact]
-        public void ReadingTab_SmartModeGoesIntoTheReadingOptions()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs110);
-            using (var host = new Form())
-            {
-                var tab = OpenReading(new View.Reading.VS110.UCReading(), reader, host);
-                int uploads = 0;
-                tab.UploadUIHandler += b => uploads += b ? 1 : 0;
-
-                Find<CheckBox>(tab, "_chkSmartMode").Checked = true;
-
-                Assert.True(reader.ReadingOpt().EnableSmartMode);
-                Assert.Equal(1, uploads);
-            }
-        }
-
-        [Fact]
         public void ReadingTab_OneTestRunsBesideTheMonitorAndShowsItsReport()
         {
             var reader = NewReader(DeviceType_E.DtypeVs600);
@@ -264,25 +171,6 @@ namespace IDManager.Tests.Panels
                 Find<Button>(tab, "_btnReadRate").PerformClick();
                 Assert.False(frozen);
                 Assert.True(Find<Button>(tab, "_btnTact").Enabled);
-            }
-        }
-
-        [Fact]
-        public void ReadingTab_FinishedDepthReportGivesTheDepthAndEndsTheTest()
-        {
-            var reader = NewReader(DeviceType_E.DtypeVs200);
-            using (var host = new Form())
-            {
-                var tab = OpenReading(new View.Reading.VS200.UCReading(), reader, host);
-                Find<Button>(tab, "_btnDOF").PerformClick();
-                Assert.False(tab.IsIdleOrMonitor());
-
-                reader.Events.HandleReportDoFTest(this, new ReaderEvents.DoFTestEventArgs(new Ixtelin.Reader.Test.RptDoFTest
-                { BankId = 1, Nearpos = 150, Remotepos = 400, Focus = 200, Readrate = 100, BFinished = true }));
-
-                var depth = FindAll<View.Reading.Depth.UCDepthResult>(tab).Single();
-                Assert.Equal(250, depth.ReadDepth);
-                Assert.True(tab.IsIdleOrMonitor());
             }
         }
 

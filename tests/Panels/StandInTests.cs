@@ -82,6 +82,15 @@ namespace IDManager.Tests.Panels
             var saving = Open(new View.ImageSaving.UCImageSaving());
             var other = Open(new View.UCOtherSetting());
             var reading = Open(new View.Reading.VS600.UCReading());
+            // Each tab asks the host to mark the configuration to be sent when it is edited.
+            var marked = new System.Collections.Generic.HashSet<object>();
+            operation.UploadOperationModeHandler += b => marked.Add(operation);
+            ethernet.UploadEthernetHandler += b => marked.Add(ethernet);
+            io.UploadIOHandler += b => marked.Add(io);
+            rs232.UploadRSHandler += b => marked.Add(rs232);
+            saving.UploadImageSaveHandler += b => marked.Add(saving);
+            other.UploadOtherHandler += b => marked.Add(other);
+            reading.UploadUIHandler += b => marked.Add(reading);
             var gateway = PanelsTests.Find<Control>(ethernet, "_ctlEtherGateway").Controls.OfType<TextBox>().ToList();
             Assert.Equal(_reader.GlobalOpt().EthernetOpt.LocalNwkOpt.Gateway, string.Join(".", gateway.Select(t => t.Text)));
 
@@ -94,6 +103,8 @@ namespace IDManager.Tests.Panels
             bool? lockEnter = _reader.NormalConfig().MiscOpt.MiscOpt.BLockEnterBtn;
             PanelsTests.Find<CheckBox>(reading, "_chkSmartMode").Checked = !PanelsTests.Find<CheckBox>(reading, "_chkSmartMode").Checked;
             bool smart = _reader.ReadingOpt().EnableSmartMode.Value;
+
+            Assert.Equal(7, marked.Count);
 
             var changing = Core.DeviceManager.ChangingConfig(Sn);
             Core.ExecCommand(CommandBank.SaveConfig(changing.NormalCfg, changing.GlobalCfg));
