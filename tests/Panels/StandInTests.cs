@@ -8,6 +8,7 @@ using IDManager.DAL;
 using IDManager.DAL.Communicate;
 using IDManager.DAL.Protocol.Base;
 using IDManager.View;
+using IDManager.View.Reading;
 using Xunit;
 
 namespace IDManager.Tests.Panels
@@ -137,6 +138,7 @@ namespace IDManager.Tests.Panels
                 PanelsTests.Find<Button>(tab, "_btnReadRate").PerformClick();
                 Assert.True(Until(() => status.Text.EndsWith("%")));
                 PanelsTests.Find<Button>(tab, "_btnReadRate").PerformClick();
+                Assert.NotEmpty(PanelsTests.FindAll<UCMutiCodeResult>(tab).Single().Rows);
 
                 PanelsTests.Find<Button>(tab, "_btnDOF").PerformClick();
                 Assert.True(Until(() => tab.IsIdleOrMonitor(), 8000));
