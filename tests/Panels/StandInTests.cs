@@ -39,6 +39,8 @@ namespace IDManager.Tests.Panels
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
             if (UCDeviceList.Instance == null)
                 UCDeviceList.Instance = new UCDeviceList();
+            // No reader selected, as at the start: replies of every reader are read.
+            Core.DeviceSN = null;
             // Each search makes the reader anew; the connection goes to the newest.
             Reader old = Core.ReaderOfSerialNum(Sn);
             Off(() => { Core.FindDevice(DeviceConnections.ConnType_E.Ethernet); return 0; });

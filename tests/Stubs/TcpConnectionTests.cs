@@ -9,6 +9,8 @@ using Xunit;
 
 namespace IDManager.Tests.Stubs
 {
+    // With the tests that connect readers: frames of another SN than CoreUIManager's DeviceSN are dropped.
+    [Collection("Dal")]
     public class TcpConnectionTests
     {
         // TCPConnection over the SimpleTcpClient replacement against a loopback listener: connect,
@@ -17,6 +19,7 @@ namespace IDManager.Tests.Stubs
         [Fact]
         public void TcpConnectionExchangesFramesAndReportsTheLinkState()
         {
+            IDManager.DAL.CoreUIManager.Instance.DeviceSN = null;
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             ushort port = (ushort)((IPEndPoint)listener.LocalEndpoint).Port;

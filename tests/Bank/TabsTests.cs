@@ -1,0 +1,70 @@
+using System.Linq;
+using System.Windows.Forms;
+using IDManager.View.ConfigTable;
+using Xunit;
+
+namespace IDManager.Tests.Bank
+{
+    // The Bank and Table tabs as UCMainReader joins them to a connected reader: filled from its
+    // configuration when the tab is entered, an edit written into the changing configuration and
+    // marked to be sent, and the reader holding it after Send.
+    [Collection("Dal")]
+    public class TabsTests
+    {
+        [Fact]
+        public void BankEditReachesTheStandInAfterSend()
+        {
+            using (var standIn = new StandInTabs("VS110", 43))
+            using (var form = new Form())
+            {
+                var bank = new View.Bank.VS110.UCBank { Dock = DockStyle.Fill };
+                form.Controls.Add(bank);
+                bank.Initialize(standIn.Reader);
+                bool marked = false;
+                bank.UploadBankHandler += freeze => marked = true;
+                form.Show();
+                bank.OnLoadSucc();
+
+                var grid = (DataGridView)bank.Controls.Find("dataGridViewBank", true)[0];
+                const int exposureRow = 13, bank1 = 2;
+                int exposure = standIn.Reader.BankOpt().Banks[0].SensorOpt.Exposure.Value;
+                Assert.Equal(exposure.ToString(), grid[bank1, exposureRow].FormattedValue);
+                grid.CurrentCell = grid[bank1, exposureRow];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = (exposure + 7).ToString();
+                grid.EndEdit();
+                Assert.True(marked);
+
+                Assert.Equal(exposure + 7, standIn.SendAndReload().NormalCfg.BankOpt.Banks[0].SensorOpt.Exposure);
+            }
+        }
+
+        [Fact]
+        public void TableEditReachesTheStandInAfterSend()
+        {
+            using (var standIn = new StandInTabs("VS630", 44))
+            using (var form = new Form())
+            {
+                var table = new View.ConfigTable.VS630.ConfigTableView { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                table.SetReader(standIn.Reader);
+                bool marked = false;
+                table.UploadConfigHandler += freeze => marked = true;
+                form.Show();
+                table.OnLoadSucc();
+
+                DataGridViewCell port = table.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1])
+                    .Single(c => (c.Tag as ConfigItem)?.ConfigItem_E == ConfigItem_E.NwkSvr_TCPPort);
+                uint old = standIn.Reader.GlobalOpt().EthernetOpt.EthernetServerOpt.TcpServerOpt.Port.Value;
+                Assert.Equal(old.ToString(), port.FormattedValue);
+                table.CurrentCell = port;
+                table.BeginEdit(true);
+                table.EditingControl.Text = (old + 1).ToString();
+                table.EndEdit();
+                Assert.True(marked);
+
+                Assert.Equal(old + 1, standIn.SendAndReload().GlobalCfg.EthernetOpt.EthernetServerOpt.TcpServerOpt.Port);
+            }
+        }
+    }
+}
