@@ -38,6 +38,11 @@ namespace DeviceStandIn
                         });
                 n.BankOpt.Banks.Add(bank);
             }
+            // The reader's terminals: two inputs and three outputs, as the I/O tab shows them.
+            for (int i = n.InputOpt.InputOpt.Channels.Count; i < 2; i++)
+                n.InputOpt.InputOpt.Channels.Add(Filled<Ixtelin.Reader.Input.InputChannelOpt>());
+            for (int i = n.OutputOpt.OutputOpt.Channels.Count; i < 3; i++)
+                n.OutputOpt.OutputOpt.Channels.Add(Filled<Ixtelin.Reader.Output.OutputChannelOpt>());
             return n;
         }
 

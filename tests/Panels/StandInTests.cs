@@ -20,15 +20,18 @@ namespace IDManager.Tests.Panels
     [Collection("Dal")]
     public class StandInTests : IDisposable
     {
+        // Its own number and address, so a stand-in of another test run on this machine does not
+        // answer in its place.
+        private static readonly int Number = new Random().Next(1, 9999);
+        private static readonly string Sn = "SIM600" + Number.ToString("D4");
         private static readonly DeviceStandIn.ProtobufReader StandIn = Start();
-        private const string Sn = "SIM6000042";
         private static CoreUIManager Core => CoreUIManager.Instance;
         private readonly Reader _reader;
         private readonly AutoResetEvent _loaded = new AutoResetEvent(false);
 
         private static DeviceStandIn.ProtobufReader Start()
         {
-            var reader = new DeviceStandIn.ProtobufReader("VS600", "127.0.42.42", 42);
+            var reader = new DeviceStandIn.ProtobufReader("VS600", "127.0." + (1 + Number / 100) + "." + (2 + Number % 100), Number);
             reader.Start();
             return reader;
         }
@@ -52,6 +55,8 @@ namespace IDManager.Tests.Panels
         public void Dispose()
         {
             Core.Disconnect(Sn);
+            // Frames of other readers count again only with no reader selected.
+            Core.DeviceSN = null;
         }
 
         private static T Off<T>(Func<T> run) => Task.Run(run).Result;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using IDManager.DAL;
-using ZTools;
 
 namespace IDManager.View.Reading
 {
@@ -39,8 +38,9 @@ namespace IDManager.View.Reading
 
         private void Events_ReceiveCodes(object sender, ReaderEvents.RptCodeEventArgs e)
         {
-            if (IsHandleCreated)
-                this.InvokeIfRequired(c => c.ShowCodes(e));
+            // Queued on the window's thread, so the reader's receiving thread never waits on it.
+            if (IsHandleCreated && InvokeRequired)
+                BeginInvoke(new Action(() => ShowCodes(e)));
             else
                 ShowCodes(e);
         }

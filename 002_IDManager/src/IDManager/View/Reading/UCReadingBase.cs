@@ -365,8 +365,7 @@ namespace IDManager.View.Reading
 
         /// <summary>
         /// Progress while tuning; at 100% the tune stops, and on success the codes it read are
-        /// shown. Keeping the result loads the tuned configuration from the reader, declining
-        /// shows the configuration as it was.
+        /// shown.
         /// </summary>
         private void ShowTuneResult(RptTuneResult result)
         {
@@ -395,8 +394,10 @@ namespace IDManager.View.Reading
             using (var frm = new FrmTuneFinish(banks, BankChannelOpt(BankId), BankOpt()?.MultiCodeOpt, counts, result.CodeCnt ?? 0))
             {
                 frm.ShowDialog(this);
+                // The tuned bank already stands in the changing configuration: kept, it waits to
+                // be sent; declined, the panels show the configuration anew.
                 if (frm.IsUseROIs)
-                    CoreUIManager.Instance.ExecCommand(CommandBank.LoadConfig());
+                    UploadUIHandler?.Invoke(true);
                 else
                     Reader.Events.HandleLoadConfigSucc(this, DeviceSN);
             }
