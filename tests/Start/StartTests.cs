@@ -13,7 +13,7 @@ namespace IDManager.Tests.Start
 {
     // The start (Program), the main window and the adaptor dialog, with the config file in a
     // folder of the test's own (XDG_CONFIG_HOME is where Mono puts ApplicationData).
-    [Collection("Start")]
+    [Collection("Dal")]
     public class StartTests : IDisposable
     {
         private readonly string _home = Path.Combine(Path.GetTempPath(), "idm-start-" + Guid.NewGuid().ToString("N"));

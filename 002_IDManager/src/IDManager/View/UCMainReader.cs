@@ -11,6 +11,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZTools;
+using Point = System.Drawing.Point;
 
 namespace IDManager.View
 {
