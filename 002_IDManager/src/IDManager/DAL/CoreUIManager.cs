@@ -514,7 +514,7 @@ namespace IDManager.DAL
                             Ixtelin.Reader.File.RptUpdateResult updateResult = Ixtelin.Reader.File.RptUpdateResult.Parser.ParseFrom(command.DataPart);
                             if (updateResult != null)
                             {
-
+                                ReaderOfSerialNum(e.SerialNum)?.Events.HandleUpdateResult(this, updateResult);
                                 Logger.Debug("Update Result:" + (updateResult.Status == Ixtelin.Reader.File.RptUpdateResult.Types.Result_E.Success ? "Succ" : "Failed"));
                             }
                             break;

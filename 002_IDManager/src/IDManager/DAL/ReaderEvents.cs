@@ -178,6 +178,16 @@ namespace IDManager.DAL
         {
             public SetConfigEventArgs() { }
         }
+
+        public class UpdateResultEventArgs : System.EventArgs
+        {
+            public RptUpdateResult Result;
+
+            public UpdateResultEventArgs(RptUpdateResult result)
+            {
+                Result = result;
+            }
+        }
         public event System.EventHandler<DeviceInfoEventArgs> DeviceDisconnected;
         public event System.EventHandler<DeviceInfoEventArgs> DeviceConnected;
         public event System.EventHandler<SendFileProgressEventArgs> SendFileProgress;
@@ -198,6 +208,7 @@ namespace IDManager.DAL
         public event System.EventHandler<DoFTestEventArgs> ReportDoFTest;
         public event System.EventHandler<FocusResultEventArgs> ReportFocusResult;
         public event System.EventHandler<SetConfigEventArgs> RecieveSetConfigResponse;
+        public event System.EventHandler<UpdateResultEventArgs> UpdateResult;
 
         /// <summary>
         /// Each Handle method runs its event inside WrappedEventHandler so a throwing subscriber is
@@ -312,6 +323,10 @@ namespace IDManager.DAL
         internal void HandleSetConfigResponse(object sender)
         {
             WrappedEventHandler(() => { RecieveSetConfigResponse?.Invoke(sender, new SetConfigEventArgs()); }, "RecieveSetConfigResponse", sender);
+        }
+        internal void HandleUpdateResult(object sender, RptUpdateResult result)
+        {
+            WrappedEventHandler(() => { UpdateResult?.Invoke(sender, new UpdateResultEventArgs(result)); }, "UpdateResult", sender);
         }
         /// <summary>
         /// Catches every exception from the action and logs it as fatal with the handler name;

@@ -31,7 +31,7 @@ namespace IDManager.View.PicCode
         public FrmPIC(Reader reader)
         {
             InitializeComponent();
-            zDataGridView1.DoubleBuffered(true);
+            ControlEx.DoubleBuffered(zDataGridView1, true);
             zDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.zDataGridView1.Columns.Add("ID", "id");
             zDataGridView1.Columns.Add("Name", "名称");

@@ -507,7 +507,7 @@ namespace IDManager.View.Main.PictureViewer
     {
       string tempFolderPath = string.Empty;
 
-      if (!FileIOHelper.GetTempFolderPath(out tempFolderPath)) return string.Empty;
+      if (!FileIOHelper.GetTempFolderPath(ref tempFolderPath)) return string.Empty;
 
       return Path.Combine(tempFolderPath, PictureViewerUtility.TempFolderName);
     }
@@ -1576,7 +1576,7 @@ namespace IDManager.View.Main.PictureViewer
     private class PictureUpdateInfo
     {
       public LatestPictureControlGroup LatestPictureControlGroup { get; set; }
-      public FileInfo FileInfo { get; set; }
+      public System.IO.FileInfo FileInfo { get; set; }
     }
 
     private class LatestPictureControlGroup

@@ -1,0 +1,228 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+using IDManager.DAL;
+using IDManager.DAL.Communicate;
+using IDManager.Midware.UImageViewer;
+using IDManager.View.Main;
+using IDManager.View.Main.PictureViewer;
+using IDManager.View.Main.VideoViewer;
+using IDManager.View.PicCode;
+using IDManager.View.Terminal;
+using IDManager.View.Update;
+using Ixtelin.Reader;
+using Ixtelin.Reader.File;
+using Xunit;
+
+namespace IDManager.Tests.Tools
+{
+    // The tool windows against a reader whose replies are played through its events, as the
+    // connection layer raises them when the reader answers.
+    public class ToolWindowsTests
+    {
+        private const string SN = "TOOLS00001";
+
+        private static Reader NewReader()
+        {
+            // The cultures the picture viewer's worker and overlay read, which the start sets.
+            IDManager.CommonUtility.Language.Load("en-US");
+            CoreUIManager.Instance.DeviceManager.AddDevice(new FindDeviceResp
+            {
+                DevInfo = new Ixtelin.Reader.Dev.DeviceInfo { Sn = SN, DevName = "Reader 1", DevType = Ixtelin.Reader.Dev.DeviceType_E.DtypeVs600 },
+            });
+            return new Reader(SN);
+        }
+
+        private static byte[] Bmp(int w = 64, int h = 48)
+        {
+            using (var bmp = new Bitmap(w, h))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Bmp);
+                return ms.ToArray();
+            }
+        }
+
+        private static FileEventArgs ImageFile(string name, byte[] content, int bank = 0)
+        {
+            var info = new Ixtelin.Reader.File.FileInfo
+            {
+                FileType = FileType_E.FtypImage,
+                FileName = ByteString.CopyFromUtf8(name),
+                FileSize = content.Length,
+                ExtInfo = Any.Pack(new ImageExtInfo { Timestamp = 1, BankId = bank, ImgFormat = ImgFormat_E.ImgFmtBmp, Width = 64, Height = 48 }),
+            };
+            return new FileEventArgs(SN, info, content);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            var t = o.GetType();
+            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // Runs what other threads post to this one when Pump turns.
+        private class TestThreadContext : System.Threading.SynchronizationContext
+        {
+            public static readonly System.Collections.Concurrent.ConcurrentQueue<Action> Posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => Posted.Enqueue(() => d(state));
+        }
+
+        private static bool Pump(Func<bool> done, Action each = null, int ms = 8000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                each?.Invoke();
+                Application.DoEvents();
+                while (TestThreadContext.Posted.TryDequeue(out Action posted)) posted();
+                if (done()) return true;
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void LiveViewShowsAnImageFileInTheViewerAndItsBankThumbnail()
+        {
+            var reader = NewReader();
+            using (var form = new LiveviewerForm(reader))
+            {
+                form.Show();
+                reader.Events.HandleReceiveFile(this, ImageFile("live.bmp", Bmp(), bank: 2));
+                Assert.NotNull(Field<Image>(Field<UCLiveViewer>(form, "ucLiveViewer1"), "_image"));
+                var thumbs = Field<UCLiveViewThumbnail>(form, "ucliveViewThumbnail1");
+                Assert.NotNull(Field<Image>(Field<UCLiveViewer>(thumbs, "_pictureBox3"), "_image"));
+                Assert.Null(Field<Image>(Field<UCLiveViewer>(thumbs, "_pictureBox1"), "_image"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PictureViewerListsTheReadersPicturesAndSavesThemForTheLatestSlots()
+        {
+            var reader = NewReader();
+            var list = new GetFileListResp();
+            list.Files.Add(ImageFile("001_S_03.bmp", Bmp()).FileInfo);
+            var bytes = Bmp();
+            // The worker reports to the thread that started it, as to the program's UI thread.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
+            try
+            {
+                using (var form = new PictureViewerForm(reader))
+                {
+                    form.Show();
+                    // The window asks for the list, then for each picture by name.
+                    Assert.True(Pump(() => Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorkerReader").IsBusy));
+                    Pump(() => false, null, 300);
+                    reader.Events.HandleGetFileListResponse(this, list);
+                    Assert.True(Pump(() => Field<string>(form, "_CurrentFileName") == "001_S_03.bmp"), "the picture was not asked for");
+                    reader.Events.HandleReceiveFile(this, ImageFile("001_S_03.bmp", bytes));
+                    var slot = Field<PictureBox>(form, "_pictureBoxLatest1");
+                    Assert.True(Pump(() => slot.Image != null), "the picture was not shown");
+                    Assert.Equal("Bank 3", Field<Label>(form, "_labelLatestBank1").Text);
+                    string saved = Path.Combine(Field<string>(form, "_tempPath"), "001_S_03.bmp");
+                    Assert.Equal(bytes, File.ReadAllBytes(saved));
+                    // The newest picture also goes to display 1.
+                    Assert.NotNull(Field<PictureBox>(form, "_pictureBoxDisp1").Image);
+                    form.Close();
+                }
+            }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
+        [Fact]
+        public void FileViewerListsTheReadersFilesAndFetchesOne()
+        {
+            var reader = NewReader();
+            var list = new GetFileListResp();
+            list.Files.Add(ImageFile("a.bmp", new byte[3]).FileInfo);
+            list.Files.Add(new Ixtelin.Reader.File.FileInfo { FileType = FileType_E.FtypConfig, FileName = ByteString.CopyFromUtf8("cfg.bin"), FileSize = 5 });
+            string path = Path.Combine(Path.GetTempPath(), "idm-fetch-" + Guid.NewGuid() + ".bin");
+            using (var form = new FrmFileViewer(reader))
+            {
+                form.Show();
+                reader.Events.HandleGetFileListResponse(this, list);
+                Assert.Equal(new[] { "a.bmp", "cfg.bin" }, form.Files.Select(f => f.FileName.ToStringUtf8()));
+
+                form.Fetch(1, path);
+                // Another file arriving meanwhile is not the one asked for.
+                reader.Events.HandleReceiveFile(this, ImageFile("a.bmp", new byte[] { 9 }));
+                Assert.False(File.Exists(path));
+                reader.Events.HandleReceiveFile(this, new FileEventArgs(SN, list.Files[1], new byte[] { 1, 2, 3, 4, 5 }));
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(path));
+                Assert.StartsWith("Saved cfg.bin", form.StatusText);
+                form.Close();
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void TerminalShowsEachReplyBesideTheNewestWaitingCommand()
+        {
+            var reader = NewReader();
+            using (var form = new FrmDataTerminal(reader))
+            {
+                form.Show();
+                form.SendCommand(" getVersion ");
+                form.SendCommand("getName");
+                reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("VS600"));
+                reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("V1.2"));
+                Assert.Equal("getVersion", form.History.Rows[0].Cells[1].Value);
+                Assert.Equal("V1.2", form.History.Rows[0].Cells[2].Value);
+                Assert.Equal("VS600", form.History.Rows[1].Cells[2].Value);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateFollowsTheProgressAndReportsSuccessOnce()
+        {
+            var reader = NewReader();
+            string succeeded = null;
+            using (var form = new FrmUpdate(reader))
+            {
+                form.EvtUpdateSucc += sn => succeeded = sn;
+                form.Show();
+                reader.Events.HandleSendFileProgress(this, 40);
+                Assert.Equal(40, form.Progress);
+                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Failed });
+                Assert.Null(succeeded);
+                Assert.Equal("Update failed", form.StatusText);
+                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success });
+                Assert.Equal(SN, succeeded);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PicCodeFillsTheLatestRowWithTheDecodedCodes()
+        {
+            var reader = NewReader();
+            using (var form = new FrmPIC(reader))
+            {
+                form.Show();
+                FrmPIC._IsFolder = false;
+                typeof(FrmPIC).GetMethod("SendCommand", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "1.bmp" });
+                var codes = new RptCode { DecodeTime = 12 };
+                var code = new CodeResult { Code = ByteString.CopyFromUtf8("ABC"), CodePosition = new Polygon() };
+                code.CodePosition.Points.Add(new Ixtelin.Reader.Point { X = 1, Y = 2 });
+                codes.Codes.Add(code);
+                reader.Events.HandleReceiveCodes(this, codes);
+                var grid = Field<DataGridView>(form, "_datagridCmdHistory");
+                Assert.True(Pump(() => (grid.Rows[0].Cells[2].Value as string) == "ABC"));
+                Assert.Equal(1, grid.Rows[0].Cells[3].Value);
+                Assert.Equal(12, grid.Rows[0].Cells[4].Value);
+                form.Close();
+            }
+        }
+    }
+}
