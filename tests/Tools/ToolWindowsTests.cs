@@ -133,6 +133,11 @@ namespace IDManager.Tests.Tools
                     Assert.Equal(bytes, File.ReadAllBytes(saved));
                     // The newest picture also goes to display 1.
                     Assert.NotNull(Field<PictureBox>(form, "_pictureBoxDisp1").Image);
+
+                    // Once the list is in, a picture taken by the reader is shown as the capture.
+                    Assert.True(Pump(() => !Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorkerReader").IsBusy));
+                    reader.Events.HandleReceiveFile(this, ImageFile("002_C_01.bmp", Bmp()));
+                    Assert.NotNull(Field<PictureBox>(form, "_pictureBoxCapture").Image);
                     form.Close();
                 }
             }

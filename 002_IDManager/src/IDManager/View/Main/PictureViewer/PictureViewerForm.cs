@@ -1341,6 +1341,8 @@ namespace IDManager.View.Main.PictureViewer
           break;
         }
       }
+      // The list download is over: a picture that arrives now is a capture again.
+      _CurrentFileName = string.Empty;
     }
 
     /// <summary>
