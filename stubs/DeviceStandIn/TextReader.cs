@@ -17,7 +17,7 @@ namespace DeviceStandIn
         const int Width = 1280, Height = 1024;
         const string Who = "VS95";
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);   // the program's text encoding
-        readonly string _mac = "AA-BB-CC-DD-EE-95";
+        readonly string _mac;
         readonly string _version = "V090100FBS-SIM";
         string _ip, _mask = "255.0.0.0", _gw = "127.0.0.1";
         Dictionary<string, string> _param;
@@ -27,9 +27,11 @@ namespace DeviceStandIn
         int _test, _frames, _reads, _noReads, _triggers;
         List<byte> _file;                   // bytes of a file being received, null when none
 
-        public TextReader(string ip)
+        // mac: readers played at once (several processes, tests) each need their own.
+        public TextReader(string ip, string mac = "AA-BB-CC-DD-EE-95")
         {
             _ip = ip;
+            _mac = mac;
             _param = Defaults();
         }
 
