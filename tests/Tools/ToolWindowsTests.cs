@@ -30,7 +30,7 @@ namespace IDManager.Tests.Tools
 
         private static Reader NewReader()
         {
-            // The cultures the picture viewer's worker and overlay read, which the start sets.
+            // The cultures the picture viewer reads, as Program.Start sets them.
             IDManager.CommonUtility.Language.Load("en-US");
             CoreUIManager.Instance.DeviceManager.AddDevice(new FindDeviceResp
             {
@@ -114,17 +114,19 @@ namespace IDManager.Tests.Tools
             var bytes = Bmp();
             // The worker reports to the thread that started it, as to the program's UI thread.
             var context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
             try
             {
                 using (var form = new PictureViewerForm(reader))
                 {
+                    // Set after the window exists, which installs its own context on the thread.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
                     form.Show();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
                     // The window asks for the list, then for each picture by name.
-                    Assert.True(Pump(() => Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorkerReader").IsBusy));
-                    Pump(() => false, null, 300);
-                    reader.Events.HandleGetFileListResponse(this, list);
-                    Assert.True(Pump(() => Field<string>(form, "_CurrentFileName") == "001_S_03.bmp"), "the picture was not asked for");
+                    // The list is answered until the window asks for the picture (an answer before
+                    // the window waits for it is not seen).
+                    Func<bool> asked = () => Field<string>(form, "_CurrentFileName") == "001_S_03.bmp";
+                    Assert.True(Pump(asked, () => { if (!asked()) reader.Events.HandleGetFileListResponse(this, list); }), "the picture was not asked for");
                     reader.Events.HandleReceiveFile(this, ImageFile("001_S_03.bmp", bytes));
                     var slot = Field<PictureBox>(form, "_pictureBoxLatest1");
                     Assert.True(Pump(() => slot.Image != null), "the picture was not shown");

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using IDManager.Common;
+using IDManager.CommonUtility;
 using IDManager.Properties;
 
 namespace IDManager
@@ -32,6 +33,8 @@ namespace IDManager
             AppConfig.Instance.LoadFromFile();
             // FormMain treats any saved value other than "en" as Chinese.
             AppConfig.Instance.Lan = Settings.Default.lan == "en" ? "en" : "zh";
+            // The cultures and font the picture viewer's worker and overlay read.
+            Language.Load(AppConfig.Instance.Lan == "en" ? Language.NAME_EN_US : Language.NAME_ZH_CN);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppConfig.Instance.Lan);
         }
     }
