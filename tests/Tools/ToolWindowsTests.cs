@@ -106,6 +106,38 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void GridRoiSettingTakesTheDivisionsAndAcceptsOnlyAGridThatFits()
+        {
+            var grid = new IGridParam { DivH = 2, DivV = 2, MaxAvailableRegionNum = 16, MinDivision = 1, MaxDivision = 128, MinInterval = -500, MaxInterval = 500 };
+            int oks = 0;
+            using (var owner = new Form())
+            using (var form = new FrmGridROISetting(grid, new Size(100, 100)))
+            {
+                form.OnOKClick += (s, e) => oks++;
+                owner.Show();
+                form.Show(owner);
+                Action<int, int, int> set = (h, v, gap) =>
+                {
+                    Field<NumericUpDown>(form, "_numericUpDownDivH").Value = h;
+                    Field<NumericUpDown>(form, "_numericUpDownDivV").Value = v;
+                    Field<NumericUpDown>(form, "_numericUpDownIntervalH").Value = gap;
+                };
+                // 5 x 5 regions are more than the reader takes; 4 columns with gaps of 21 need 103 pixels.
+                set(5, 5, 0);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                set(4, 4, 21);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                Assert.Equal(0, oks);
+                Assert.True(form.Visible);
+                set(4, 4, 20);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                Assert.Equal(1, oks);
+                Assert.Equal(4, grid.DivH);
+                Assert.Equal(20, grid.IntervalH);
+            }
+        }
+
+        [Fact]
         public void PictureViewerListsTheReadersPicturesAndSavesThemForTheLatestSlots()
         {
             var reader = NewReader();
