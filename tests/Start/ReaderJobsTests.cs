@@ -14,14 +14,15 @@ using Xunit;
 
 namespace IDManager.Tests.Start
 {
-    // The device stand-in's VS600: the device list finds, registers and connects it
-    // as a user does (Register > Ethernet, check it, Register, Connect).
+    // The device stand-in's VS600: the main window finds, registers and connects it through the
+    // device list as a user does (Register > Ethernet, check it, Register, Connect), shows its
+    // panel, and the toolbar works on it.
     public sealed class MainWindowOnStandIn : IDisposable
     {
         // The panels' tests play this VS600 in the same process; one binary reader per process
         // answers the program's search reliably, so both use it.
         public const string Sn = "SIM6000042";
-        public readonly Form Form = new Form { Width = 400, Height = 500 };
+        public readonly FormMain Form;
 
         public MainWindowOnStandIn()
         {
@@ -29,8 +30,7 @@ namespace IDManager.Tests.Start
             AppConfig.Instance.Lan = "en";
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
-            UCDeviceList.Instance = new UCDeviceList { Dock = DockStyle.Fill };
-            Form.Controls.Add(UCDeviceList.Instance);
+            Form = new FormMain();
             Form.Show();
         }
 
@@ -44,7 +44,7 @@ namespace IDManager.Tests.Start
     [Collection("Dal")]
     public class ReaderJobsTests : IClassFixture<MainWindowOnStandIn>
     {
-        private readonly Form _form;
+        private readonly FormMain _form;
         private static CoreUIManager Core => CoreUIManager.Instance;
 
         public ReaderJobsTests(MainWindowOnStandIn s)
@@ -151,12 +151,57 @@ namespace IDManager.Tests.Start
             Core.DeviceManager.ChangingConfig().GlobalCfg.DeviceName = ByteString.CopyFromUtf8(name);
         }
 
+        private UCMainReader Panel => Field<TableLayoutPanel>(_form, "tableLayoutPanel1").Controls.OfType<UCMainReader>().FirstOrDefault(p => p.Visible);
+
         [Fact]
-        public void RegisteredReaderConnectsFromTheList()
+        public void ConnectingShowsTheReaderPanelForItsModel()
         {
             var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
-            Assert.Equal(Core.SelectedReader().DeviceSN, grid.Rows[0].Cells[0].Value);
-            Assert.Equal("VS600-SIM", Name(false));
+            Assert.Equal(MainWindowOnStandIn.Sn, grid.Rows[0].Cells[0].Value);
+            Assert.True(Until(() => Panel != null));
+            Assert.Equal(MainWindowOnStandIn.Sn, Panel.DeviceSN);
+            Assert.IsType<IDManager.View.Reading.VS600.UCReading>(Field<object>(Panel, "ucReading1"));
+            Assert.True(Field<ToolStripButton>(_form, "toolBtnSendCfg").Enabled);
+        }
+
+        [Fact]
+        public void RetrieveReplacesUnsentEditsWithTheReadersConfiguration()
+        {
+            Rename("unsent");
+            Field<ToolStripButton>(_form, "toolBtnRetrive").PerformClick();
+            Assert.True(Until(() => Name() == "VS600-SIM"));
+        }
+
+        [Fact]
+        public void SendWaitsForTheReaderAndReadsTheNewConfigurationBack()
+        {
+            try
+            {
+                Rename("Line 3");
+                Field<ToolStripButton>(_form, "toolBtnSendCfg").PerformClick();
+                // The main window is held while FrmWait shows.
+                Assert.True(Until(() => _form.Enabled && !Application.OpenForms.OfType<FrmWait>().Any(), 12000), "FrmWait still open");
+                // Read back 2 s after the send.
+                Assert.True(Until(() => Name(false) == "Line 3"), "read back: " + Name(false));
+            }
+            finally
+            {
+                Rename("VS600-SIM");
+                Field<ToolStripButton>(_form, "toolBtnSendCfg").PerformClick();
+                Until(() => _form.Enabled && Name(false) == "VS600-SIM", 12000);
+            }
+        }
+
+        [Fact]
+        public void DefaultResetsWhatRestoreSelectChecks()
+        {
+            Rename("Line 4");
+            Field<ToolStripButton>(_form, "toolBtnSendCfg").PerformClick();
+            Assert.True(Until(() => _form.Enabled && Name(false) == "Line 4", 12000), "sent: " + Name(false));
+
+            WhenOpen<RestoreSelect>(r => { Field<Button>(r, "_btnResetOk").PerformClick(); return true; });
+            Field<ToolStripButton>(_form, "toolBtnDefault").PerformClick();
+            Assert.True(Until(() => Name(false) == "VS600-SIM"), "reset: " + Name(false));
         }
 
         [Fact]

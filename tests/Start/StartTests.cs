@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using IDManager.Common;
 using IDManager.Properties;
+using IDManager.View;
 using IDManager.View.Main.Menu;
 using Xunit;
 
@@ -60,6 +61,23 @@ namespace IDManager.Tests.Start
             {
                 Thread.CurrentThread.CurrentUICulture = ui;
             }
+        }
+
+        [Fact]
+        public void MainWindowShowsWithItsMenusAndTheDeviceList()
+        {
+            Program.Start();
+            // The window stays (hidden): the program's events keep their handlers on it.
+            var form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            Assert.True(form.Visible);
+            MenuStrip menu = form.Controls.OfType<MenuStrip>().Single();
+            Assert.True(menu.Items.Count >= 5);
+            Assert.All(menu.Items.Cast<ToolStripItem>(), i => Assert.False(string.IsNullOrEmpty(i.Text)));
+            Assert.Same(UCDeviceList.Instance, Find<UCDeviceList>(form));
+            Assert.True(UCDeviceList.Instance.Width > 50 && UCDeviceList.Instance.Height > 100);
+            form.Hide();
         }
 
         [Fact]

@@ -24,6 +24,7 @@ namespace IDManager.Tests.Tools
 {
     // The tool windows against a reader whose replies are played through its events, as the
     // connection layer raises them when the reader answers.
+    [Collection("Dal")]
     public class ToolWindowsTests
     {
         private const string SN = "TOOLS00001";

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using IDManager.Common;
 using IDManager.Properties;
+using IDManager.View;
 
 namespace IDManager
 {
@@ -15,9 +16,9 @@ namespace IDManager
         public static string ApplicationName => Constants.ApplicationName;
 
         /// <summary>
-        /// Loads the adaptor settings from the config file and sets the language the forms read
+        /// Loads the adaptor settings from the config file, sets the language the forms read
         /// (AppConfig.Lan, and the UI culture for the localized resources) from the saved
-        /// setting.
+        /// setting, then runs the main window.
         /// </summary>
         [STAThread]
         static void Main()
@@ -25,6 +26,7 @@ namespace IDManager
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Start();
+            Application.Run(new FormMain());
         }
 
         internal static void Start()
