@@ -31,7 +31,7 @@ namespace IDManager.Tests.Tools
 
         private static Reader NewReader()
         {
-            // The cultures the picture viewer's worker and overlay read, which the start sets.
+            // The cultures the picture viewer reads, as Program.Start sets them.
             IDManager.CommonUtility.Language.Load("en-US");
             CoreUIManager.Instance.DeviceManager.AddDevice(new FindDeviceResp
             {
@@ -107,6 +107,38 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void GridRoiSettingTakesTheDivisionsAndAcceptsOnlyAGridThatFits()
+        {
+            var grid = new IGridParam { DivH = 2, DivV = 2, MaxAvailableRegionNum = 16, MinDivision = 1, MaxDivision = 128, MinInterval = -500, MaxInterval = 500 };
+            int oks = 0;
+            using (var owner = new Form())
+            using (var form = new FrmGridROISetting(grid, new Size(100, 100)))
+            {
+                form.OnOKClick += (s, e) => oks++;
+                owner.Show();
+                form.Show(owner);
+                Action<int, int, int> set = (h, v, gap) =>
+                {
+                    Field<NumericUpDown>(form, "_numericUpDownDivH").Value = h;
+                    Field<NumericUpDown>(form, "_numericUpDownDivV").Value = v;
+                    Field<NumericUpDown>(form, "_numericUpDownIntervalH").Value = gap;
+                };
+                // 5 x 5 regions are more than the reader takes; 4 columns with gaps of 21 need 103 pixels.
+                set(5, 5, 0);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                set(4, 4, 21);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                Assert.Equal(0, oks);
+                Assert.True(form.Visible);
+                set(4, 4, 20);
+                Field<Button>(form, "_buttonOK").PerformClick();
+                Assert.Equal(1, oks);
+                Assert.Equal(4, grid.DivH);
+                Assert.Equal(20, grid.IntervalH);
+            }
+        }
+
+        [Fact]
         public void PictureViewerListsTheReadersPicturesAndSavesThemForTheLatestSlots()
         {
             var reader = NewReader();
@@ -115,17 +147,19 @@ namespace IDManager.Tests.Tools
             var bytes = Bmp();
             // The worker reports to the thread that started it, as to the program's UI thread.
             var context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
             try
             {
                 using (var form = new PictureViewerForm(reader))
                 {
+                    // Set after the window exists, which installs its own context on the thread.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
                     form.Show();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
                     // The window asks for the list, then for each picture by name.
-                    Assert.True(Pump(() => Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorkerReader").IsBusy));
-                    Pump(() => false, null, 300);
-                    reader.Events.HandleGetFileListResponse(this, list);
-                    Assert.True(Pump(() => Field<string>(form, "_CurrentFileName") == "001_S_03.bmp"), "the picture was not asked for");
+                    // The list is answered until the window asks for the picture (an answer before
+                    // the window waits for it is not seen).
+                    Func<bool> asked = () => Field<string>(form, "_CurrentFileName") == "001_S_03.bmp";
+                    Assert.True(Pump(asked, () => { if (!asked()) reader.Events.HandleGetFileListResponse(this, list); }), "the picture was not asked for");
                     reader.Events.HandleReceiveFile(this, ImageFile("001_S_03.bmp", bytes));
                     var slot = Field<PictureBox>(form, "_pictureBoxLatest1");
                     Assert.True(Pump(() => slot.Image != null), "the picture was not shown");
