@@ -12,7 +12,9 @@ using IDManager.DAL.Protocol.Base;
 using IDManager.View;
 using IDManager.View.Communication;
 using IDManager.View.Main;
+using IDManager.View.Update;
 using Xunit;
+using USBType_E = IDManager.DAL.Communicate.DeviceConnections.USBType_E;
 
 namespace IDManager.Tests.Usb
 {
@@ -37,6 +39,25 @@ namespace IDManager.Tests.Usb
         }
 
         // A control of the panel by its field name (some sit outside the panel's tree until shown).
+        // The device list the DAL reports to, on a thread of its own with its message loop, as in
+        // the program: its disconnect notice (a message box) then waits there, not in the test.
+        private static void DeviceList()
+        {
+            if (UCDeviceList.Instance != null && UCDeviceList.Instance.IsHandleCreated)
+                return;
+            var ready = new ManualResetEvent(false);
+            var ui = new Thread(() =>
+            {
+                UCDeviceList.Instance = new UCDeviceList();
+                Assert.NotEqual(IntPtr.Zero, UCDeviceList.Instance.Handle);
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.WaitOne();
+        }
+
         private static T Find<T>(Control panel, string name) where T : Control =>
             (T)panel.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(panel);
 
@@ -45,8 +66,7 @@ namespace IDManager.Tests.Usb
         {
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
-            if (UCDeviceList.Instance == null)
-                UCDeviceList.Instance = new UCDeviceList();
+            DeviceList();
             var rnd = new Random();
             // an address and MAC of its own, so no other stand-in on this machine answers for it
             string ip = "127.9." + rnd.Next(1, 250) + "." + rnd.Next(2, 250);
@@ -60,8 +80,11 @@ namespace IDManager.Tests.Usb
             {
                 var panel = new View.Reading.VS95.UCReading();
                 panel.Initialize(reader);
-                reader.Events.LoadConfigSucc += (s, e) => panel.BeginInvoke(new MethodInvoker(panel.OnLoadSucc));
+                var imgSaving = new View.ImageSaving.VS95.UCImgSaving();   // the VS95's image-saving tab
+                imgSaving.Initialize(reader);
+                reader.Events.LoadConfigSucc += (s, e) => panel.BeginInvoke(new MethodInvoker(() => { panel.OnLoadSucc(); imgSaving.OnLoadSucc(); }));
                 form.Controls.Add(panel);
+                form.Controls.Add(imgSaving);
                 form.Show();
                 var gain = Find<NumericUpDown>(panel, "_numDropGain");
                 // the panel's connect handler runs on the form's thread: keep its messages going
@@ -72,6 +95,8 @@ namespace IDManager.Tests.Usb
                     // the reader's dump fills the panel (stand-in: gain 100, trigger commands T and S)
                     Assert.True(Until(() => gain.Value == 100), "gain " + gain.Value);
                     Assert.Equal("T", Find<TextBox>(panel, "_tbTriggerOnAscii").Text);
+                    var quality = Find<NumericUpDown>(imgSaving, "_numQuality");
+                    Assert.Equal(80, quality.Value);
 
                     // the read-rate test: the reader decodes continuously and the codes reach the log
                     Find<Button>(panel, "btnReadRate").PerformClick();
@@ -81,14 +106,160 @@ namespace IDManager.Tests.Usb
                     // connection, which takes the codes from the program's)
                     gain.Value = 42;
                     Find<CheckBox>(panel, "_chkQr").Checked = false;
+                    quality.Value = 60;
                     Assert.True(Until(() => Ask(ip, "getGain()") == "getGain(42)"));
                     Assert.Equal("getCodeSelected(1,1,1,1,1,1,1,0,1)", Ask(ip, "getCodeSelected()"));
+                    Assert.Equal("getImageQuality(60)", Ask(ip, "getImageQuality()"));
 
                 }
                 finally
                 {
                     Core.Disconnect(mac);
                 }
+            }
+        }
+
+        // The stand-in handheld on a port of its own, registered as Register > USB does it, then
+        // connected as the device list connects the registered record.
+        private static FrmUSB RegisterHandheld(string model, out int port)
+        {
+            DeviceList();
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            new DeviceStandIn.UsbHandheld(model, port).Start();
+            Environment.SetEnvironmentVariable("IDM_HID_PORT", port.ToString());
+            Assert.True(Until(() => UsbHidDriver.Devices().Count == 1), "plugged in");   // its listener is up
+
+            var dlg = new FrmUSB();
+            dlg.Show();
+            Find<Button>(dlg, "_btnOk").PerformClick();
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal(USBType_E.Keyboard, dlg.UsbType);
+            Assert.Equal("standin-hid:127.0.0.1:" + port, dlg.MyHid.devicePath);
+            var connect = Task.Run(() => Core.Connect(DeviceConnections.ConnType_E.USB, dlg.MyHid.serial, dlg.MyHid.devicePath, dlg.UsbType));
+            Assert.True(Until(() => connect.IsCompleted) && connect.Result, "connect");
+            return dlg;
+        }
+
+        [Fact]
+        public void Vs300RegistersOverUsbShowsAndChangesItsParametersAndPushesTheQueue()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            Assert.Equal("HHS-1C-CDD", dlg.usbName);   // the name UCMainReader gives the VS300 panel
+            using (var form = new Form())
+            {
+                var panel = new View.Reading.VS300.UCReading(dlg.UsbType);
+                panel.Initialize(null);   // a USB panel gets no reader
+                form.Controls.Add(panel);
+                try
+                {
+                    // shown, the panel asks for every parameter (stand-in: exposure max 1000)
+                    form.Show();
+                    var expMax = Find<NumericUpDown>(panel, "expMax");
+                    Assert.True(Until(() => expMax.Value == 1000), "loaded");
+
+                    // a change goes out at once and, answered, is queued for the push
+                    var queue = View.Reading.VS300.UCReading._ChangedParam;
+                    // (changes are queued once the answer to the whole query, "Finish", is in)
+                    Assert.True(Until(() => (bool)panel.GetType().GetField("isAdd", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel)), "finished");
+                    expMax.Value = 2000;
+                    Assert.True(Until(() => queue.TryGetValue("807014", out string v) && v == "2000"), "queued");
+                    Assert.Equal("8070142000", AskHid(port, "807014?."));
+
+                    // the handheld loses it (defaults); the push writes the queue back
+                    Assert.True(Core.WriteHidData(CommandBank.HidDefault()));
+                    Assert.True(Until(() => AskHid(port, "807014?.") == "8070141000"));
+                    string[] batches = UCDeviceList.CreateStringArray(queue.Select(kv => kv.Key + kv.Value).ToArray());
+                    using (var send = new FrmUsbSend(batches, dlg.UsbType))
+                    {
+                        send.Show();
+                        Find<Button>(send, "_btnOk").PerformClick();
+                        Assert.True(Until(() => send.DialogResult == DialogResult.OK), "pushed");
+                    }
+                    Assert.True(Until(() => AskHid(port, "807014?.") == "8070142000"));
+                }
+                finally
+                {
+                    Core.Disconnect(dlg.MyHid.serial);
+                    View.Reading.VS300.UCReading._ChangedParam.Clear();
+                    dlg.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void DpmRegistersOverUsbAndSetsItsRedLightExposure()
+        {
+            FrmUSB dlg = RegisterHandheld("DPM", out int port);
+            Assert.Equal("HHS-3C-CDD", dlg.usbName);   // the name UCMainReader gives the DPM panel
+            using (var form = new Form())
+            {
+                var panel = new View.Reading.DPM.UCReading(dlg.UsbType);
+                panel.Initialize(null);
+                form.Controls.Add(panel);
+                try
+                {
+                    form.Show();
+                    var redMin = Find<NumericUpDown>(panel, "expMinRed");
+                    Assert.True(Until(() => redMin.Value == 500), "loaded");
+                    redMin.Value = 700;   // the red channel: code 807052
+                    Assert.True(Until(() => AskHid(port, "807052?.") == "807052700"));
+                    Assert.Equal("807051500", AskHid(port, "807051?."));   // white untouched
+                }
+                finally
+                {
+                    Core.Disconnect(dlg.MyHid.serial);
+                    View.Reading.DPM.UCReading._ChangedParam.Clear();
+                    dlg.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void FirmwareGoesToTheHandheldInAcknowledgedBlocks()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, Enumerable.Range(0, 300).Select(i => (byte)(i % 200 + 1)).ToArray());
+            try
+            {
+                using (var frm = new FrmUsbUpdate(null, dlg.UsbType))
+                {
+                    bool done = false;
+                    frm.EvtUpdateSucc += sn => done = true;
+                    frm.Show();
+                    Find<TextBox>(frm, "_tbFile").Text = file;
+                    Find<Button>(frm, "_btnUpdate").PerformClick();
+                    Assert.True(Until(() => done), "updated");
+                    Assert.Equal(100, Find<ProgressBar>(frm, "_progress").Value);
+                    Assert.Equal(0, FrmUsbUpdate.file_state);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+                Core.Disconnect(dlg.MyHid.serial);
+                dlg.Dispose();
+            }
+        }
+
+        // One HID message to the handheld on a channel of its own ([2-byte LE length][report]);
+        // the text of its answer without the closing ACK.
+        private static string AskHid(int port, string message)
+        {
+            using (var client = new TcpClient("127.0.0.1", port))
+            {
+                var s = client.GetStream();
+                client.ReceiveTimeout = 3000;
+                byte[] text = System.Text.Encoding.ASCII.GetBytes(message);
+                byte[] frame = new byte[] { (byte)(text.Length + 5), 0, 0xFD, (byte)(text.Length + 3), 0xFF, 0x4D, 0x0D }.Concat(text).ToArray();
+                s.Write(frame, 0, frame.Length);
+                byte[] report = new byte[102];
+                for (int got = 0; got < report.Length;)
+                    got += s.Read(report, got, report.Length - got);
+                return System.Text.Encoding.ASCII.GetString(report, 7, report[3]).TrimEnd('\x06');
             }
         }
 

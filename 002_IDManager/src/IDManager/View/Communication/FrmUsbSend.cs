@@ -50,17 +50,27 @@ namespace IDManager.View
             this.Controls.AddRange(new Control[] { _lbInfo, _progress, _btnOk, _btnCancel });
         }
 
-        private async void btnOk_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Writes the batches off the form's thread; the progress and the closing OK come back to
+        /// it.
+        /// </summary>
+        private void btnOk_Click(object sender, EventArgs e)
         {
             _btnOk.Enabled = _btnCancel.Enabled = false;
-            for (int i = 0; i < _batches.Length; i++)
+            Task.Run(() =>
             {
-                byte[] data = Encoding.UTF8.GetBytes(_batches[i]);
-                await Task.Run(() => Write(data));
-                _progress.Value = i + 1;
-            }
-            this.DialogResult = DialogResult.OK;
-            this.Close();
+                for (int i = 0; i < _batches.Length; i++)
+                {
+                    Write(Encoding.UTF8.GetBytes(_batches[i]));
+                    int sent = i + 1;
+                    BeginInvoke(new MethodInvoker(() => _progress.Value = sent));
+                }
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
+                }));
+            });
         }
 
         private void Write(byte[] data)

@@ -71,7 +71,10 @@ namespace IDManager.View.Update
             }
         }
 
-        private async void btnUpdate_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Sends the file off the form's thread; progress and the result come back to it.
+        /// </summary>
+        private void btnUpdate_Click(object sender, EventArgs e)
         {
             if (!File.Exists(_tbFile.Text))
             {
@@ -81,11 +84,17 @@ namespace IDManager.View.Update
             byte[] file = File.ReadAllBytes(_tbFile.Text);
             _btnUpdate.Enabled = _btnBrowse.Enabled = false;
             _lbState.Text = "升级中...";
-            bool ok = await Task.Run(() => SendFile(file, p => this.BeginInvoke(new MethodInvoker(() => _progress.Value = p))));
-            _lbState.Text = ok ? "升级成功" : "升级失败";
-            _btnUpdate.Enabled = _btnBrowse.Enabled = true;
-            if (ok)
-                EvtUpdateSucc?.Invoke(_reader?.DeviceSN);
+            Task.Run(() =>
+            {
+                bool ok = SendFile(file, p => this.BeginInvoke(new MethodInvoker(() => _progress.Value = p)));
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    _lbState.Text = ok ? "升级成功" : "升级失败";
+                    _btnUpdate.Enabled = _btnBrowse.Enabled = true;
+                    if (ok)
+                        EvtUpdateSucc?.Invoke(_reader?.DeviceSN);
+                }));
+            });
         }
 
         /// <summary>

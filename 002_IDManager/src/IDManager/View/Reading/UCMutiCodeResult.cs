@@ -18,8 +18,14 @@ namespace IDManager.View.Reading
             Controls.Add(_listCodes);
         }
 
+        /// <summary>
+        /// Shows the codes the reader reports. A USB handheld's panel has no reader (its codes come
+        /// through GlobalEvents), so a null reader leaves the list empty.
+        /// </summary>
         public void Initialize(Reader reader)
         {
+            if (reader == null)
+                return;
             reader.Events.ReceiveCodes += (object sender, ReaderEvents.RptCodeEventArgs args) =>
             {
                 if (IsHandleCreated)
