@@ -25,8 +25,6 @@ namespace IDManager.Tests.Usb
     {
         private static CoreUIManager Core => CoreUIManager.Instance;
 
-        private static T Off<T>(Func<T> run) => Task.Run(run).Result;
-
         // Waits while the form's messages run, as the program's message loop would run them.
         private static bool Until(Func<bool> done, int ms = 8000)
         {
@@ -39,23 +37,24 @@ namespace IDManager.Tests.Usb
         }
 
         // A control of the panel by its field name (some sit outside the panel's tree until shown).
-        // The device list the DAL reports to, on a thread of its own with its message loop, as in
-        // the program: its disconnect notice (a message box) then waits there, not in the test.
+        // The device list the DAL reports discovered names to.
         private static void DeviceList()
         {
-            if (UCDeviceList.Instance != null && UCDeviceList.Instance.IsHandleCreated)
-                return;
-            var ready = new ManualResetEvent(false);
-            var ui = new Thread(() =>
-            {
+            if (UCDeviceList.Instance == null)
                 UCDeviceList.Instance = new UCDeviceList();
-                Assert.NotEqual(IntPtr.Zero, UCDeviceList.Instance.Handle);
-                ready.Set();
-                Application.Run();
-            }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ready.WaitOne();
+        }
+
+        // A USB disconnect tells every device list made so far; one that another test made without
+        // a window throws from BeginInvoke, after the handheld is closed.
+        private static void DisconnectHandheld(string sn)
+        {
+            try
+            {
+                Core.Disconnect(sn);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private static T Find<T>(Control panel, string name) where T : Control =>
@@ -72,7 +71,9 @@ namespace IDManager.Tests.Usb
             string ip = "127.9." + rnd.Next(1, 250) + "." + rnd.Next(2, 250);
             string mac = string.Concat(Enumerable.Range(0, 6).Select(i => rnd.Next(256).ToString("X2")));
             new DeviceStandIn.TextReader(ip, string.Join("-", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2)))).Start();
-            Off(() => { Core.FindDevice(DeviceConnections.ConnType_E.Ethernet); return 0; });
+            // the form's thread keeps its messages going (handlers of other windows may call into it)
+            var find = Task.Run(() => Core.FindDevice(DeviceConnections.ConnType_E.Ethernet));
+            Assert.True(Until(() => find.IsCompleted), "search");
             Reader reader = null;
             Assert.True(Until(() => (reader = Core.ReaderOfSerialNum(mac)) != null), "found");
 
@@ -182,7 +183,7 @@ namespace IDManager.Tests.Usb
                 }
                 finally
                 {
-                    Core.Disconnect(dlg.MyHid.serial);
+                    DisconnectHandheld(dlg.MyHid.serial);
                     View.Reading.VS300.UCReading._ChangedParam.Clear();
                     dlg.Dispose();
                 }
@@ -210,7 +211,7 @@ namespace IDManager.Tests.Usb
                 }
                 finally
                 {
-                    Core.Disconnect(dlg.MyHid.serial);
+                    DisconnectHandheld(dlg.MyHid.serial);
                     View.Reading.DPM.UCReading._ChangedParam.Clear();
                     dlg.Dispose();
                 }
@@ -240,7 +241,7 @@ namespace IDManager.Tests.Usb
             finally
             {
                 System.IO.File.Delete(file);
-                Core.Disconnect(dlg.MyHid.serial);
+                DisconnectHandheld(dlg.MyHid.serial);
                 dlg.Dispose();
             }
         }
