@@ -21,7 +21,8 @@ namespace IDManager.Tests.Start
     {
         // The panels' tests play this VS600 in the same process; one binary reader per process
         // answers the program's search reliably, so both use it.
-        public const string Sn = "SIM6000042";
+        // The VS600 chosen in the register dialog: any stand-in VS600 played in this process.
+        public static string Sn;
         public readonly FormMain Form;
 
         public MainWindowOnStandIn()
@@ -92,16 +93,20 @@ namespace IDManager.Tests.Start
 
         private void Connected()
         {
-            if (Core.IsConnected() && Core.DeviceSN == MainWindowOnStandIn.Sn)
+            if (MainWindowOnStandIn.Sn != null && Core.IsConnected() && Core.DeviceSN == MainWindowOnStandIn.Sn)
             {
                 Settle();
                 return;
             }
+            // Other tests replace AppConfig; the search goes out through the loopback adaptor.
+            AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
+            AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
+            Core.SetUdpAdaptor("127.0.0.1");
             WhenOpen<FrmInterfaceSel>(sel => { Field<Button>(sel, "btnEthernet").PerformClick(); return true; });
             var search = Stopwatch.StartNew();
             WhenOpen<FrmRegisterDevice>(reg =>
             {
-                var mine = reg.listDevices.Items.Cast<ListViewItem>().FirstOrDefault(i => (string)i.Tag == MainWindowOnStandIn.Sn);
+                var mine = reg.listDevices.Items.Cast<ListViewItem>().FirstOrDefault(i => ((string)i.Tag).StartsWith("SIM600"));
                 if (mine == null)
                 {
                     // The search reports what answered within 200 ms; another reader played in
@@ -113,6 +118,7 @@ namespace IDManager.Tests.Start
                     }
                     return false;
                 }
+                MainWindowOnStandIn.Sn = (string)mine.Tag;
                 foreach (ListViewItem i in reg.listDevices.Items)
                     i.Checked = i == mine;
                 reg.AcceptButton.PerformClick();
