@@ -101,7 +101,6 @@ namespace IDManager.Tests.Start
             // Other tests replace AppConfig; the search goes out through the loopback adaptor.
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
-            Core.SetUdpAdaptor("127.0.0.1");
             WhenOpen<FrmInterfaceSel>(sel => { Field<Button>(sel, "btnEthernet").PerformClick(); return true; });
             var search = Stopwatch.StartNew();
             WhenOpen<FrmRegisterDevice>(reg =>
