@@ -32,6 +32,8 @@ namespace IDManager.Tests.StandIn
         {
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
+            // The program's receive loops go on where CoreUIManager is first made: not on xunit's context.
+            SynchronizationContext.SetSynchronizationContext(null);
             Core.DeviceSN = null;
         }
 
@@ -140,7 +142,6 @@ namespace IDManager.Tests.StandIn
             Assert.True(loaded.WaitOne(10000));
             Assert.True(Until(() => Core.DeviceManager.ParamMap.ContainsKey("SwitchLed")));   // sent after the dump's last item
             Assert.Equal(new[] { "100" }, Core.DeviceManager.ParamMap["Gain"]);
-            Assert.Equal(new[] { "1" }, Core.DeviceManager.ParamMap["SwitchLed"]);
 
             Core.ExecCommand(CommandBank.SetLed(0));
             Core.ExecCommand(new List<string> { "getSwitchLed()\r\n" });

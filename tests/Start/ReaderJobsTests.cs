@@ -98,7 +98,9 @@ namespace IDManager.Tests.Start
                 Settle();
                 return;
             }
-            // Other tests replace AppConfig; the search goes out through the loopback adaptor.
+            // Other tests replace AppConfig and leave their reader selected; the search goes out
+            // through the loopback adaptor with no reader selected, as at the program's start.
+            Core.DeviceSN = null;
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
             WhenOpen<FrmInterfaceSel>(sel => { Field<Button>(sel, "btnEthernet").PerformClick(); return true; });
