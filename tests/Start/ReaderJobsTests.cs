@@ -37,7 +37,8 @@ namespace IDManager.Tests.Start
 
         public void Dispose()
         {
-            CoreUIManager.Instance.Disconnect(Sn);
+            if (Sn != null)
+                CoreUIManager.Instance.Disconnect(Sn);
             Form.Hide();
         }
     }
