@@ -102,10 +102,21 @@ namespace IDManager.View.Communication
                 keys.AddRange(args.DeviceResps.Where(r => r?.DevInfo?.Sn != null).Select(r => r.DevInfo.Sn));
             else if (args.DeviceResps1 != null)
                 keys.AddRange(args.DeviceResps1.Select(r => r?.Split('+')).Where(w => w != null && w.Length > 6).Select(w => w[2].Replace("-", "")));
-            // CoreUIManager stores the found readers after this event is raised, so the list is
-            // filled once the UI thread gets to it.
+            // CoreUIManager stores the found readers after this event is raised, on the event's
+            // thread, so the UI thread fills the list and looks again for those not stored yet.
             if (IsHandleCreated)
-                BeginInvoke((MethodInvoker)(() => ShowFound(keys)));
+                BeginInvoke((MethodInvoker)(() => ShowFoundWhenStored(keys, 20)));
+        }
+
+        private void ShowFoundWhenStored(List<string> keys, int triesLeft)
+        {
+            ShowFound(keys);
+            var missing = keys.Where(k => !listDevices.Items.Cast<ListViewItem>().Any(i => (string)i.Tag == k)).ToList();
+            if (missing.Count == 0 || triesLeft == 0)
+                return;
+            var again = new Timer { Interval = 50 };
+            again.Tick += (s, e) => { again.Dispose(); if (!IsDisposed) ShowFoundWhenStored(missing, triesLeft - 1); };
+            again.Start();
         }
 
         /// <summary>Adds a row, checked, for each key DeviceInfoManager holds and the list lacks.</summary>
