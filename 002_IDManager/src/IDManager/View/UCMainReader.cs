@@ -629,7 +629,7 @@ namespace IDManager.View
             }
 
             //激发工具栏状态响应
-            UCMainReader__UploadUI(false);
+            this.InvokeIfRequired(c => c.UCMainReader__UploadUI(false));
         }
 
         /// <summary>
