@@ -302,6 +302,13 @@ namespace IDManager.View
 
         public void SetDeivceName(string sn, string devName)
         {
+            // Called from the receive thread when a configuration comes in; the grid is updated
+            // on the UI thread.
+            if (InvokeRequired)
+            {
+                this.InvokeIfRequired(c => c.SetDeivceName(sn, devName));
+                return;
+            }
             var record = mRecords.Find(x => x.SerialNum == sn);
             if (record != null)
             {

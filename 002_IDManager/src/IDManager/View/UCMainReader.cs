@@ -597,6 +597,15 @@ namespace IDManager.View
 
         void Events_LoadConfigSucc(object sender, DeviceInfoEventArgs e)
         {
+            // Mono asks for Invoke only on a control whose own handle exists, so the panels on tabs
+            // not shown yet were refreshed on the receive thread (and crashed GDI+); the whole
+            // refresh runs on the UI thread through this control.
+            if (InvokeRequired)
+            {
+                this.InvokeIfRequired(c => c.Events_LoadConfigSucc(sender, e));
+                return;
+            }
+
 
             // Looked up by the serial number carried in the event. When no config is found, no
             // panel is refreshed, but the host is still told below that nothing has changed.

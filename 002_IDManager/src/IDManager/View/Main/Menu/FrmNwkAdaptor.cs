@@ -29,6 +29,8 @@ namespace IDManager.View.Main.Menu
             comboAdaptor.DropDownStyle = ComboBoxStyle.DropDownList;
             comboAdaptor.Location = new Point(80, 15);
             comboAdaptor.Size = new Size(325, 22);
+            // The list shows "name  IP" only with formatting on; else the item's type name.
+            comboAdaptor.FormattingEnabled = true;
             comboAdaptor.Format += (s, e) =>
             {
                 var a = (NetworkAdaptorHelper.AdaptorInfo)e.ListItem;
