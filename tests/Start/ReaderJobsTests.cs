@@ -9,6 +9,7 @@ using IDManager.DAL;
 using IDManager.View;
 using IDManager.View.Communication;
 using IDManager.View.Main;
+using IDManager.View.Main.Menu;
 using Google.Protobuf;
 using Xunit;
 
@@ -46,10 +47,6 @@ namespace IDManager.Tests.Start
     [Collection("Dal")]
     public class ReaderJobsTests : IClassFixture<MainWindowOnStandIn>
     {
-        // The reader panels update controls from the connection's receive thread; under Mono this
-        // sometimes fails these tests or crashes libgdiplus (README, "Known problems").
-        private const string Unreliable = "not yet reliable under Mono: the panels update controls off the UI thread";
-
         private readonly FormMain _form;
         private static CoreUIManager Core => CoreUIManager.Instance;
 
@@ -79,13 +76,13 @@ namespace IDManager.Tests.Start
 
         // Acts on the next shown form of type T (a modal dialog runs its own message loop) until
         // act returns true; after 10 s the form is closed, so a failing test does not hang.
-        internal static void WhenOpen<T>(Func<T, bool> act) where T : Form
+        internal static void WhenOpen<T>(Func<T, bool> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             var sw = Stopwatch.StartNew();
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (f != null && (act(f) || sw.ElapsedMilliseconds > 10000))
                 {
                     timer.Dispose();
@@ -163,9 +160,17 @@ namespace IDManager.Tests.Start
             Core.DeviceManager.ChangingConfig().GlobalCfg.DeviceName = ByteString.CopyFromUtf8(name);
         }
 
+        // A menu entry, as the menu's DropDownItemClicked handler gets it.
+        internal static void ClickMenu(FormMain form, string handler, string item)
+        {
+            var clicked = Field<ToolStripItem>(form, item);
+            typeof(FormMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { clicked.OwnerItem, new ToolStripItemClickedEventArgs(clicked) });
+        }
+
         private UCMainReader Panel => Field<TableLayoutPanel>(_form, "tableLayoutPanel1").Controls.OfType<UCMainReader>().FirstOrDefault(p => p.Visible);
 
-        [Fact(Skip = Unreliable)]
+        [Fact]
         public void ConnectingShowsTheReaderPanelForItsModel()
         {
             var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
@@ -176,7 +181,84 @@ namespace IDManager.Tests.Start
             Assert.True(Field<ToolStripButton>(_form, "toolBtnSendCfg").Enabled);
         }
 
-        [Fact(Skip = Unreliable)]
+        // A configuration comes in on the receive thread; the tabs not shown yet (no handle, so
+        // Mono asks for no Invoke) and the device list's name were updated there and crashed GDI+.
+        [Fact]
+        public void AReadConfigurationUpdatesTheWindowOnTheUIThread()
+        {
+            var bank = StartTests.Find<DataGridView>((Control)Field<object>(Panel, "ucBank1"));
+            var list = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
+            int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            var threads = new System.Collections.Generic.List<int>();
+            DataGridViewCellEventHandler seen = (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            bank.CellValueChanged += seen;
+            list.CellValueChanged += seen;
+            try
+            {
+                Field<ToolStripButton>(_form, "toolBtnRetrive").PerformClick();
+                Assert.True(Until(() => threads.Count >= 2));
+                Settle();
+                Assert.All(threads, t => Assert.Equal(ui, t));
+            }
+            finally
+            {
+                bank.CellValueChanged -= seen;
+                list.CellValueChanged -= seen;
+            }
+        }
+
+        [Fact]
+        public void FirmwareVersionShowsTheConnectedReader()
+        {
+            string shown = null;
+            WhenOpen<DlgDeviceInfo>(d => { shown = string.Join(" ", d.List.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text)); d.Close(); return true; });
+            ClickMenu(_form, "SystemToolStripMenuItem_DropDownItemClicked", "fwVersionMenuItem");
+            Assert.Contains(MainWindowOnStandIn.Sn, shown);
+            Assert.Contains("DtypeVs600", shown);
+        }
+
+        [Fact]
+        public void DeleteTakesTheReaderOffTheListAndDisconnectsIt()
+        {
+            var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
+            // The confirmation is a MessageBox: OK.
+            WhenOpen<Form>(m => { m.DialogResult = DialogResult.OK; return true; }, m => m.Modal && !(m is FormMain));
+            ClickMenu(_form, "SystemToolStripMenuItem_DropDownItemClicked", "deleteDeviceMenuItem");
+            Assert.Equal(0, grid.RowCount);
+            Assert.True(Until(() => !Core.IsConnected()));
+            Assert.Null(Panel);
+        }
+
+        // System > Temporary IP (FrmDHCP) moves the reader; it reports the new address when read.
+        [Fact]
+        public void TemporaryIpMovesTheReader()
+        {
+            string old = Core.DeviceManager.CurrentConfig().GlobalCfg.EthernetOpt.LocalNwkOpt.IpAddress;
+            void MoveTo(string ip)
+            {
+                WhenOpen<FrmDHCP>(d =>
+                {
+                    Field<IDManager.Midware.UITools.IPAddressInputView>(d, "_ctlEtherIPAddress").IPAddress = System.Net.IPAddress.Parse(ip);
+                    Field<Button>(d, "btnSearch").PerformClick();
+                    return true;
+                });
+                ClickMenu(_form, "SystemToolStripMenuItem_DropDownItemClicked", "tempIPMenuItem");
+                Settle();
+                Field<ToolStripButton>(_form, "toolBtnRetrive").PerformClick();
+            }
+            try
+            {
+                MoveTo("127.0.0.9");
+                Assert.True(Until(() => Core.DeviceManager.CurrentConfig().GlobalCfg.EthernetOpt.LocalNwkOpt.IpAddress == "127.0.0.9"));
+            }
+            finally
+            {
+                MoveTo(old);
+                Until(() => Core.DeviceManager.CurrentConfig().GlobalCfg.EthernetOpt.LocalNwkOpt.IpAddress == old);
+            }
+        }
+
+        [Fact]
         public void RetrieveReplacesUnsentEditsWithTheReadersConfiguration()
         {
             Rename("unsent");
@@ -184,7 +266,7 @@ namespace IDManager.Tests.Start
             Assert.True(Until(() => Name() == "VS600-SIM"));
         }
 
-        [Fact(Skip = Unreliable)]
+        [Fact]
         public void SendWaitsForTheReaderAndReadsTheNewConfigurationBack()
         {
             try
@@ -204,7 +286,7 @@ namespace IDManager.Tests.Start
             }
         }
 
-        [Fact(Skip = Unreliable)]
+        [Fact]
         public void DefaultResetsWhatRestoreSelectChecks()
         {
             Rename("Line 4");
@@ -216,7 +298,7 @@ namespace IDManager.Tests.Start
             Assert.True(Until(() => Name(false) == "VS600-SIM"), "reset: " + Name(false));
         }
 
-        [Fact(Skip = Unreliable)]
+        [Fact]
         public void SavedConfigurationOpensBackOnlyForItsModel()
         {
             string file = Path.Combine(Path.GetTempPath(), "idm-" + Guid.NewGuid().ToString("N") + ".idmcfg");

@@ -87,6 +87,8 @@ namespace IDManager.Tests.Start
             using (var dlg = new FrmNwkAdaptor())
             {
                 dlg.comboAdaptor.SelectedItem = dlg.comboAdaptor.Items.Cast<global::ZTools.NetworkAdaptorHelper.AdaptorInfo>().First(a => a.IP == "127.0.0.1");
+                // The list names each adaptor by its name and address.
+                Assert.Equal("lo  127.0.0.1", dlg.comboAdaptor.GetItemText(dlg.comboAdaptor.SelectedItem));
                 dlg.Apply();
             }
             Assert.Equal("127.0.0.1", AppConfig.Instance.NwkAdaptorIP);
@@ -95,6 +97,55 @@ namespace IDManager.Tests.Start
             AppConfig.Instance = new AppConfig();
             Program.Start();
             Assert.Equal("127.0.0.1", AppConfig.Instance.NwkAdaptorIP);
+        }
+
+        // Help > Language: the saved choice takes effect at the next start (FrmRestart restarts
+        // the program), and the main window opens with the combo on it.
+        [Fact]
+        public void SavedLanguageSetsTheTextsAtTheNextStart()
+        {
+            Settings.Default.lan = "en";
+            Program.Start();
+            var form = new FormMain();
+            Assert.Equal(1, ReaderJobsTests.Field<ToolStripComboBox>(form, "_comboLanguage").SelectedIndex);
+            Assert.Equal("Register", ReaderJobsTests.Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnRegister").Text);
+
+            Settings.Default.lan = "zh";
+            Program.Start();
+            form = new FormMain();
+            Assert.Equal(0, ReaderJobsTests.Field<ToolStripComboBox>(form, "_comboLanguage").SelectedIndex);
+            Assert.NotEqual("Register", ReaderJobsTests.Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnRegister").Text);
+        }
+
+        // The read-test picture and (developer menu) image save mode combos set what the picture
+        // jobs read.
+        [Fact]
+        public void ReadTestPictureAndSaveModeSetTheirSettings()
+        {
+            Program.Start();
+            var form = new FormMain();
+            ReaderJobsTests.Field<ToolStripComboBox>(form, "_readTestPic").SelectedIndex = 0;
+            Assert.True(AppConfig.Instance.ReadTestPic);
+            ReaderJobsTests.Field<ToolStripComboBox>(form, "_readTestPic").SelectedIndex = 1;
+            Assert.False(AppConfig.Instance.ReadTestPic);
+            ReaderJobsTests.Field<ToolStripComboBox>(form, "saveModeComboBox").SelectedIndex = 3;
+            Assert.Equal(2, AppConfig.Instance.SaveMode);
+        }
+
+        // Help > Developer: FrmDevloper's OK shows the Developer menu, Cancel hides it.
+        [Fact]
+        public void DeveloperMenuShowsOnlyAfterTheGateSaysOk()
+        {
+            Program.Start();
+            var form = new FormMain();
+            var menu = ReaderJobsTests.Field<ToolStripMenuItem>(form, "devloperToolStripMenuItem");
+            Assert.False(menu.Available);
+            ReaderJobsTests.WhenOpen<FrmDevloper>(d => { d.DialogResult = DialogResult.OK; return true; });
+            ReaderJobsTests.ClickMenu(form, "HelpToolStripMenuItem_DropDownItemClicked", "Devloper");
+            Assert.True(menu.Available);
+            ReaderJobsTests.WhenOpen<FrmDevloper>(d => { d.DialogResult = DialogResult.Cancel; return true; });
+            ReaderJobsTests.ClickMenu(form, "HelpToolStripMenuItem_DropDownItemClicked", "Devloper");
+            Assert.False(menu.Available);
         }
 
         internal static T Find<T>(Control root) where T : Control
