@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using IDManager.View.ConfigTable;
@@ -11,11 +12,20 @@ namespace IDManager.Tests.Bank
     [Collection("Dal")]
     public class TabsTests
     {
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         [Fact]
         public void BankEditReachesTheStandInAfterSend()
         {
             using (var standIn = new StandInTabs("VS110", 43))
-            using (var form = new Form())
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, Size = new Size(640, 480) })
             {
                 var bank = new View.Bank.VS110.UCBank { Dock = DockStyle.Fill };
                 form.Controls.Add(bank);
@@ -30,7 +40,12 @@ namespace IDManager.Tests.Bank
                 int exposure = standIn.Reader.BankOpt().Banks[0].SensorOpt.Exposure.Value;
                 Assert.Equal(exposure.ToString(), grid[bank1, exposureRow].FormattedValue);
                 grid.CurrentCell = grid[bank1, exposureRow];
+                // As a user types: the pointer on the cell, and the editor shown under it.
+                Rectangle cell = grid.GetCellDisplayRectangle(bank1, exposureRow, false);
+                Cursor.Position = grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                Pump();
                 grid.BeginEdit(true);
+                Pump();
                 grid.EditingControl.Text = (exposure + 7).ToString();
                 grid.EndEdit();
                 Assert.True(marked);

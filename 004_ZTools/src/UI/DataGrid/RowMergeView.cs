@@ -97,6 +97,19 @@ namespace ZTools.UI.DataGrid
                 InvalidateColumn(e.ColumnIndex);
         }
 
+        /// <summary>
+        /// The pointer moving onto the grid's own editing control is no leave of the cell being
+        /// edited. Mono raised one as soon as the editor showed under the pointer, and the bank
+        /// panels, which end an edit on a cell's mouse leave, kept only the last key typed.
+        /// </summary>
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            Control editor = EditingControl;
+            if (editor != null && editor.Visible && editor.RectangleToScreen(editor.ClientRectangle).Contains(MousePosition))
+                return;
+            base.OnMouseLeave(e);
+        }
+
         protected override void OnScroll(ScrollEventArgs e)
         {
             base.OnScroll(e);
