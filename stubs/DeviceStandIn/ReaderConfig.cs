@@ -1,9 +1,10 @@
 // Part of DeviceStandIn (a stand-in for reader devices): the full configuration a binary reader
 // starts with and returns to on reset. Every field of the program's own configuration messages is
 // given a value (walked through the protobuf descriptors), then the reader's identity, its 16 banks
-// with their code list, and its network settings are set.
+// with their code list and each code's detail options, and its network settings are set.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
 using Ixtelin.Reader;
@@ -35,6 +36,7 @@ namespace DeviceStandIn
                         {
                             CodeTypeE = t, MinLen = 1, MaxLen = 128,
                             Enable = t == CodeType_E.CodeQr || t == CodeType_E.CodeDm || t == CodeType_E.Code39,
+                            DetailOpt = Details.TryGetValue(t, out MessageDescriptor d) ? Google.Protobuf.WellKnownTypes.Any.Pack(New(d, 0)) : null,
                         });
                 n.BankOpt.Banks.Add(bank);
             }
@@ -45,6 +47,19 @@ namespace DeviceStandIn
                 n.OutputOpt.OutputOpt.Channels.Add(Filled<Ixtelin.Reader.Output.OutputChannelOpt>());
             return n;
         }
+
+        // Each code's detail options, as the bank's code-detail dialogs unpack them.
+        static readonly Dictionary<CodeType_E, MessageDescriptor> Details = new Dictionary<CodeType_E, MessageDescriptor>
+        {
+            [CodeType_E.CodeQr] = DetailOptQR.Descriptor, [CodeType_E.CodeDm] = DetailOptDM.Descriptor,
+            [CodeType_E.CodePdf417] = DetailOptPDF417.Descriptor, [CodeType_E.CodeGs1DatabarRss] = DetailOptGS1Rss.Descriptor,
+            [CodeType_E.Code39] = DetailOptCode39.Descriptor, [CodeType_E.CodeItf] = DetailOptITF.Descriptor,
+            [CodeType_E.Code2Of5] = DetailOpt2Of5.Descriptor, [CodeType_E.CodeCodebar] = DetailOptCodebar.Descriptor,
+            [CodeType_E.CodeUpcEanJan] = DetailOptUpcEanJan.Descriptor, [CodeType_E.CodeGs1128] = DetailOptGS1128.Descriptor,
+            [CodeType_E.CodeCoop2Of5] = DetailOptCoop25.Descriptor, [CodeType_E.CodeCode93] = DetailOptCode93.Descriptor,
+            [CodeType_E.CodePharmacode] = DetailOptPharma.Descriptor, [CodeType_E.CodePostal] = DetailOptPostal.Descriptor,
+            [CodeType_E.CodeDotCode] = DetailOptDotCOde.Descriptor,
+        };
 
         public static GlobalOpt Global(string name, string ip, string mask, string gw)
         {
