@@ -632,7 +632,8 @@ namespace IDManager.DAL
                         case (int)CmdType_E.FocusResult:
                             try
                             {
-                                Ixtelin.Reader.RptFocusResult result= Ixtelin.Reader.RptFocusResult.Parser.ParseFrom(command.DataPart);
+                                // The report has no fields: it comes with no data part.
+                                Ixtelin.Reader.RptFocusResult result= Ixtelin.Reader.RptFocusResult.Parser.ParseFrom(command.DataPart ?? new byte[0]);
                                 if (result != null)
                                 {
                                     ReaderOfSerialNum(e.SerialNum)?.Events.HandleReportFocusResult(this);
