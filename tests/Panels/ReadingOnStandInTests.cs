@@ -46,6 +46,8 @@ namespace IDManager.Tests.Panels
             reader.Events.LoadConfigSucc += (s, e) => loaded.Set();
             Assert.True(Task.Run(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, Sn, "")).Result);
             Assert.True(loaded.WaitOne(5000));
+            // The Reading tab's room in the main window at 1280x800.
+            _host.ClientSize = new System.Drawing.Size(900, 620);
             _host.Controls.Add(_tab);
             _tab.Initialize(reader);
             _tab.OnLoadSucc();
@@ -116,6 +118,8 @@ namespace IDManager.Tests.Panels
             timer.Dispose();
             Assert.EndsWith("100%", Status);
             Assert.True(marked);
+            // The tune options leave the reports their room.
+            Assert.True(PanelsTests.FindAll<TabControl>(_tab).First().Height > 200);
         }
     }
 }

@@ -106,16 +106,14 @@ namespace IDManager.View.Reading
             AddTab(en ? "Depth" : "景深", _ucDepthResult);
             _tabResults.Dock = DockStyle.Fill;
 
+            // The model's tune options get a tab of their own, so the reports keep their room.
             _tuneSetting = CreateTuningSetting();
+            if (_tuneSetting != null)
+                AddTab(en ? "Auto tune" : "自动调试", _tuneSetting);
             _panelRight.Dock = DockStyle.Right;
             _panelRight.Width = 380;
             _panelRight.Controls.Add(_tabResults);
             _panelRight.Controls.Add(_lblStatus);
-            if (_tuneSetting != null)
-            {
-                _tuneSetting.Dock = DockStyle.Top;
-                _panelRight.Controls.Add(_tuneSetting);
-            }
             _panelRight.Controls.Add(_grpTests);
             _panelRight.Controls.Add(_grpOptions);
 
