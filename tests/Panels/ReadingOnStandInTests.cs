@@ -123,3 +123,34 @@ namespace IDManager.Tests.Panels
         }
     }
 }
+
+namespace IDManager.Tests.Panels
+{
+    public class ReadingInMainReaderTests
+    {
+        // A tune's configuration is announced from the receiving thread; the tabs it refreshes
+        // (the Bank tab too, never shown, so without a handle) reach the host on the window's.
+        [Fact]
+        public void AConfigLoadedOffTheWindowThreadReachesTheHostOnIt()
+        {
+            var reader = PanelsTests.NewReader(Ixtelin.Reader.Dev.DeviceType_E.DtypeVs110);
+            using (var host = new Form())
+            {
+                var main = new View.UCMainReader(reader) { Dock = DockStyle.Fill };
+                host.Controls.Add(main);
+                host.Show();
+                var threads = new System.Collections.Generic.List<Thread>();
+                main.UploadEventHandler += b => threads.Add(Thread.CurrentThread);
+                var load = Task.Run(() => reader.Events.HandleLoadConfigSucc(this, reader.DeviceSN));
+                for (int t = 0; t < 5000 && !load.IsCompleted; t += 20)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(load.IsCompleted);
+                Assert.True(threads.Count > 1);
+                Assert.All(threads, t => Assert.Same(Thread.CurrentThread, t));
+            }
+        }
+    }
+}

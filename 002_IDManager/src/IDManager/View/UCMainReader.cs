@@ -597,6 +597,14 @@ namespace IDManager.View
 
         void Events_LoadConfigSucc(object sender, DeviceInfoEventArgs e)
         {
+            // The whole refresh runs on this control's thread: a panel whose tab was never shown
+            // has no handle, so under Mono it reports no InvokeRequired, and the upload events its
+            // refresh raises set the host's toolbar from the receiving thread (GDI+ crashed).
+            if (InvokeRequired)
+            {
+                this.InvokeIfRequired(c => c.Events_LoadConfigSucc(sender, e));
+                return;
+            }
 
             // Looked up by the serial number carried in the event. When no config is found, no
             // panel is refreshed, but the host is still told below that nothing has changed.
