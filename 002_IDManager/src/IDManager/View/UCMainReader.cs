@@ -597,6 +597,13 @@ namespace IDManager.View
 
         void Events_LoadConfigSucc(object sender, DeviceInfoEventArgs e)
         {
+            // Under Mono a panel on a tab not shown yet has no handle, so its own InvokeIfRequired
+            // would run it on the receive thread: the whole refresh goes to the UI thread here.
+            if (InvokeRequired)
+            {
+                this.InvokeIfRequired(c => c.Events_LoadConfigSucc(sender, e));
+                return;
+            }
 
             // Looked up by the serial number carried in the event. When no config is found, no
             // panel is refreshed, but the host is still told below that nothing has changed.
