@@ -164,6 +164,7 @@ namespace DeviceStandIn
         string Execute(string line)
         {
             if (line.Length == 0) return null;
+            Program.Log(Who, "<- " + line);
             if (line.Contains("N,PROGRAM"))   // firmware update: XMODEM blocks follow
             {
                 _file = new List<byte>();

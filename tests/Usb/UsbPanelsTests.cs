@@ -103,14 +103,20 @@ namespace IDManager.Tests.Usb
                     Find<Button>(panel, "btnReadRate").PerformClick();
                     var log = Find<TextBox>(panel, "_textBoxTestData");
                     Assert.True(Until(() => log.Lines.Length > 1), "log");
+                    // its totals tab counts the codes of the test as good reads
+                    var totals = Find<View.Reading.VS95.UCReadTest>(panel, "ucReadTest1");
+                    Assert.True(Until(() => totals.Total > 0), "totals");
+                    Assert.Equal(totals.Total, totals.Success);
                     // changes go out at once as text commands (asked last: the reader answers its newest
                     // connection, which takes the codes from the program's)
                     gain.Value = 42;
                     Find<CheckBox>(panel, "_chkQr").Checked = false;
                     quality.Value = 60;
+                    Find<DevExpress.XtraEditors.ToggleSwitch>(panel, "_togSwiLed").IsOn = false;
                     Assert.True(Until(() => Ask(ip, "getGain()") == "getGain(42)"));
                     Assert.Equal("getCodeSelected(1,1,1,1,1,1,1,0,1)", Ask(ip, "getCodeSelected()"));
                     Assert.Equal("getImageQuality(60)", Ask(ip, "getImageQuality()"));
+                    Assert.Equal("getSwitchLed(0)", Ask(ip, "getSwitchLed()"));
 
                 }
                 finally

@@ -682,6 +682,9 @@ namespace IDManager.DAL
                         int num = Convert.ToInt32(strArr1[0]);
                         string Code = strArr1[1].Substring(0,num);
                         ReaderOfSerialNum(e.SerialNum)?.Events.HandleReceiveCodes95(this,Code);
+                        // while the reader runs a test (config_state, below) each code is a good read of it
+                        if (config_state == 1)
+                            ReaderOfSerialNum(e.SerialNum)?.Events.HandleReportReadRateTest(this, new ReaderEvents.ReadRateEventArgs(new List<CodeResults> { new CodeResults { data = Code.ToCharArray(), success = 1 } }));
                     }
                     
                     // start goes to 1 when a Gain reply arrives and back to 0 on FtpAdminerPwd;
