@@ -597,9 +597,8 @@ namespace IDManager.View
 
         void Events_LoadConfigSucc(object sender, DeviceInfoEventArgs e)
         {
-            // The whole refresh runs on this control's thread: a panel whose tab was never shown
-            // has no handle, so under Mono it reports no InvokeRequired, and the upload events its
-            // refresh raises set the host's toolbar from the receiving thread (GDI+ crashed).
+            // Under Mono a panel on a tab not shown yet has no handle, so its own InvokeIfRequired
+            // would run it on the receive thread: the whole refresh goes to the UI thread here.
             if (InvokeRequired)
             {
                 this.InvokeIfRequired(c => c.Events_LoadConfigSucc(sender, e));
