@@ -120,17 +120,22 @@ namespace IDManager.Tests.Panels
             var global = NewReader(DeviceType_E.DtypeVs600).GlobalOpt();
             using (var wizard = new View.Ethernet.FrmWizard(global.Clone(), View.Ethernet.Detail.PlcProtocol.PLCNONE, View.Ethernet.Detail.MslMode.MSLNONE, 0, false))
             {
-                wizard.Show();
-                var next = Find<Button>(wizard, "_btnNext");
-                next.PerformClick();
-                next.PerformClick();
-                var step3 = Find<Control>(wizard, "_step3");
-                Assert.True(step3.Visible);
-                step3.Controls.OfType<RadioButton>().Single(r => r.Text == "Modbus").Checked = true;
-                next.PerformClick();
-                next.PerformClick();
+                // Modal, as UCEthernet opens it: the closed wizard keeps its (hidden) steps.
+                bool step3Shown = false;
+                wizard.Shown += (s, e) =>
+                {
+                    var next = Find<Button>(wizard, "_btnNext");
+                    next.PerformClick();
+                    next.PerformClick();
+                    var step3 = Find<Control>(wizard, "_step3");
+                    step3Shown = step3.Visible;
+                    step3.Controls.OfType<RadioButton>().Single(r => r.Text == "Modbus").Checked = true;
+                    next.PerformClick();
+                    next.PerformClick();
+                };
 
-                Assert.Equal(DialogResult.OK, wizard.DialogResult);
+                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+                Assert.True(step3Shown);
                 wizard.ApplyWizerd(global);
             }
             Assert.Equal(Ixtelin.Reader.Net.Fbus.FieldbusOpt.Types.FieldbusType_E.FbusModbus, global.EthernetOpt.FieldbusOpt.FieldbusType);

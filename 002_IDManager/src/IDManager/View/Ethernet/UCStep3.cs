@@ -50,7 +50,7 @@ namespace IDManager.View.Ethernet
             get
             {
                 foreach (var rb in _radios)
-                    if (rb.Visible && rb.Checked) return (ConnectType)rb.Tag;
+                    if (Offered((ConnectType)rb.Tag) && rb.Checked) return (ConnectType)rb.Tag;
                 return ConnectType.None;
             }
             set
@@ -68,6 +68,14 @@ namespace IDManager.View.Ethernet
 
         bool IsPlcRoute => _nowStep == StepType_E.Step3IO_PLC_TCPUDP || _nowStep == StepType_E.Step3CMD_PLC_TCPSvr;
 
+        // Read from the route, not from the radios' Visible, which is false for all of them once
+        // the wizard has moved on to step 4 or closed.
+        bool Offered(ConnectType type)
+        {
+            bool io = _nowStep == StepType_E.Step3IO_PLC_TCPUDP || _nowStep == StepType_E.Step3IO_PC_TCPUDP;
+            return type == ConnectType.TCP || (type == ConnectType.UDP ? io : IsPlcRoute);
+        }
+
         /// <summary>
         /// Shows the types the route offers: a PC destination has only TCP (and UDP when the
         /// trigger is IO), a command-triggered PLC has no UDP. A checked type that is no longer
@@ -76,12 +84,8 @@ namespace IDManager.View.Ethernet
         public void InitalizeStep(StepType_E nowStep)
         {
             _nowStep = nowStep;
-            bool io = nowStep == StepType_E.Step3IO_PLC_TCPUDP || nowStep == StepType_E.Step3IO_PC_TCPUDP;
             foreach (var rb in _radios)
-            {
-                var type = (ConnectType)rb.Tag;
-                rb.Visible = type == ConnectType.TCP || (type == ConnectType.UDP ? io : IsPlcRoute);
-            }
+                rb.Visible = Offered((ConnectType)rb.Tag);
             if (NowSelectConnectType == ConnectType.None)
                 NowSelectConnectType = IsPlcRoute ? ConnectType.EthernetIp : ConnectType.TCP;
         }
