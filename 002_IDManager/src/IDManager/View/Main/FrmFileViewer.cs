@@ -149,8 +149,9 @@ namespace IDManager.View.Main
             _btnRefresh.Click += (s, e) => RefreshList();
             _btnFetch.Click += BtnFetch_Click;
             _btnDelete.Click += BtnDelete_Click;
-            Controls.AddRange(new Control[] { _listFiles, _btnRefresh, _btnFetch, _btnDelete, _lblStatus });
+            // Set before the anchored controls are added: they keep their distances to this size.
             ClientSize = new Size(580, 375);
+            Controls.AddRange(new Control[] { _listFiles, _btnRefresh, _btnFetch, _btnDelete, _lblStatus });
             Text = "Reader files";
             MinimizeBox = false;
             ShowInTaskbar = false;

@@ -112,8 +112,9 @@ namespace IDManager.View.Terminal
             _gridHistory.Columns[2].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             _btnSend.Click += (s, e) => SendCommand(_txtCmdString.Text);
             AcceptButton = _btnSend;
-            Controls.AddRange(new Control[] { label, _txtCmdString, _btnSend, _gridHistory });
+            // Set before the anchored controls are added: they keep their distances to this size.
             ClientSize = new Size(700, 455);
+            Controls.AddRange(new Control[] { label, _txtCmdString, _btnSend, _gridHistory });
             Text = "Terminal";
             ShowInTaskbar = false;
         }

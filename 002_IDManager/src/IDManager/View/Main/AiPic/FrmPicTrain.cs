@@ -145,8 +145,9 @@ namespace IDManager.View.Main.AiPic
             _btnRemove.Click += (s, e) => { if (_listPictures.SelectedIndex >= 0) _listPictures.Items.RemoveAt(_listPictures.SelectedIndex); };
             _btnSend.Click += (s, e) => SendAll();
             _listPictures.SelectedIndexChanged += ListPictures_SelectedIndexChanged;
-            Controls.AddRange(new Control[] { _listPictures, _preview, _btnAdd, _btnRemove, _btnSend, _progressBar, _lblStatus });
+            // Set before the anchored controls are added: they keep their distances to this size.
             ClientSize = new Size(690, 405);
+            Controls.AddRange(new Control[] { _listPictures, _preview, _btnAdd, _btnRemove, _btnSend, _progressBar, _lblStatus });
             Text = "AI picture training";
             ShowInTaskbar = false;
         }
