@@ -331,7 +331,7 @@ namespace IDManager.View.PicCode
 
             var fileName = zDataGridView1.Rows[e.RowIndex].Cells[1].Value.ToString();
             // Kept in a field because _btnSendRoi_Click sends this same file.
-            FileName = txtFilePath.Text + "\\" + fileName;
+            FileName = Path.Combine(txtFilePath.Text, fileName);
             if (!File.Exists(FileName))
             {
                 MessageBox.Show("图片不存在");
