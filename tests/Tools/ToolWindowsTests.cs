@@ -264,5 +264,55 @@ namespace IDManager.Tests.Tools
                 form.Close();
             }
         }
+
+        [Fact]
+        public void ToolWindowsKeepTheirButtonsInsideTheWindow()
+        {
+            // Anchored controls keep their distances to the window size they were added at.
+            var reader = NewReader();
+            foreach (Form form in new Form[] { new FrmFileViewer(reader), new FrmDataTerminal(reader), new IDManager.View.Main.AiPic.FrmPicTrain(reader) })
+            {
+                using (form)
+                {
+                    form.Show();
+                    foreach (Control c in form.Controls)
+                        Assert.True(form.ClientRectangle.Contains(c.Bounds), form.Text + ": " + c.Text + " at " + c.Bounds);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PicCodeShowsAPictureDoubleClickedInTheChosenFolder()
+        {
+            var reader = NewReader();
+            string dir = Path.Combine(Path.GetTempPath(), "idm-pic-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "a1.bmp"), Bmp());
+            // A warning box (the picture not found or not readable) is closed, so the test ends.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is FrmPIC) && f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+            try
+            {
+                using (var form = new FrmPIC(reader))
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtFilePath").Text = dir;
+                    var list = Field<DataGridView>(form, "zDataGridView1");
+                    list.Rows.Add(1, "a1.bmp");
+                    // The ROI button is shown, so a double-click shows the picture for drawing regions.
+                    typeof(FrmPIC).GetMethod("zDataGridView1_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { list, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+                    Assert.True(Pump(() => Field<Image>(Field<UCLiveViewer>(form, "ucLiveViewer1"), "_image") != null));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                closer.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
