@@ -26,8 +26,8 @@ namespace IDManager.Tests.Panels
         private static readonly string Sn = "SIM600" + Number.ToString("D4");
         private static readonly DeviceStandIn.ProtobufReader StandIn = Start();
         private static CoreUIManager Core => CoreUIManager.Instance;
-        private readonly Reader _reader;
-        private readonly AutoResetEvent _loaded = new AutoResetEvent(false);
+        internal readonly Reader _reader;
+        internal readonly AutoResetEvent _loaded = new AutoResetEvent(false);
 
         private static DeviceStandIn.ProtobufReader Start()
         {
@@ -63,7 +63,7 @@ namespace IDManager.Tests.Panels
 
         private static T Off<T>(Func<T> run) => Task.Run(run).Result;
 
-        private static bool Until(Func<bool> done, int ms = 5000)
+        internal static bool Until(Func<bool> done, int ms = 5000)
         {
             for (int t = 0; t < ms && !done(); t += 20)
             {
