@@ -196,7 +196,7 @@ namespace DeviceStandIn
                 }
                 else if (item.Length > 6 && item != "SendCfg")   // a setting: code and value
                 {
-                    _param[item.Substring(0, 6)] = item.Substring(6);
+                    _param[Alias(item.Substring(0, 6))] = item.Substring(6);
                     reply.Append(item);
                 }
                 else
@@ -206,6 +206,21 @@ namespace DeviceStandIn
             send(Encoding.UTF8.GetBytes(reply.ToString()), null);
             if (picture)
                 send(Picture(), null);
+        }
+
+        // the program writes some settings under a name and reads them under their code
+        static string Alias(string name)
+        {
+            switch (name)
+            {
+                case "DECTMX": return "896004";
+                case "DMOTOR": return "841041";
+                case "BPLEDP": return "841032";
+                case "BPLEDR": return "841030";
+                case "E13ENA": return "915001";
+                case "UPAENA": return "912003";
+                default: return name;
+            }
         }
 
         string Value(string code)

@@ -162,10 +162,14 @@ namespace IDManager.Tests.Usb
                 form.Controls.Add(panel);
                 try
                 {
-                    // shown, the panel asks for every parameter (stand-in: exposure max 1000)
-                    form.Show();
+                    // shown, the panel asks for every parameter (stand-in: exposure max 1000),
+                    // and sets the answers on the UI thread (off it, GDI+ crashes under Mono)
                     var expMax = Find<NumericUpDown>(panel, "expMax");
+                    int setOn = 0;
+                    expMax.ValueChanged += (s, e) => setOn = Thread.CurrentThread.ManagedThreadId;
+                    form.Show();
                     Assert.True(Until(() => expMax.Value == 1000), "loaded");
+                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, setOn);
 
                     // a change goes out at once and, answered, is queued for the push
                     var queue = View.Reading.VS300.UCReading._ChangedParam;
@@ -174,6 +178,9 @@ namespace IDManager.Tests.Usb
                     expMax.Value = 2000;
                     Assert.True(Until(() => queue.TryGetValue("807014", out string v) && v == "2000"), "queued");
                     Assert.Equal("8070142000", AskHid(port, "807014?."));
+                    // the decode time goes out as DECTMX and is read back as 896004
+                    Find<ZComponent.NumericTextBox>(panel, "_numDecodeTime").Value = 2000;
+                    Assert.True(Until(() => AskHid(port, "896004?.") == "8960042000"), "decode time");
 
                     // the handheld loses it (defaults); the push writes the queue back
                     Assert.True(Core.WriteHidData(CommandBank.HidDefault()));

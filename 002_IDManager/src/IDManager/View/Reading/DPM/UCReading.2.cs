@@ -25,6 +25,8 @@ namespace IDManager.View.Reading.DPM
     {
         private void Instance_HidRecData(object sender, HidDataRecEventArgs e)
         {
+            // the handheld's answers come on its reader thread: the controls are set on the UI thread
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidRecData(sender, e)); return; }
             if (e.Data == null)
             {
                 return;

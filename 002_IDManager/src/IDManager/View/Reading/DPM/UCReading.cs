@@ -326,6 +326,7 @@ namespace IDManager.View.Reading.DPM
 
         private void Instance_HidPicStart(object sender, HidIsStartEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidPicStart(sender, e)); return; }
             // The monitor button is disabled while an image transfer is in progress.
             // Instance_HidRecImg enables it again only after an image decodes.
             btnMonitor.Enabled = false;
@@ -333,6 +334,7 @@ namespace IDManager.View.Reading.DPM
 
         private void Instance_HidRptCode(object sender, HidResultEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidRptCode(sender, e)); return; }
             // Any code report stops a running Monitor test first. Without this, the running flag
             // would stay set after the reader has already sent its result.
             if (_RunningStatus[TestType_E.Monitor])
@@ -358,6 +360,7 @@ namespace IDManager.View.Reading.DPM
 
         private void Instance_HidRecImg(object sender, HidDataRecEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidRecImg(sender, e)); return; }
             // Payloads that are null or shorter than 20 bytes are dropped before any decoding, so
             // a truncated transfer never reaches the viewer and leaves the monitor button in
             // whatever state it had.

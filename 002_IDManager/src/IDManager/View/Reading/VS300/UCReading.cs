@@ -466,6 +466,7 @@ namespace IDManager.View.Reading.VS300
         /// </summary>
         private void Instance_HidPicStart(object sender, HidIsStartEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidPicStart(sender, e)); return; }
             btnMonitor.Enabled = false;
         }
         protected override void OnHandleDestroyed(EventArgs e)
@@ -486,6 +487,7 @@ namespace IDManager.View.Reading.VS300
         }
         private void Instance_HidRptCode(object sender, HidResultEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidRptCode(sender, e)); return; }
             // Any reported code result ends a running monitor session by toggling its status flag.
             if (this._RunningStatus[UCReading.TestType_E.Monitor])
             {
@@ -508,6 +510,7 @@ namespace IDManager.View.Reading.VS300
         }
         private void Instance_HidRecImg(object sender, HidDataRecEventArgs e)
         {
+            if (InvokeRequired) { this.InvokeIfRequired(c => c.Instance_HidRecImg(sender, e)); return; }
             // Frames shorter than 20 bytes are dropped without any change to the viewer. A null
             // payload takes the same path, so the decode below never sees an empty buffer.
             if (e.Data == null || e.Data.Length < 20)
