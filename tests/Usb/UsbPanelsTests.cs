@@ -107,8 +107,9 @@ namespace IDManager.Tests.Usb
                     var totals = Find<View.Reading.VS95.UCReadTest>(panel, "ucReadTest1");
                     Assert.True(Until(() => totals.Total > 0), "totals");
                     Assert.Equal(totals.Total, totals.Success);
-                    // changes go out at once as text commands (asked last: the reader answers its newest
-                    // connection, which takes the codes from the program's)
+                    // stopped, as the reader sends its codes to its newest connection (the asking one)
+                    Find<Button>(panel, "btnReadRate").PerformClick();
+                    // changes go out at once as text commands
                     gain.Value = 42;
                     Find<CheckBox>(panel, "_chkQr").Checked = false;
                     quality.Value = 60;
@@ -228,6 +229,28 @@ namespace IDManager.Tests.Usb
                     View.Reading.DPM.UCReading._ChangedParam.Clear();
                     dlg.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void UsbTerminalShowsTheHandheldsAnswer()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            try
+            {
+                using (var frm = new View.Terminal.FrmUsbTerminal(null, dlg.UsbType))
+                {
+                    frm.Show();
+                    Find<TextBox>(frm, "txtCmdString").Text = "807014?.";
+                    Find<Button>(frm, "btnSend").PerformClick();
+                    var grid = Find<DataGridView>(frm, "_datagridCmdHistory");
+                    Assert.True(Until(() => (grid.Rows[0].Cells[2].Value as string) == "8070141000<06>"), "answer");
+                }
+            }
+            finally
+            {
+                DisconnectHandheld(dlg.MyHid.serial);
+                dlg.Dispose();
             }
         }
 

@@ -14,7 +14,8 @@ namespace IDManager.DAL.Communicate.USB
     /// .portInbyte reads the same layout with the id in front).
     /// COM: the bytes as they come. A message that starts with "BM" (BMP, size in bytes 2-5) or
     /// FF D8 (JPEG, up to FF D9) is a picture and is raised as HidRecImg once complete; a decoded
-    /// code is raised as HidRptCode; anything else is a reply and is handed back to the caller.
+    /// code is raised as HidRptCode; anything else is a reply: a HID one goes to the terminal
+    /// (TerminalResp) and is handed back to the caller.
     /// </summary>
     public class HidDataReceiver
     {
@@ -47,6 +48,7 @@ namespace IDManager.DAL.Communicate.USB
             }
             if (AppendImage(msg, StartOfImage(msg)))
                 return null;
+            GlobalEvents.Instance.TerminalEvent(msg);   // the USB terminal shows each reply, as the serial path does
             return msg;
         }
 
