@@ -107,8 +107,9 @@ namespace IDManager.Tests.Usb
                     var totals = Find<View.Reading.VS95.UCReadTest>(panel, "ucReadTest1");
                     Assert.True(Until(() => totals.Total > 0), "totals");
                     Assert.Equal(totals.Total, totals.Success);
-                    // changes go out at once as text commands (asked last: the reader answers its newest
-                    // connection, which takes the codes from the program's)
+                    // stopped, as the reader sends its codes to its newest connection (the asking one)
+                    Find<Button>(panel, "btnReadRate").PerformClick();
+                    // changes go out at once as text commands
                     gain.Value = 42;
                     Find<CheckBox>(panel, "_chkQr").Checked = false;
                     quality.Value = 60;
@@ -162,10 +163,14 @@ namespace IDManager.Tests.Usb
                 form.Controls.Add(panel);
                 try
                 {
-                    // shown, the panel asks for every parameter (stand-in: exposure max 1000)
-                    form.Show();
+                    // shown, the panel asks for every parameter (stand-in: exposure max 1000),
+                    // and sets the answers on the UI thread (off it, GDI+ crashes under Mono)
                     var expMax = Find<NumericUpDown>(panel, "expMax");
+                    int setOn = 0;
+                    expMax.ValueChanged += (s, e) => setOn = Thread.CurrentThread.ManagedThreadId;
+                    form.Show();
                     Assert.True(Until(() => expMax.Value == 1000), "loaded");
+                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, setOn);
 
                     // a change goes out at once and, answered, is queued for the push
                     var queue = View.Reading.VS300.UCReading._ChangedParam;
@@ -174,6 +179,9 @@ namespace IDManager.Tests.Usb
                     expMax.Value = 2000;
                     Assert.True(Until(() => queue.TryGetValue("807014", out string v) && v == "2000"), "queued");
                     Assert.Equal("8070142000", AskHid(port, "807014?."));
+                    // the decode time goes out as DECTMX and is read back as 896004
+                    Find<ZComponent.NumericTextBox>(panel, "_numDecodeTime").Value = 2000;
+                    Assert.True(Until(() => AskHid(port, "896004?.") == "8960042000"), "decode time");
 
                     // the handheld loses it (defaults); the push writes the queue back
                     Assert.True(Core.WriteHidData(CommandBank.HidDefault()));
@@ -221,6 +229,28 @@ namespace IDManager.Tests.Usb
                     View.Reading.DPM.UCReading._ChangedParam.Clear();
                     dlg.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void UsbTerminalShowsTheHandheldsAnswer()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            try
+            {
+                using (var frm = new View.Terminal.FrmUsbTerminal(null, dlg.UsbType))
+                {
+                    frm.Show();
+                    Find<TextBox>(frm, "txtCmdString").Text = "807014?.";
+                    Find<Button>(frm, "btnSend").PerformClick();
+                    var grid = Find<DataGridView>(frm, "_datagridCmdHistory");
+                    Assert.True(Until(() => (grid.Rows[0].Cells[2].Value as string) == "8070141000<06>"), "answer");
+                }
+            }
+            finally
+            {
+                DisconnectHandheld(dlg.MyHid.serial);
+                dlg.Dispose();
             }
         }
 
