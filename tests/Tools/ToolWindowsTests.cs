@@ -180,6 +180,52 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void PictureViewerComparesATakenPictureAndSavesItToAFile()
+        {
+            var reader = NewReader();
+            string dir = Path.Combine(Path.GetTempPath(), "idm-save-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            IDManager.CommonUtility.FileDialogManager.LastSaveDirectory = dir;
+            // The user accepts the save dialog with the name it offers.
+            var accept = new Timer { Interval = 200 };
+            accept.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.AcceptButton != null).ToList().ForEach(f => f.AcceptButton.PerformClick());
+            accept.Start();
+            try
+            {
+                using (var form = new PictureViewerForm(reader))
+                {
+                    form.Show();
+                    // The picture the reader took comes in: the capture box and display 1 show it.
+                    reader.Events.HandleReceiveFile(this, ImageFile("002_C_01.bmp", Bmp(64, 48)));
+                    var capture = Field<PictureBox>(form, "_pictureBoxCapture");
+                    Assert.NotNull(capture.Image);
+                    // Its menu shows it in display 2 beside display 1, and display 2 is saved.
+                    // A right-click on the box names it the menu's source (under Mono through SetSourceControl).
+                    var menu = Field<ContextMenuStrip>(form, "_contextMenuStrip");
+                    typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(menu, new object[] { capture });
+                    menu.Show(capture, System.Drawing.Point.Empty);
+                    Invoke(form, "_toolStripMenuItemDisp2_Click");
+                    menu.Close();
+                    Assert.NotNull(Field<PictureBox>(form, "_pictureBoxDisp2").Image);
+                    Invoke(form, "_buttonSaveDisp2_Click");
+                    using (var saved = new Bitmap(Path.Combine(dir, "002_C_01.bmp")))
+                        Assert.Equal(new Size(64, 48), saved.Size);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                accept.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        private static void Invoke(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        [Fact]
         public void FileViewerListsTheReadersFilesAndFetchesOne()
         {
             var reader = NewReader();
