@@ -22,11 +22,11 @@ namespace IDManager.Tests.Bank
         {
             using (var dlg = new DlgInputIPAddress())
             {
-                dlg.IPAddress = "192.168.0.10";
+                dlg.IPAddress = "127.0.0.10";
                 Assert.True(((Button)dlg.AcceptButton).Enabled);
-                Assert.False(OkEnabled(dlg, "192.168.0.256"));
-                Assert.False(OkEnabled(dlg, "192.168.0"));
-                Assert.False(OkEnabled(dlg, "192.168.0.a"));
+                Assert.False(OkEnabled(dlg, "127.0.0.256"));
+                Assert.False(OkEnabled(dlg, "127.0.0"));
+                Assert.False(OkEnabled(dlg, "127.0.0.a"));
                 Assert.True(OkEnabled(dlg, "127.0.0.2 "));
                 Assert.Equal("127.0.0.2", dlg.IPAddress);
             }

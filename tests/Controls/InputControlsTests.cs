@@ -204,8 +204,8 @@ namespace IDManager.Tests.Controls
                 bool cancelled = false;
                 view.IPAddressValidating += (s, e) => cancelled = e.Cancel;
 
-                view.IPAddress = IPAddress.Parse("192.168.0.10");
-                Assert.Equal(new[] { "192", "168", "0", "10" }, boxes.Select(b => b.Text));
+                view.IPAddress = IPAddress.Parse("127.0.0.10");
+                Assert.Equal(new[] { "127", "0", "0", "10" }, boxes.Select(b => b.Text));
                 Assert.Equal(0, changes);
 
                 boxes[3].Text = "";
@@ -218,7 +218,7 @@ namespace IDManager.Tests.Controls
 
                 boxes[3].Text = "300";
                 Assert.Equal("255", boxes[3].Text);
-                Assert.Equal(IPAddress.Parse("192.168.0.255"), view.IPAddress);
+                Assert.Equal(IPAddress.Parse("127.0.0.255"), view.IPAddress);
                 Assert.Equal(1, changes);
 
                 view.IPAddress = null;

@@ -17,10 +17,10 @@ namespace IDManager.Tests.ZTools
         [Fact]
         public void IpToIntKeepsTheFirstPartHighest()
         {
-            Assert.Equal(0xC0A8010Au, NetworkAdaptorHelper.IpToInt("192.168.1.10"));
+            Assert.Equal(0x7F00010Au, NetworkAdaptorHelper.IpToInt("127.0.1.10"));
             uint mask = NetworkAdaptorHelper.IpToInt("255.255.255.0");
-            Assert.Equal(NetworkAdaptorHelper.IpToInt("192.168.1.10") & mask, NetworkAdaptorHelper.IpToInt("192.168.1.1") & mask);
-            Assert.NotEqual(NetworkAdaptorHelper.IpToInt("192.168.1.10") & mask, NetworkAdaptorHelper.IpToInt("192.168.2.1") & mask);
+            Assert.Equal(NetworkAdaptorHelper.IpToInt("127.0.1.10") & mask, NetworkAdaptorHelper.IpToInt("127.0.1.1") & mask);
+            Assert.NotEqual(NetworkAdaptorHelper.IpToInt("127.0.1.10") & mask, NetworkAdaptorHelper.IpToInt("127.0.2.1") & mask);
         }
 
         [Fact]
