@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
+using ICSharpCode.TextEditor.Document;
 using IDManager.DAL;
 using IDManager.View.Reading;
 using Ixtelin.Reader;
@@ -200,12 +201,14 @@ namespace IDManager.Tests.Panels
         [Fact]
         public void ScriptEditor_GivesTheEditedScriptBackAndFoldsItsRegions()
         {
-            string script = "#region fields\nvar a = 1;\n#endregion\nfunction f() {\n}\n";
+            string script = "#region fields\nvar a = 1;\n#endregion\nfunction f()\n{\n}\n";
             using (var editor = new View.Javascript.FrmJavascript(View.Javascript.FrmJavascript.JSFileType.JsDataFormat, script))
             {
                 var text = FindAll<ICSharpCode.TextEditor.TextEditorControl>(editor).Single();
                 Assert.Equal(script, editor.Script);
-                Assert.Single(text.Document.FoldingManager.FoldMarkers);
+                // A #region pair and a brace block each fold from their opening line to their closing line.
+                Assert.Equal(new[] { (0, 2, FoldType.Unspecified), (4, 5, FoldType.TypeBody) },
+                    text.Document.FoldingManager.FoldMarkers.Select(m => (m.StartLine, m.EndLine, m.FoldType)).OrderBy(f => f.Item1));
 
                 text.Text = "x";
                 Assert.Equal("x", editor.Script);
