@@ -24,9 +24,6 @@ namespace AdvancedDataGridView
         /// <summary>The top-level nodes.</summary>
         public TreeGridNodeCollection Nodes => _root.Nodes;
 
-        /// <summary>Images that node ImageIndex values refer to.</summary>
-        public ImageList ImageList { get; set; }
-
         public void ExpandNode(TreeGridNode node)
         {
             if (node == null || node.IsExpanded) return;
@@ -124,18 +121,10 @@ namespace AdvancedDataGridView
 
         internal bool IsExpanded { get; set; }
 
-        /// <summary>Index into the grid's ImageList of the image drawn before the node's text; -1 for none.</summary>
+        /// <summary>Index of the node's image in an image list; the grid has none, so every node shows the tree column's DefaultNodeImage.</summary>
         public int ImageIndex { get; set; } = -1;
 
-        internal Image Image
-        {
-            get
-            {
-                ImageList list = _grid.ImageList;
-                if (list != null && ImageIndex >= 0 && ImageIndex < list.Images.Count) return list.Images[ImageIndex];
-                return (_grid.Columns.Count > _grid.TreeColumnIndex ? _grid.Columns[_grid.TreeColumnIndex] as TreeGridColumn : null)?.DefaultNodeImage;
-            }
-        }
+        internal Image Image => (_grid.Columns.Count > _grid.TreeColumnIndex ? _grid.Columns[_grid.TreeColumnIndex] as TreeGridColumn : null)?.DefaultNodeImage;
 
         /// <summary>Before the node first enters the grid: one cell per column, the text in the tree
         /// column and the node's own cell, if it has one, in the column after it.</summary>

@@ -34,31 +34,19 @@ namespace ICSharpCode.TextEditor.Document
         {
         }
 
+        // The editor marks whole lines, so the columns and the fold text are not kept.
         public FoldMarker(IDocument document, int startLine, int startColumn, int endLine, int endColumn, FoldType foldType, string foldText)
         {
-            Document = document;
             StartLine = startLine;
-            StartColumn = startColumn;
             EndLine = endLine;
-            EndColumn = endColumn;
             FoldType = foldType;
-            FoldText = foldText;
         }
-
-        public IDocument Document { get; }
 
         public int StartLine { get; }
 
-        public int StartColumn { get; }
-
         public int EndLine { get; }
 
-        public int EndColumn { get; }
-
         public FoldType FoldType { get; }
-
-        /// <summary>Text shown in place of the range while it is folded.</summary>
-        public string FoldText { get; }
     }
 
     public interface IFoldingStrategy

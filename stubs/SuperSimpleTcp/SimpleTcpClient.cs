@@ -10,10 +10,6 @@ namespace SuperSimpleTcp
     /// <summary>Raised when the client connects to or disconnects from the server.</summary>
     public class ConnectionEventArgs : EventArgs
     {
-        public ConnectionEventArgs(string ipPort) { IpPort = ipPort; }
-
-        /// <summary>The server endpoint as "ip:port".</summary>
-        public string IpPort { get; }
     }
 
     /// <summary>Carries the bytes of one read from the server.</summary>
@@ -45,8 +41,8 @@ namespace SuperSimpleTcp
         public event EventHandler<ConnectionEventArgs> Disconnected;
         public event EventHandler<DataReceivedEventArgs> DataReceived;
 
-        internal void HandleConnected(object sender, string ipPort) => Connected?.Invoke(sender, new ConnectionEventArgs(ipPort));
-        internal void HandleDisconnected(object sender, string ipPort) => Disconnected?.Invoke(sender, new ConnectionEventArgs(ipPort));
+        internal void HandleConnected(object sender) => Connected?.Invoke(sender, new ConnectionEventArgs());
+        internal void HandleDisconnected(object sender) => Disconnected?.Invoke(sender, new ConnectionEventArgs());
         internal void HandleDataReceived(object sender, string ipPort, byte[] data) => DataReceived?.Invoke(sender, new DataReceivedEventArgs(ipPort, data));
     }
 
@@ -105,7 +101,7 @@ namespace SuperSimpleTcp
                 _stream = client.GetStream();
                 IsConnected = true;
             }
-            Events.HandleConnected(this, IpPort);
+            Events.HandleConnected(this);
             new Thread(() => ReadLoop(client)) { IsBackground = true, Name = "SimpleTcpClient " + IpPort }.Start();
         }
 
@@ -161,7 +157,7 @@ namespace SuperSimpleTcp
                 IsConnected = false;
                 client.Close();
             }
-            Events.HandleDisconnected(this, IpPort);
+            Events.HandleDisconnected(this);
         }
 
         private void SetKeepaliveInterval(Socket socket)
