@@ -479,8 +479,7 @@ namespace IDManager.View.Reading.VS300
             GlobalEvents.Instance.HidRptCode -= Instance_HidRptCode;
             GlobalEvents.Instance.HidPicStart -= Instance_HidPicStart;
             GlobalEvents.Instance.HidPicStart -= Instance_HidPicStart;
-            // _ChangedParam is static and shared by every instance. Clearing it here throws
-            // NullReferenceException if nothing has assigned it.
+            // _ChangedParam is static and shared by every instance.
             _ChangedParam.Clear();
             Logger.Debug("UCReading_HandleDestroyed", 271, "OnHandleDestroyed");
             base.OnHandleDestroyed(e);
