@@ -5,7 +5,6 @@ using IDManager.ZComponent;
 using Ixtelin.Reader.Bank;
 using ZTools;
 using ZTools.UI.DataGrid;
-using ZTools.UI.MessageView;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
