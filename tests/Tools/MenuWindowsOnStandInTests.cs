@@ -41,29 +41,31 @@ namespace IDManager.Tests.Tools
             var sw = System.Diagnostics.Stopwatch.StartNew();
             WhenOpen<FrmFileViewer>(f =>
             {
-                int i = name == null ? -1 : f.Files.ToList().FindIndex(x => x.FileName.ToStringUtf8() == name);
+                var files = Field<System.Collections.Generic.List<Ixtelin.Reader.File.FileInfo>>(f, "_files");
+                string statusText = Field<Label>(f, "_lblStatus").Text;
+                int i = name == null ? -1 : files.FindIndex(x => x.FileName.ToStringUtf8() == name);
                 switch (step)
                 {
                     case 0:
-                        var pic = f.Files.LastOrDefault(x => x.FileName.ToStringUtf8().StartsWith("IMG_"));
+                        var pic = files.LastOrDefault(x => x.FileName.ToStringUtf8().StartsWith("IMG_"));
                         if (pic == null)
                         {
                             if (sw.ElapsedMilliseconds > 1500) { f.RefreshList(); sw.Restart(); }
                             return false;
                         }
                         name = pic.FileName.ToStringUtf8();
-                        f.Fetch(f.Files.ToList().IndexOf(pic), path);
+                        f.Fetch(files.IndexOf(pic), path);
                         step = 1;
                         return false;
                     case 1:
-                        status = f.StatusText;
+                        status = statusText;
                         if (!status.StartsWith("Saved") || i < 0) return false;
                         fetched = File.Exists(path) && File.ReadAllBytes(path).Take(2).SequenceEqual(new byte[] { (byte)'B', (byte)'M' });
                         f.Delete(i);
                         step = 2;
                         return false;
                     default:
-                        if (i >= 0 || !f.StatusText.EndsWith("file(s)")) return false;
+                        if (i >= 0 || !statusText.EndsWith("file(s)")) return false;
                         gone = true;
                         f.Close();
                         return true;
@@ -95,7 +97,7 @@ namespace IDManager.Tests.Tools
                     sent = true;
                     return false;
                 }
-                answer = t.History.Rows[0].Cells[2].Value as string;
+                answer = Field<DataGridView>(t, "_gridHistory").Rows[0].Cells[2].Value as string;
                 if (string.IsNullOrEmpty(answer)) return false;
                 t.Close();
                 return true;

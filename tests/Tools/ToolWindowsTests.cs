@@ -237,7 +237,7 @@ namespace IDManager.Tests.Tools
             {
                 form.Show();
                 reader.Events.HandleGetFileListResponse(this, list);
-                Assert.Equal(new[] { "a.bmp", "cfg.bin" }, form.Files.Select(f => f.FileName.ToStringUtf8()));
+                Assert.Equal(new[] { "a.bmp", "cfg.bin" }, Field<System.Collections.Generic.List<Ixtelin.Reader.File.FileInfo>>(form, "_files").Select(f => f.FileName.ToStringUtf8()));
 
                 form.Fetch(1, path);
                 // Another file arriving meanwhile is not the one asked for.
@@ -245,7 +245,7 @@ namespace IDManager.Tests.Tools
                 Assert.False(File.Exists(path));
                 reader.Events.HandleReceiveFile(this, new FileEventArgs(SN, list.Files[1], new byte[] { 1, 2, 3, 4, 5 }));
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(path));
-                Assert.StartsWith("Saved cfg.bin", form.StatusText);
+                Assert.StartsWith("Saved cfg.bin", Field<Label>(form, "_lblStatus").Text);
                 form.Close();
             }
             File.Delete(path);
@@ -262,9 +262,10 @@ namespace IDManager.Tests.Tools
                 form.SendCommand("getName");
                 reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("VS600"));
                 reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("V1.2"));
-                Assert.Equal("getVersion", form.History.Rows[0].Cells[1].Value);
-                Assert.Equal("V1.2", form.History.Rows[0].Cells[2].Value);
-                Assert.Equal("VS600", form.History.Rows[1].Cells[2].Value);
+                var history = Field<DataGridView>(form, "_gridHistory");
+                Assert.Equal("getVersion", history.Rows[0].Cells[1].Value);
+                Assert.Equal("V1.2", history.Rows[0].Cells[2].Value);
+                Assert.Equal("VS600", history.Rows[1].Cells[2].Value);
                 form.Close();
             }
         }
@@ -279,10 +280,10 @@ namespace IDManager.Tests.Tools
                 form.EvtUpdateSucc += sn => succeeded = sn;
                 form.Show();
                 reader.Events.HandleSendFileProgress(this, 40);
-                Assert.Equal(40, form.Progress);
+                Assert.Equal(40, Field<ProgressBar>(form, "_progressBar").Value);
                 reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Failed });
                 Assert.Null(succeeded);
-                Assert.Equal("Update failed", form.StatusText);
+                Assert.Equal("Update failed", Field<Label>(form, "_lblStatus").Text);
                 reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success });
                 Assert.Equal(SN, succeeded);
                 form.Close();

@@ -76,7 +76,7 @@ namespace IDManager.Tests.Tools
                 form.FilePath = path;
                 var sent = form.StartUpdate();
                 Assert.True(Pump(() => sent.IsCompleted) && sent.Result);
-                Assert.True(Pump(() => form.Progress == 100));
+                Assert.True(Pump(() => Start.ReaderJobsTests.Field<ProgressBar>(form, "_progressBar").Value == 100));
                 Assert.Equal(FileType_E.FtypUpdate, _peer.Packages[0].FileInfo.FileType);
                 Assert.Equal(File.ReadAllBytes(path), _peer.Packages.SelectMany(p => p.FilePkg.Data.ToByteArray()).ToArray());
                 Assert.Null(succeeded);
@@ -85,7 +85,7 @@ namespace IDManager.Tests.Tools
                     new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success }, _peer.Sn));
                 Assert.True(Pump(() => succeeded != null));
                 Assert.Equal(_peer.Sn, succeeded);
-                Assert.StartsWith("Update succeeded", form.StatusText);
+                Assert.StartsWith("Update succeeded", Start.ReaderJobsTests.Field<Label>(form, "_lblStatus").Text);
                 form.Close();
             }
             File.Delete(path);

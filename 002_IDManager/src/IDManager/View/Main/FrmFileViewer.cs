@@ -35,11 +35,6 @@ namespace IDManager.View.Main
             Load += (s, e) => CenterToParent();
         }
 
-        /// <summary>The reader's files as listed by its last reply.</summary>
-        public IReadOnlyList<Ixtelin.Reader.File.FileInfo> Files => _files;
-
-        public string StatusText => _lblStatus.Text;
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

@@ -37,9 +37,6 @@ namespace IDManager.View.Terminal
             }
         }
 
-        /// <summary>Rows of sent commands: time, command, response.</summary>
-        public DataGridView History => _gridHistory;
-
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

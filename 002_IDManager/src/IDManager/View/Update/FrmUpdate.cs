@@ -35,9 +35,6 @@ namespace IDManager.View.Update
 
         public string FilePath { get => _txtFile.Text; set => _txtFile.Text = value; }
 
-        public string StatusText => _lblStatus.Text;
-
-        public int Progress => _progressBar.Value;
 
         private FwUpdateType_E UpdateType => _comboType.SelectedIndex == 1 ? FwUpdateType_E.UtypFileSystem : FwUpdateType_E.UtypApp;
 

@@ -51,10 +51,6 @@ namespace IDManager.View.Main.AiPic
             if (e.Progress >= 100) _fileDone.Set();
         }
 
-        public ListBox.ObjectCollection Pictures => _listPictures.Items;
-
-        public string StatusText => _lblStatus.Text;
-
         public void AddPictures(IEnumerable<string> paths)
         {
             foreach (var p in paths.Where(p => !_listPictures.Items.Contains(p)))
