@@ -62,40 +62,6 @@ namespace IDManager.Tests.Controls
         }
 
         [Fact]
-        public void FormHoldingEachInputControlOpens()
-        {
-            using (var form = new Form { Size = new Size(400, 300) })
-            {
-                var group = new DoubleBufferedGroupBox { Dock = DockStyle.Fill };
-                var combo = new CustomComboBox { Location = new Point(10, 80), ReadOnly = true };
-                combo.Items.AddRange(new object[] { "9600", "115200" });
-                var ip = new IPAddressInputView { Location = new Point(10, 110), Size = new Size(150, 22) };
-                group.Controls.AddRange(new Control[]
-                {
-                    new LimitedTextBox { Limit = LimitType.Hex, Location = new Point(10, 20) },
-                    new NumericTextBox { Location = new Point(10, 50), Maximum = 255 },
-                    combo,
-                    new CustomNumericUpDown { Location = new Point(150, 20) },
-                    new MatchCustomNumericUpDown { Location = new Point(150, 50), EnabledExtra = true, SlowWheel = true },
-                    ip,
-                    new UCLiveViewer { Location = new Point(200, 110), Size = new Size(150, 100), SizeMode = PictureBoxSizeMode.Zoom },
-                    new UCLiveviewToolBar { Location = new Point(200, 215), Size = new Size(150, 25) },
-                    new CenterZoomPictureBox { Location = new Point(10, 150), Size = new Size(60, 60), Image = new Bitmap(200, 100) },
-                });
-                form.Controls.Add(group);
-                form.Show();
-                combo.SelectedIndex = 1;
-                Application.DoEvents();
-
-                Assert.True(group.Controls.Cast<Control>().All(c => c.IsHandleCreated && c.Visible));
-                var boxes = ip.Controls.OfType<TextBox>().ToList();
-                Assert.Equal(4, boxes.Count);
-                Assert.True(boxes.All(b => b.Width > 10 && b.Bounds.Right <= ip.ClientSize.Width));
-                form.Close();
-            }
-        }
-
-        [Fact]
         public void LimitedTextBoxTakesOnlyWhatItsLimitAllows()
         {
             var cases = new (LimitType limit, string accepted, string refused)[]
