@@ -107,6 +107,31 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void LiveviewToolbarKeepsOneOfShowAndHideRoisAndReportsEachChoice()
+        {
+            var got = new System.Collections.Generic.List<LiveviewToolbarArgs.Btn_E>();
+            using (var form = new Form())
+            {
+                var bar = new UCLiveviewToolBar { Dock = DockStyle.Top };
+                form.Controls.Add(bar);
+                form.Show();
+                bar.Events = (s, e) => got.Add(e.BtnEvent);
+                var hide = Field<ToolStripButton>(bar, "_btnHideROIs");
+                var show = Field<ToolStripButton>(bar, "_btnShowROIs");
+                hide.PerformClick();
+                hide.PerformClick();
+                Assert.True(hide.Checked && !show.Checked);
+                Field<ToolStripButton>(bar, "_btnShowID").PerformClick();
+                Field<ToolStripButton>(bar, "_btnShowID").PerformClick();
+                Field<ToolStripMenuItem>(bar, "jPEGToolStripMenuItem").PerformClick();
+                Assert.False(Field<ToolStripMenuItem>(bar, "bMPToolStripMenuItem").Checked);
+                Assert.Equal(new[] { LiveviewToolbarArgs.Btn_E.Btn_HideROI, LiveviewToolbarArgs.Btn_E.Btn_HideROI, LiveviewToolbarArgs.Btn_E.Btn_ShowROIId,
+                    LiveviewToolbarArgs.Btn_E.Btn_HideROIId, LiveviewToolbarArgs.Btn_E.Btn_JPG }, got.ToArray());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GridRoiSettingTakesTheDivisionsAndAcceptsOnlyAGridThatFits()
         {
             var grid = new IGridParam { DivH = 2, DivV = 2, MaxAvailableRegionNum = 16, MinDivision = 1, MaxDivision = 128, MinInterval = -500, MaxInterval = 500 };
