@@ -55,6 +55,12 @@ namespace DeviceStandIn
             local.IpAddress = ip; local.Submask = mask; local.Gateway = gw;
             g.EthernetOpt.GroupingOpt.GrpMode = Ixtelin.Reader.Net.GroupingOpt.Types.GroupingMode_E.GrpModeDisable;
             g.EthernetOpt.GroupingOpt.GrpName = "GROUP1";
+            // The reader's two TCP and two UDP client targets, as the network wizard shows them.
+            var clients = g.EthernetOpt.EthernetClientOpt;
+            for (int i = clients.TcpClients.Count; i < 2; i++)
+                clients.TcpClients.Add(Filled<Ixtelin.Reader.Net.EthernetClientOpt.Types.ClientOpt>());
+            for (int i = clients.UdpClients.Count; i < 2; i++)
+                clients.UdpClients.Add(Filled<Ixtelin.Reader.Net.EthernetClientOpt.Types.ClientOpt>());
             return g;
         }
 

@@ -54,6 +54,27 @@ namespace IDManager.Tests.Panels
         }
 
         [Fact]
+        public void EthernetWizard_ThePCRouteFinishesOnTheReadersConfiguration()
+        {
+            var global = DeviceStandIn.ReaderConfig.Global("VS600-SIM", "127.0.0.2", "255.0.0.0", "127.0.0.1");
+            using (var wizard = new View.Ethernet.FrmWizard(global.Clone(), View.Ethernet.Detail.PlcProtocol.PLCNONE, View.Ethernet.Detail.MslMode.MSLNONE, 0, false))
+            {
+                wizard.Shown += (s, e) =>
+                {
+                    var next = PanelsTests.Find<Button>(wizard, "_btnNext");
+                    next.PerformClick();
+                    PanelsTests.Find<RadioButton>(wizard, "_radioPC").Checked = true;
+                    next.PerformClick();
+                    next.PerformClick();   // TCP, the first type offered
+                    next.PerformClick();   // Finish
+                };
+                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+                wizard.ApplyWizerd(global);
+            }
+            Assert.True(global.EthernetOpt.EthernetClientOpt.TcpClients[0].Enabled);
+        }
+
+        [Fact]
         public void DataEdit_TheScriptEditorsTextGoesIntoTheDataFormat()
         {
             var reader = PanelsTests.NewReader(DeviceType_E.DtypeVs600);
