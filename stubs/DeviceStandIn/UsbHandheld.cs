@@ -131,6 +131,7 @@ namespace DeviceStandIn
                     payload = report.Skip(5).Take(Math.Max(0, report[1] - 3)).ToArray();
                 else   // a file block: acknowledged with ACK
                 {
+                    Program.Log(_who, "<- file block, " + report[1] + " bytes");
                     Send(peer, new byte[] { 0x06 }, null);
                     continue;
                 }
