@@ -361,14 +361,15 @@ namespace DeviceStandIn
             return (int)type + ":" + (name ?? ByteString.Empty).ToStringUtf8();
         }
 
-        (FileInfo info, byte[] data) Picture(int bank, bool store)
+        // Named as the picture viewer reads a reader's pictures: number_kind_bank, kind C for a capture, S for a read.
+        (FileInfo info, byte[] data) Picture(int bank, bool store, char kind = 'C')
         {
             int n = Interlocked.Increment(ref _frames);
             byte[] bmp = Images.Bmp(Images.Grey(Width, Height, n), Width, Height);
             var info = new FileInfo
             {
                 FileType = FileType_E.FtypImage, FileSize = bmp.Length,
-                FileName = ByteString.CopyFromUtf8("IMG_" + n.ToString("D6") + ".bmp"),
+                FileName = ByteString.CopyFromUtf8((n % 1000).ToString("D3") + "_" + kind + "_" + (bank % 100).ToString("D2") + ".bmp"),
                 ExtInfo = Any.Pack(new ImageExtInfo
                 {
                     Timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), BankId = bank,
@@ -476,7 +477,7 @@ namespace DeviceStandIn
         /// <summary>One trigger: the picture (when asked), the decode report and the code as raw data.</summary>
         RptCode Read(int bank, bool picture)
         {
-            var pic = Picture(bank, false);
+            var pic = Picture(bank, false, 'S');
             if (picture) SendFilePackages(pic.info, pic.data);
             RptCode rpt = Decode(bank, _frames);
             Report(CT.RptCode, rpt);

@@ -45,7 +45,7 @@ namespace IDManager.Tests.Tools
                 switch (step)
                 {
                     case 0:
-                        var pic = f.Files.LastOrDefault(x => x.FileName.ToStringUtf8().StartsWith("IMG_"));
+                        var pic = f.Files.LastOrDefault(x => x.FileName.ToStringUtf8().Contains("_C_"));
                         if (pic == null)
                         {
                             if (sw.ElapsedMilliseconds > 1500) { f.RefreshList(); sw.Restart(); }
