@@ -15,7 +15,6 @@ using IDManager.View.Main.PictureViewer;
 using IDManager.View.Main.VideoViewer;
 using IDManager.View.PicCode;
 using IDManager.View.Terminal;
-using IDManager.View.Update;
 using Ixtelin.Reader;
 using Ixtelin.Reader.File;
 using Xunit;
@@ -291,26 +290,6 @@ namespace IDManager.Tests.Tools
                 Assert.Equal("getVersion", history.Rows[0].Cells[1].Value);
                 Assert.Equal("V1.2", history.Rows[0].Cells[2].Value);
                 Assert.Equal("VS600", history.Rows[1].Cells[2].Value);
-                form.Close();
-            }
-        }
-
-        [Fact]
-        public void FirmwareUpdateFollowsTheProgressAndReportsSuccessOnce()
-        {
-            var reader = NewReader();
-            string succeeded = null;
-            using (var form = new FrmUpdate(reader))
-            {
-                form.EvtUpdateSucc += sn => succeeded = sn;
-                form.Show();
-                reader.Events.HandleSendFileProgress(this, 40);
-                Assert.Equal(40, Field<ProgressBar>(form, "_progressBar").Value);
-                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Failed });
-                Assert.Null(succeeded);
-                Assert.Equal("Update failed", Field<Label>(form, "_lblStatus").Text);
-                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success });
-                Assert.Equal(SN, succeeded);
                 form.Close();
             }
         }

@@ -81,6 +81,11 @@ namespace IDManager.Tests.Tools
                 Assert.Equal(File.ReadAllBytes(path), _peer.Packages.SelectMany(p => p.FilePkg.Data.ToByteArray()).ToArray());
                 Assert.Null(succeeded);
 
+                // A failed update is shown and removes nothing; the success that follows does.
+                _peer.Push(55286, ReaderPeer.Frame(Command.CommandType_E.RptUpdateResult, 0,
+                    new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Failed }, _peer.Sn));
+                Assert.True(Pump(() => Start.ReaderJobsTests.Field<Label>(form, "_lblStatus").Text == "Update failed"));
+                Assert.Null(succeeded);
                 _peer.Push(55286, ReaderPeer.Frame(Command.CommandType_E.RptUpdateResult, 0,
                     new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success }, _peer.Sn));
                 Assert.True(Pump(() => succeeded != null));
