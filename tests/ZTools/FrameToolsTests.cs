@@ -18,14 +18,8 @@ namespace IDManager.Tests.ZTools
             Assert.Equal(frame[11], (byte)CheckSum.GetCheckSum(frame, 2, 9));
             uint data = CheckSum.GetCheckSum(frame, 12, 2);
             Assert.Equal(new byte[] { 0x00, 0x09 }, new[] { (byte)(data >> 8), (byte)data });
-        }
-
-        [Fact]
-        public void DataChecksumCarriesPastOneByte()
-        {
-            byte[] data = Enumerable.Repeat((byte)0xff, 300).ToArray();
-            uint sum = CheckSum.GetCheckSum(data, 0, data.Length);
-            Assert.Equal(0x2AD4u, sum & 0xFFFF);
+            // The data sum carries past one byte.
+            Assert.Equal(0x2AD4u, CheckSum.GetCheckSum(Enumerable.Repeat((byte)0xff, 300).ToArray(), 0, 300) & 0xFFFF);
         }
 
         [Fact]
