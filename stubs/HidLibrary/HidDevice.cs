@@ -11,8 +11,8 @@
 //   report id, then the report data]. Write sends the caller's buffer as one report (its first
 //   byte is the report id); each report the handheld sends is handed to ReadReport / Read.
 // - After connecting, the stand-in sends nothing until it gets a report.
-// - ReadProduct asks for the product string with a one-byte report of id 0 on a connection of its
-//   own; the handheld answers with one report of id 0 holding the string in UTF-16LE.
+// - ReadProduct asks for the product string with a report of id 0 (one zero data byte) on a
+//   connection of its own; the handheld answers with one report of id 0 holding the string in UTF-16LE.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
