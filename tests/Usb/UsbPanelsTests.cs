@@ -171,6 +171,8 @@ namespace IDManager.Tests.Usb
                     form.Show();
                     Assert.True(Until(() => expMax.Value == 1000), "loaded");
                     Assert.Equal(Thread.CurrentThread.ManagedThreadId, setOn);
+                    // the whole dump is shown (TRGMOD 0, after the fixed exposure in its batch: button mode)
+                    Assert.True(Until(() => Find<RadioButton>(panel, "_radTrigger").Checked), "trigger mode");
 
                     // a change goes out at once and, answered, is queued for the push
                     var queue = View.Reading.VS300.UCReading._ChangedParam;
