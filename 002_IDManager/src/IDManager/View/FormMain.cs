@@ -510,7 +510,9 @@ namespace IDManager.View {
             }
             else if (e.ClickedItem == exitMenuItem)
             {
-                Application.Exit();
+                // Close raises FormClosed (queued USB changes, then the process ends) on every
+                // runtime; Mono's Application.Exit closes the forms without it
+                Close();
             }
         }
 
