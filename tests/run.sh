@@ -6,7 +6,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build IDManager.sln || exit 1
-areas=(ZTools Protobuf Controls Stubs Resources Dal StandIn Bank Panels Tools Usb Start)
+areas=(ZTools Protobuf Controls Stubs Resources Dal Bank Panels Tools Usb Start)
 rest="FullyQualifiedName!~IDManager.Tests.$(IFS='|'; echo "${areas[*]}" | sed 's/|/.\&FullyQualifiedName!~IDManager.Tests./g')."
 passed=0; failed=0; rc=0
 for area in "${areas[@]}" REST; do
