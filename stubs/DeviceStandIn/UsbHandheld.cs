@@ -90,7 +90,7 @@ namespace DeviceStandIn
                 ["807014"] = "1000", ["807025"] = "10", ["807012"] = "16", ["807038"] = "1", ["807011"] = "128",
                 ["898005"] = "1", ["898002"] = "1", ["883004"] = "8", ["892001"] = "0", ["892004"] = "NR",
                 ["881001"] = "124", ["831003"] = "9", ["831006"] = "0", ["861001"] = "1000", ["BEPLVL"] = "1",
-                ["841041"] = "2", ["841032"] = "1", ["896004"] = "1000", ["807001"] = "0", ["807017"] = "100",
+                ["841041"] = "2", ["841032"] = "1", ["896004"] = "1000", ["807001"] = "0", ["807017"] = "1000",
                 ["807018"] = "1", ["995006"] = "0", ["995004"] = "0", ["995007"] = "0", ["821013"] = "1",
                 ["TRGMOD"] = "0", ["888009"] = "0", ["888010"] = "0", ["NTJENA"] = "0", ["831016"] = "115200",
             };
@@ -131,6 +131,7 @@ namespace DeviceStandIn
                     payload = report.Skip(5).Take(Math.Max(0, report[1] - 3)).ToArray();
                 else   // a file block: acknowledged with ACK
                 {
+                    Program.Log(_who, "<- file block, " + report[1] + " bytes");
                     Send(peer, new byte[] { 0x06 }, null);
                     continue;
                 }
@@ -196,7 +197,7 @@ namespace DeviceStandIn
                 }
                 else if (item.Length > 6 && item != "SendCfg")   // a setting: code and value
                 {
-                    _param[item.Substring(0, 6)] = item.Substring(6);
+                    _param[Alias(item.Substring(0, 6))] = item.Substring(6);
                     reply.Append(item);
                 }
                 else
@@ -206,6 +207,21 @@ namespace DeviceStandIn
             send(Encoding.UTF8.GetBytes(reply.ToString()), null);
             if (picture)
                 send(Picture(), null);
+        }
+
+        // the program writes some settings under a name and reads them under their code
+        static string Alias(string name)
+        {
+            switch (name)
+            {
+                case "DECTMX": return "896004";
+                case "DMOTOR": return "841041";
+                case "BPLEDP": return "841032";
+                case "BPLEDR": return "841030";
+                case "E13ENA": return "915001";
+                case "UPAENA": return "912003";
+                default: return name;
+            }
         }
 
         string Value(string code)

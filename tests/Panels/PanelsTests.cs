@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Google.Protobuf;
 using Google.Protobuf.Reflection;
+using ICSharpCode.TextEditor.Document;
 using IDManager.DAL;
 using IDManager.View.Reading;
 using Ixtelin.Reader;
@@ -120,17 +121,22 @@ namespace IDManager.Tests.Panels
             var global = NewReader(DeviceType_E.DtypeVs600).GlobalOpt();
             using (var wizard = new View.Ethernet.FrmWizard(global.Clone(), View.Ethernet.Detail.PlcProtocol.PLCNONE, View.Ethernet.Detail.MslMode.MSLNONE, 0, false))
             {
-                wizard.Show();
-                var next = Find<Button>(wizard, "_btnNext");
-                next.PerformClick();
-                next.PerformClick();
-                var step3 = Find<Control>(wizard, "_step3");
-                Assert.True(step3.Visible);
-                step3.Controls.OfType<RadioButton>().Single(r => r.Text == "Modbus").Checked = true;
-                next.PerformClick();
-                next.PerformClick();
+                // Modal, as UCEthernet opens it: the closed wizard keeps its (hidden) steps.
+                bool step3Shown = false;
+                wizard.Shown += (s, e) =>
+                {
+                    var next = Find<Button>(wizard, "_btnNext");
+                    next.PerformClick();
+                    next.PerformClick();
+                    var step3 = Find<Control>(wizard, "_step3");
+                    step3Shown = step3.Visible;
+                    step3.Controls.OfType<RadioButton>().Single(r => r.Text == "Modbus").Checked = true;
+                    next.PerformClick();
+                    next.PerformClick();
+                };
 
-                Assert.Equal(DialogResult.OK, wizard.DialogResult);
+                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+                Assert.True(step3Shown);
                 wizard.ApplyWizerd(global);
             }
             Assert.Equal(Ixtelin.Reader.Net.Fbus.FieldbusOpt.Types.FieldbusType_E.FbusModbus, global.EthernetOpt.FieldbusOpt.FieldbusType);
@@ -195,12 +201,14 @@ namespace IDManager.Tests.Panels
         [Fact]
         public void ScriptEditor_GivesTheEditedScriptBackAndFoldsItsRegions()
         {
-            string script = "#region fields\nvar a = 1;\n#endregion\nfunction f() {\n}\n";
+            string script = "#region fields\nvar a = 1;\n#endregion\nfunction f()\n{\n}\n";
             using (var editor = new View.Javascript.FrmJavascript(View.Javascript.FrmJavascript.JSFileType.JsDataFormat, script))
             {
                 var text = FindAll<ICSharpCode.TextEditor.TextEditorControl>(editor).Single();
                 Assert.Equal(script, editor.Script);
-                Assert.Single(text.Document.FoldingManager.FoldMarkers);
+                // A #region pair and a brace block each fold from their opening line to their closing line.
+                Assert.Equal(new[] { (0, 2, FoldType.Unspecified), (4, 5, FoldType.TypeBody) },
+                    text.Document.FoldingManager.FoldMarkers.Select(m => (m.StartLine, m.EndLine, m.FoldType)).OrderBy(f => f.Item1));
 
                 text.Text = "x";
                 Assert.Equal("x", editor.Script);

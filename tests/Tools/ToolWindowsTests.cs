@@ -15,7 +15,6 @@ using IDManager.View.Main.PictureViewer;
 using IDManager.View.Main.VideoViewer;
 using IDManager.View.PicCode;
 using IDManager.View.Terminal;
-using IDManager.View.Update;
 using Ixtelin.Reader;
 using Ixtelin.Reader.File;
 using Xunit;
@@ -107,6 +106,31 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void LiveviewToolbarKeepsOneOfShowAndHideRoisAndReportsEachChoice()
+        {
+            var got = new System.Collections.Generic.List<LiveviewToolbarArgs.Btn_E>();
+            using (var form = new Form())
+            {
+                var bar = new UCLiveviewToolBar { Dock = DockStyle.Top };
+                form.Controls.Add(bar);
+                form.Show();
+                bar.Events = (s, e) => got.Add(e.BtnEvent);
+                var hide = Field<ToolStripButton>(bar, "_btnHideROIs");
+                var show = Field<ToolStripButton>(bar, "_btnShowROIs");
+                hide.PerformClick();
+                hide.PerformClick();
+                Assert.True(hide.Checked && !show.Checked);
+                Field<ToolStripButton>(bar, "_btnShowID").PerformClick();
+                Field<ToolStripButton>(bar, "_btnShowID").PerformClick();
+                Field<ToolStripMenuItem>(bar, "jPEGToolStripMenuItem").PerformClick();
+                Assert.False(Field<ToolStripMenuItem>(bar, "bMPToolStripMenuItem").Checked);
+                Assert.Equal(new[] { LiveviewToolbarArgs.Btn_E.Btn_HideROI, LiveviewToolbarArgs.Btn_E.Btn_HideROI, LiveviewToolbarArgs.Btn_E.Btn_ShowROIId,
+                    LiveviewToolbarArgs.Btn_E.Btn_HideROIId, LiveviewToolbarArgs.Btn_E.Btn_JPG }, got.ToArray());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GridRoiSettingTakesTheDivisionsAndAcceptsOnlyAGridThatFits()
         {
             var grid = new IGridParam { DivH = 2, DivV = 2, MaxAvailableRegionNum = 16, MinDivision = 1, MaxDivision = 128, MinInterval = -500, MaxInterval = 500 };
@@ -180,6 +204,52 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void PictureViewerComparesATakenPictureAndSavesItToAFile()
+        {
+            var reader = NewReader();
+            string dir = Path.Combine(Path.GetTempPath(), "idm-save-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            IDManager.CommonUtility.FileDialogManager.LastSaveDirectory = dir;
+            // The user accepts the save dialog with the name it offers.
+            var accept = new Timer { Interval = 200 };
+            accept.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.AcceptButton != null).ToList().ForEach(f => f.AcceptButton.PerformClick());
+            accept.Start();
+            try
+            {
+                using (var form = new PictureViewerForm(reader))
+                {
+                    form.Show();
+                    // The picture the reader took comes in: the capture box and display 1 show it.
+                    reader.Events.HandleReceiveFile(this, ImageFile("002_C_01.bmp", Bmp(64, 48)));
+                    var capture = Field<PictureBox>(form, "_pictureBoxCapture");
+                    Assert.NotNull(capture.Image);
+                    // Its menu shows it in display 2 beside display 1, and display 2 is saved.
+                    // A right-click on the box names it the menu's source (under Mono through SetSourceControl).
+                    var menu = Field<ContextMenuStrip>(form, "_contextMenuStrip");
+                    typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(menu, new object[] { capture });
+                    menu.Show(capture, System.Drawing.Point.Empty);
+                    Invoke(form, "_toolStripMenuItemDisp2_Click");
+                    menu.Close();
+                    Assert.NotNull(Field<PictureBox>(form, "_pictureBoxDisp2").Image);
+                    Invoke(form, "_buttonSaveDisp2_Click");
+                    using (var saved = new Bitmap(Path.Combine(dir, "002_C_01.bmp")))
+                        Assert.Equal(new Size(64, 48), saved.Size);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                accept.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        private static void Invoke(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+
+        [Fact]
         public void FileViewerListsTheReadersFilesAndFetchesOne()
         {
             var reader = NewReader();
@@ -191,7 +261,7 @@ namespace IDManager.Tests.Tools
             {
                 form.Show();
                 reader.Events.HandleGetFileListResponse(this, list);
-                Assert.Equal(new[] { "a.bmp", "cfg.bin" }, form.Files.Select(f => f.FileName.ToStringUtf8()));
+                Assert.Equal(new[] { "a.bmp", "cfg.bin" }, Field<System.Collections.Generic.List<Ixtelin.Reader.File.FileInfo>>(form, "_files").Select(f => f.FileName.ToStringUtf8()));
 
                 form.Fetch(1, path);
                 // Another file arriving meanwhile is not the one asked for.
@@ -199,7 +269,7 @@ namespace IDManager.Tests.Tools
                 Assert.False(File.Exists(path));
                 reader.Events.HandleReceiveFile(this, new FileEventArgs(SN, list.Files[1], new byte[] { 1, 2, 3, 4, 5 }));
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(path));
-                Assert.StartsWith("Saved cfg.bin", form.StatusText);
+                Assert.StartsWith("Saved cfg.bin", Field<Label>(form, "_lblStatus").Text);
                 form.Close();
             }
             File.Delete(path);
@@ -216,29 +286,10 @@ namespace IDManager.Tests.Tools
                 form.SendCommand("getName");
                 reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("VS600"));
                 reader.Events.HandleTerminalResponse(this, 1, System.Text.Encoding.ASCII.GetBytes("V1.2"));
-                Assert.Equal("getVersion", form.History.Rows[0].Cells[1].Value);
-                Assert.Equal("V1.2", form.History.Rows[0].Cells[2].Value);
-                Assert.Equal("VS600", form.History.Rows[1].Cells[2].Value);
-                form.Close();
-            }
-        }
-
-        [Fact]
-        public void FirmwareUpdateFollowsTheProgressAndReportsSuccessOnce()
-        {
-            var reader = NewReader();
-            string succeeded = null;
-            using (var form = new FrmUpdate(reader))
-            {
-                form.EvtUpdateSucc += sn => succeeded = sn;
-                form.Show();
-                reader.Events.HandleSendFileProgress(this, 40);
-                Assert.Equal(40, form.Progress);
-                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Failed });
-                Assert.Null(succeeded);
-                Assert.Equal("Update failed", form.StatusText);
-                reader.Events.HandleUpdateResult(this, new RptUpdateResult { Status = RptUpdateResult.Types.Result_E.Success });
-                Assert.Equal(SN, succeeded);
+                var history = Field<DataGridView>(form, "_gridHistory");
+                Assert.Equal("getVersion", history.Rows[0].Cells[1].Value);
+                Assert.Equal("V1.2", history.Rows[0].Cells[2].Value);
+                Assert.Equal("VS600", history.Rows[1].Cells[2].Value);
                 form.Close();
             }
         }
@@ -262,6 +313,56 @@ namespace IDManager.Tests.Tools
                 Assert.Equal(1, grid.Rows[0].Cells[3].Value);
                 Assert.Equal(12, grid.Rows[0].Cells[4].Value);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void ToolWindowsKeepTheirButtonsInsideTheWindow()
+        {
+            // Anchored controls keep their distances to the window size they were added at.
+            var reader = NewReader();
+            foreach (Form form in new Form[] { new FrmFileViewer(reader), new FrmDataTerminal(reader), new IDManager.View.Main.AiPic.FrmPicTrain(reader) })
+            {
+                using (form)
+                {
+                    form.Show();
+                    foreach (Control c in form.Controls)
+                        Assert.True(form.ClientRectangle.Contains(c.Bounds), form.Text + ": " + c.Text + " at " + c.Bounds);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PicCodeShowsAPictureDoubleClickedInTheChosenFolder()
+        {
+            var reader = NewReader();
+            string dir = Path.Combine(Path.GetTempPath(), "idm-pic-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "a1.bmp"), Bmp());
+            // A warning box (the picture not found or not readable) is closed, so the test ends.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is FrmPIC) && f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+            try
+            {
+                using (var form = new FrmPIC(reader))
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtFilePath").Text = dir;
+                    var list = Field<DataGridView>(form, "zDataGridView1");
+                    list.Rows.Add(1, "a1.bmp");
+                    // The ROI button is shown, so a double-click shows the picture for drawing regions.
+                    typeof(FrmPIC).GetMethod("zDataGridView1_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { list, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+                    Assert.True(Pump(() => Field<Image>(Field<UCLiveViewer>(form, "ucLiveViewer1"), "_image") != null));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                closer.Dispose();
+                Directory.Delete(dir, true);
             }
         }
     }

@@ -103,14 +103,21 @@ namespace IDManager.Tests.Usb
                     Find<Button>(panel, "btnReadRate").PerformClick();
                     var log = Find<TextBox>(panel, "_textBoxTestData");
                     Assert.True(Until(() => log.Lines.Length > 1), "log");
-                    // changes go out at once as text commands (asked last: the reader answers its newest
-                    // connection, which takes the codes from the program's)
+                    // its totals tab counts the codes of the test as good reads
+                    var totals = Find<View.Reading.VS95.UCReadTest>(panel, "ucReadTest1");
+                    Assert.True(Until(() => totals.Total > 0), "totals");
+                    Assert.Equal(totals.Total, totals.Success);
+                    // stopped, as the reader sends its codes to its newest connection (the asking one)
+                    Find<Button>(panel, "btnReadRate").PerformClick();
+                    // changes go out at once as text commands
                     gain.Value = 42;
                     Find<CheckBox>(panel, "_chkQr").Checked = false;
                     quality.Value = 60;
+                    Find<DevExpress.XtraEditors.ToggleSwitch>(panel, "_togSwiLed").IsOn = false;
                     Assert.True(Until(() => Ask(ip, "getGain()") == "getGain(42)"));
                     Assert.Equal("getCodeSelected(1,1,1,1,1,1,1,0,1)", Ask(ip, "getCodeSelected()"));
                     Assert.Equal("getImageQuality(60)", Ask(ip, "getImageQuality()"));
+                    Assert.Equal("getSwitchLed(0)", Ask(ip, "getSwitchLed()"));
 
                 }
                 finally
@@ -156,10 +163,16 @@ namespace IDManager.Tests.Usb
                 form.Controls.Add(panel);
                 try
                 {
-                    // shown, the panel asks for every parameter (stand-in: exposure max 1000)
-                    form.Show();
+                    // shown, the panel asks for every parameter (stand-in: exposure max 1000),
+                    // and sets the answers on the UI thread (off it, GDI+ crashes under Mono)
                     var expMax = Find<NumericUpDown>(panel, "expMax");
+                    int setOn = 0;
+                    expMax.ValueChanged += (s, e) => setOn = Thread.CurrentThread.ManagedThreadId;
+                    form.Show();
                     Assert.True(Until(() => expMax.Value == 1000), "loaded");
+                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, setOn);
+                    // the whole dump is shown (TRGMOD 0, after the fixed exposure in its batch: button mode)
+                    Assert.True(Until(() => Find<RadioButton>(panel, "_radTrigger").Checked), "trigger mode");
 
                     // a change goes out at once and, answered, is queued for the push
                     var queue = View.Reading.VS300.UCReading._ChangedParam;
@@ -168,6 +181,9 @@ namespace IDManager.Tests.Usb
                     expMax.Value = 2000;
                     Assert.True(Until(() => queue.TryGetValue("807014", out string v) && v == "2000"), "queued");
                     Assert.Equal("8070142000", AskHid(port, "807014?."));
+                    // the decode time goes out as DECTMX and is read back as 896004
+                    Find<ZComponent.NumericTextBox>(panel, "_numDecodeTime").Value = 2000;
+                    Assert.True(Until(() => AskHid(port, "896004?.") == "8960042000"), "decode time");
 
                     // the handheld loses it (defaults); the push writes the queue back
                     Assert.True(Core.WriteHidData(CommandBank.HidDefault()));
@@ -215,6 +231,28 @@ namespace IDManager.Tests.Usb
                     View.Reading.DPM.UCReading._ChangedParam.Clear();
                     dlg.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void UsbTerminalShowsTheHandheldsAnswer()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            try
+            {
+                using (var frm = new View.Terminal.FrmUsbTerminal(null, dlg.UsbType))
+                {
+                    frm.Show();
+                    Find<TextBox>(frm, "txtCmdString").Text = "807014?.";
+                    Find<Button>(frm, "btnSend").PerformClick();
+                    var grid = Find<DataGridView>(frm, "_datagridCmdHistory");
+                    Assert.True(Until(() => (grid.Rows[0].Cells[2].Value as string) == "8070141000<06>"), "answer");
+                }
+            }
+            finally
+            {
+                DisconnectHandheld(dlg.MyHid.serial);
+                dlg.Dispose();
             }
         }
 

@@ -51,10 +51,6 @@ namespace IDManager.View.Main.AiPic
             if (e.Progress >= 100) _fileDone.Set();
         }
 
-        public ListBox.ObjectCollection Pictures => _listPictures.Items;
-
-        public string StatusText => _lblStatus.Text;
-
         public void AddPictures(IEnumerable<string> paths)
         {
             foreach (var p in paths.Where(p => !_listPictures.Items.Contains(p)))
@@ -145,8 +141,9 @@ namespace IDManager.View.Main.AiPic
             _btnRemove.Click += (s, e) => { if (_listPictures.SelectedIndex >= 0) _listPictures.Items.RemoveAt(_listPictures.SelectedIndex); };
             _btnSend.Click += (s, e) => SendAll();
             _listPictures.SelectedIndexChanged += ListPictures_SelectedIndexChanged;
-            Controls.AddRange(new Control[] { _listPictures, _preview, _btnAdd, _btnRemove, _btnSend, _progressBar, _lblStatus });
+            // Set before the anchored controls are added: they keep their distances to this size.
             ClientSize = new Size(690, 405);
+            Controls.AddRange(new Control[] { _listPictures, _preview, _btnAdd, _btnRemove, _btnSend, _progressBar, _lblStatus });
             Text = "AI picture training";
             ShowInTaskbar = false;
         }
