@@ -28,7 +28,8 @@ namespace ZTools
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
                 IPInterfaceProperties props = ni.GetIPProperties();
-                string gateway = "";
+                // An adaptor with no gateway gives 0.0.0.0, an address its readers (FrmDHCP) can parse.
+                string gateway = IPAddress.Any.ToString();
                 foreach (GatewayIPAddressInformation gw in props.GatewayAddresses)
                 {
                     if (gw.Address.AddressFamily == AddressFamily.InterNetwork)

@@ -93,10 +93,11 @@ namespace IDManager.Tests.Start
             }
             Assert.Equal("127.0.0.1", AppConfig.Instance.NwkAdaptorIP);
             Assert.Equal("255.0.0.0", AppConfig.Instance.NwkAdaptorSubnet);
-            // The next start finds it in the file.
+            // The next start finds it in the file, with the gateway FrmDHCP parses (none on lo).
             AppConfig.Instance = new AppConfig();
             Program.Start();
             Assert.Equal("127.0.0.1", AppConfig.Instance.NwkAdaptorIP);
+            Assert.Equal("0.0.0.0", AppConfig.Instance.NwkAdaptorGateWay);
         }
 
         // Help > Language: the saved choice takes effect at the next start (FrmRestart restarts

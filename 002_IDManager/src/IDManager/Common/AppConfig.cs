@@ -81,6 +81,7 @@ namespace IDManager.Common
                     NwkAdaptorIP = cfg.NwkAdaptorIP;
                     ScannerMode = cfg.ScannerMode;
                     NwkAdaptorSubnet = cfg.NwkAdaptorSubnet;
+                    NwkAdaptorGateWay = cfg.NwkAdaptorGateWay;
 
                     Logger.Debug("_configFilePath:" + _configFilePath);
                     return true;
