@@ -118,6 +118,38 @@ namespace IDManager.Tests.Start
             Assert.NotEqual("Register", ReaderJobsTests.Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnRegister").Text);
         }
 
+        // Help > Language: a new choice is saved and FrmRestart asks to restart; Cancel keeps the
+        // running language (Mono raises the change again when the handler sets the index back, so
+        // every prompt is cancelled).
+        [Fact]
+        public void ChoosingALanguageSavesItAndCancellingTheRestartKeepsTheOld()
+        {
+            Settings.Default.lan = "zh";
+            Program.Start();
+            var form = new FormMain();
+            string savedWhenAsked = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var r in Application.OpenForms.OfType<FrmRestart>().Where(f => f.Visible).ToList())
+                {
+                    savedWhenAsked = savedWhenAsked ?? Settings.Default.lan;
+                    r.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                ReaderJobsTests.Field<ToolStripComboBox>(form, "_comboLanguage").SelectedIndex = 1;
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Equal("en", savedWhenAsked);
+            Assert.Equal("zh", Settings.Default.lan);
+        }
+
         // The read-test picture and (developer menu) image save mode combos set what the picture
         // jobs read.
         [Fact]
