@@ -20,7 +20,18 @@ namespace IDManager.View.Reading.VS300
                 return;
             // The handler must be wired only to CheckBoxes. Any other sender makes cb null, and
             // reading Checked then throws.
-            var cb = sender as CheckBox;
+            WriteCodeEnable(usbType, sender as CheckBox);
+            // This runs for every unmatched name and for the cases that write nothing, as long as
+            // _IsNoise is clear.
+            OnValueChange();
+        }
+
+        /// <summary>
+        /// Writes the command of a code-enable box to the handheld; the DPM panel's boxes carry the
+        /// same names and send the same commands.
+        /// </summary>
+        internal static void WriteCodeEnable(DeviceConnections.USBType_E usbType, CheckBox cb)
+        {
             // Every code-enable command takes the box state as the text "1" or "0".
             var value = cb.Checked ? "1" : "0";
             // Both transports use the same CommandBank builders and differ only in the write call.
@@ -347,9 +358,6 @@ namespace IDManager.View.Reading.VS300
                     break;
                 default: break;
             }
-            // This runs for every unmatched name and for the cases that write nothing, as long as
-            // _IsNoise is clear.
-            OnValueChange();
         }
         
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
