@@ -54,6 +54,7 @@ namespace DeviceStandIn
         Peer _cmd, _img, _rpt, _data;        // the newest connection of each channel
         volatile bool _triggerImages, _video, _rrTest, _tactTest, _tuning;
         int _frames, _reads, _noReads, _minTact = int.MaxValue, _maxTact;
+        int _testBank = 1;                   // the bank the read-rate and tact tests read
 
         public ProtobufReader(string model, string ip, int number)
         {
@@ -303,10 +304,15 @@ namespace DeviceStandIn
                     _tuning = false;
                     return new CancelTuneResp { Response = Ok() };
                 case CT.CtrlRRTest:
-                    _rrTest = CtrlRRTest.Parser.ParseFrom(d).BStart == true;
+                    var rr = CtrlRRTest.Parser.ParseFrom(d);
+                    _rrTest = rr.BStart == true;
+                    _testBank = rr.BankId ?? 1;
+                    if (_rrTest) _reads = _noReads = 0;   // the rate counts the test's own reads
                     return new CtrlRRTestResp { Response = Ok() };
                 case CT.CtrlTactTest:
-                    _tactTest = CtrlTactTest.Parser.ParseFrom(d).BStart == true;
+                    var tact = CtrlTactTest.Parser.ParseFrom(d);
+                    _tactTest = tact.BStart == true;
+                    _testBank = tact.BankId ?? 1;
                     _minTact = int.MaxValue; _maxTact = 0;
                     return new CtrlTactTestResp { Response = Ok() };
                 case CT.CtrlDoFTest:
@@ -497,7 +503,7 @@ namespace DeviceStandIn
                     if (_triggerImages || _rrTest || _tactTest)
                     {
                         bank = bank % ReaderConfig.Banks + 1;
-                        RptCode rpt = Read(_triggerImages ? bank : 1, _triggerImages);
+                        RptCode rpt = Read(_triggerImages ? bank : _testBank, _triggerImages);
                         if (_rrTest)
                             Report(CT.RptReadRateTest, new RptReadRate { ReadRate = _reads * 100 / Math.Max(1, _reads + _noReads) });
                         if (_tactTest && rpt.Codes.Count > 0)

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using IDManager.DAL;
 using IDManager.DAL.Communicate;
 using IDManager.Midware.UImageViewer;
+using IDManager.View.Reading;
 using IDManager.View.Reading.Tuning;
 using Xunit;
 
@@ -98,8 +99,11 @@ namespace IDManager.Tests.Panels
         [Fact]
         public void Tact_ShowsTheStandInsReadTimes()
         {
+            PanelsTests.Find<ComboBox>(_tab, "_cbxBank").SelectedItem = 2;
             Press("Tact");
             Assert.True(Until(() => Status.Contains(" ms (min ")));
+            // The codes it read are the chosen bank's.
+            Assert.Equal("2", PanelsTests.FindAll<UCMutiCodeResult>(_tab).Single().Rows[0].SubItems[3].Text);
             Press("Tact");
             Assert.True(_tab.IsIdleOrMonitor());
         }

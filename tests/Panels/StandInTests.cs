@@ -147,9 +147,25 @@ namespace IDManager.Tests.Panels
                 PanelsTests.Find<Button>(tab, "_btnReadRate").PerformClick();
                 Assert.NotEmpty(PanelsTests.FindAll<UCMutiCodeResult>(tab).Single().Rows);
 
+                // Bank 2 without codes: its test reads none of them.
+                var changing = Core.DeviceManager.ChangingConfig(Sn);
+                foreach (var code in changing.NormalCfg.BankOpt.Banks[1].CodeOpt.Codes)
+                    code.Enable = false;
+                Core.ExecCommand(CommandBank.SaveConfig(changing.NormalCfg, changing.GlobalCfg));
+                PanelsTests.Find<ComboBox>(tab, "_cbxBank").SelectedItem = 2;
+                PanelsTests.Find<Button>(tab, "_btnReadRate").PerformClick();
+                Assert.True(Until(() => status.Text.EndsWith(": 0%")));
+                PanelsTests.Find<Button>(tab, "_btnReadRate").PerformClick();
+
                 PanelsTests.Find<Button>(tab, "_btnDOF").PerformClick();
                 Assert.True(Until(() => tab.IsIdleOrMonitor(), 8000));
-                Assert.True(PanelsTests.FindAll<View.Reading.Depth.UCDepthResult>(tab).Single().ReadDepth > 0);
+                var depth = PanelsTests.FindAll<View.Reading.Depth.UCDepthResult>(tab).Single();
+                Assert.True(depth.ReadDepth > 0);
+                // The grid shows the finished report, as the graph does.
+                var grid = PanelsTests.Find<DataGridView>(depth, "_dataGridView");
+                Assert.Equal($"{depth.ReadDepth}mm", grid.Rows[1].Cells[1].Value);
+                Assert.Equal($"{depth.Near}mm", grid.Rows[2].Cells[1].Value);
+                Assert.Equal($"{depth.Far}mm", grid.Rows[3].Cells[1].Value);
             }
         }
     }

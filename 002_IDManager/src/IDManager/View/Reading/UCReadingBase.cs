@@ -349,6 +349,7 @@ namespace IDManager.View.Reading
             if (rpt.BFinished == true)
             {
                 _ucDepthResult.AddResult(rpt);
+                _ucDepthResult.UpdateData(rpt);
                 StopTest(TestType_E.DOF);
             }
             else
