@@ -99,10 +99,14 @@ namespace IDManager.Tests.Usb
                     var quality = Find<NumericUpDown>(imgSaving, "_numQuality");
                     Assert.Equal(80, quality.Value);
 
-                    // the read-rate test: the reader decodes continuously and the codes reach the log
+                    // the read-rate test: the reader decodes continuously and the codes reach the log,
+                    // and with System > Config's push pictures on its raw grey frames reach the viewer
+                    AppConfig.Instance.ReadTestPic = true;
                     Find<Button>(panel, "btnReadRate").PerformClick();
                     var log = Find<TextBox>(panel, "_textBoxTestData");
                     Assert.True(Until(() => log.Lines.Length > 1), "log");
+                    var viewer = Find<Midware.UImageViewer.UCLiveViewer>(panel, "ucLiveViewer1");
+                    Assert.True(Until(() => typeof(Midware.UImageViewer.UCLiveViewer).GetField("_image", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(viewer) != null), "picture");
                     // its totals tab counts the codes of the test as good reads
                     var totals = Find<View.Reading.VS95.UCReadTest>(panel, "ucReadTest1");
                     Assert.True(Until(() => totals.Total > 0), "totals");
@@ -119,9 +123,19 @@ namespace IDManager.Tests.Usb
                     Assert.Equal("getImageQuality(60)", Ask(ip, "getImageQuality()"));
                     Assert.Equal("getSwitchLed(0)", Ask(ip, "getSwitchLed()"));
 
+                    // the terminal shows the reader's reply line
+                    using (var terminal = new View.Terminal.FrmDataTerminal(reader))
+                    {
+                        terminal.Show();
+                        terminal.SendCommand("getGain()");
+                        var row = Find<DataGridView>(terminal, "_gridHistory").Rows[0];
+                        Assert.True(Until(() => row.Cells[2].Value as string == "getGain(42)<0D><0A>"), "terminal " + row.Cells[2].Value);
+                        terminal.Close();
+                    }
                 }
                 finally
                 {
+                    AppConfig.Instance.ReadTestPic = false;
                     Core.Disconnect(mac);
                 }
             }

@@ -287,7 +287,10 @@ namespace IDManager.DAL.Communicate
                 _image.RemoveRange(0, buf.Length);
                 ZImage img = ProtocolBase.ParseImage(buf, 1);
                 if (img != null)
+                {
+                    img.ImageFormat = ImgFormat_E.ImgFmtRaw;   // ParseImage leaves it unset
                     _Events.HandleImageReceived(this, SerialNumber, img);
+                }
             }
         }
         #endregion

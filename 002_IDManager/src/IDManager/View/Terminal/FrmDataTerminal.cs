@@ -42,12 +42,14 @@ namespace IDManager.View.Terminal
             base.OnLoad(e);
             _reader.Events.TerminalResponse += Events_TerminalResponse;
             _reader.Events.DataRecvResponse += Events_DataRecvResponse;
+            GlobalEvents.Instance.TerminalResp += Global_TerminalResp;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             _reader.Events.TerminalResponse -= Events_TerminalResponse;
             _reader.Events.DataRecvResponse -= Events_DataRecvResponse;
+            GlobalEvents.Instance.TerminalResp -= Global_TerminalResp;
             base.OnFormClosed(e);
         }
 
@@ -57,7 +59,10 @@ namespace IDManager.View.Terminal
             if (cmd.Length == 0) return;
             _gridHistory.Rows.Add(DateTime.Now.ToString("HH:mm:ss"), cmd, "");
             if (IsTextReader)
+            {
+                DAL.Communicate.Connection.terminal = 1;   // its reply comes back as GlobalEvents.TerminalResp
                 CoreUIManager.Instance.ExecCommand(CommandBank.TerminalCommand(cmd, true));
+            }
             else
                 CoreUIManager.Instance.ExecCommand(CommandBank.TerminalCommand(cmd));
         }
@@ -65,6 +70,11 @@ namespace IDManager.View.Terminal
         private void Events_TerminalResponse(object sender, ReaderEvents.TerminalRespEventArgs e)
         {
             ShowResponse(StringTool.GetDisplayTextOfBuffer(e.Content));
+        }
+
+        private void Global_TerminalResp(object sender, GlobalEvents.TerminalEventArgs e)
+        {
+            ShowResponse(StringTool.GetDisplayTextOfBuffer(e.Data));
         }
 
         private void Events_DataRecvResponse(object sender, ReaderEvents.DataRespEventArgs e)
