@@ -657,6 +657,7 @@ namespace IDManager.View {
             upgradeMenuItem.Enabled = bConnect;
             toolBtnRetrive.Visible = false;
             toolBtnDefault.Enabled = true;
+            toolBtnSendCfg.Visible = true;
             toolBtnSendCfg.Enabled = true;
             tsBtnTerminal.Enabled = true;
             tsBtnLiveview.Visible = false;
