@@ -9,8 +9,9 @@ namespace IDManager.ZComponent
     /// <summary>
     /// Text box for a number between <see cref="Minimum"/> and <see cref="Maximum"/>. Typed text
     /// that is a number in range becomes <see cref="Value"/> at once; leaving the box with any
-    /// other text warns (captioned <see cref="AppName"/>) and cancels the Validating event before
-    /// its handlers run. Up/Down and the mouse wheel step the value by <see cref="Increment"/>.
+    /// other text cancels the Validating event before its handlers run, then warns once (captioned
+    /// <see cref="AppName"/>) and takes the focus back. Up/Down and the mouse wheel step the value
+    /// by <see cref="Increment"/>.
     /// </summary>
     public class NumericTextBox : LimitedTextBox
     {
@@ -145,16 +146,29 @@ namespace IDManager.ZComponent
                 base.OnTextChanged(e);
         }
 
+        // The warning waits until the focus move has ended (a modal box opened while the focus
+        // moves leaves Mono with a disabled control active), then the box takes the focus back.
+        // Mono validates a Tab into another container twice; the second validation, made while
+        // the warning waits, is not cancelled, so that the container entered does not keep this
+        // box as its active control.
+        private bool _refusing;
+
         protected override void OnValidating(CancelEventArgs e)
         {
             if (ParsedText().HasValue)
             {
                 ShowValue();
             }
-            else
+            else if (!_refusing)
             {
+                _refusing = true;
                 e.Cancel = true;
-                ShowMessage.Warn(string.Format(CultureInfo.CurrentCulture, "Enter a number from {0} to {1}.", _minimum, _maximum), AppName);
+                BeginInvoke(new Action(() =>
+                {
+                    ShowMessage.Warn(string.Format(CultureInfo.CurrentCulture, "Enter a number from {0} to {1}.", _minimum, _maximum), AppName);
+                    _refusing = false;
+                    Focus();
+                }));
             }
             base.OnValidating(e);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -59,6 +60,17 @@ namespace IDManager.Tests.Controls
                 OnMouseMove(new MouseEventArgs(button, 0, to.X, to.Y, 0));
                 OnMouseUp(new MouseEventArgs(button, 1, to.X, to.Y, 0));
             }
+        }
+
+        // Runs the form's messages until done, as the program's message loop would.
+        private static bool Until(Func<bool> done, int ms = 5000)
+        {
+            for (int t = 0; t < ms && !done(); t += 20)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
         }
 
         [Fact]
@@ -133,29 +145,61 @@ namespace IDManager.Tests.Controls
         }
 
         [Fact]
-        public void NumericTextBoxCancelsLeavingWithTextOutOfRange()
+        public void NumericTextBoxCancelsLeavingWithTextOutOfRangeThenTakesAGoodValue()
         {
-            using (var host = new Form())
-            using (var box = new TypedNumericTextBox { Minimum = 3, Maximum = 2550, AppName = "IDManager" })
+            // As on the network wizard's pages: the box on a page, the buttons on a footer, in a
+            // modal dialog; Tab leaves the page for the footer.
+            using (var owner = new Form())
+            using (var dialog = new Form())
             {
-                host.Controls.Add(box);
-                host.Show();
-                box.Text = "2";
+                var box = new NumericTextBox { Minimum = 1, Maximum = 65535, Value = 9000, AppName = "IDManager" };
+                var page = new UserControl { Dock = DockStyle.Fill };
+                var footer = new UserControl { Dock = DockStyle.Bottom };
+                var back = new Button();
+                page.Controls.Add(box);
+                footer.Controls.Add(back);
+                dialog.Controls.AddRange(new Control[] { page, footer });
                 bool seenByHandler = false;
-                box.Validating += (s, e) => seenByHandler = e.Cancel;
+                box.Validating += (s, e) => seenByHandler |= e.Cancel;
+                var warnings = new HashSet<Form>();
+                bool focusKept = false, taken = false;
+                Exception thrown = null;
+                System.Threading.ThreadExceptionEventHandler onThrow = (s, e) => thrown = e.Exception;
+                Application.ThreadException += onThrow;
                 // The warning is modal: close it from its own message loop.
-                var timer = new Timer { Interval = 200 };
+                var timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != owner && f != dialog).ToList())
+                    {
+                        warnings.Add(f);
                         f.Close();
+                    }
                 };
-                timer.Start();
-                bool left = box.Leave();
+                Action tab = () => dialog.SelectNextControl(dialog.ActiveControl, true, true, true, true);
+                dialog.Shown += (s, e) =>
+                {
+                    timer.Start();
+                    box.Focus();
+                    box.Text = "70000";
+                    tab();
+                    focusKept = Until(() => warnings.Count > 0 && box.Focused);
+                    box.Text = "9500";
+                    tab();
+                    taken = Until(() => back.Focused);
+                    dialog.Close();
+                };
+                owner.Show();
+                dialog.ShowDialog(owner);
                 timer.Dispose();
-                Assert.False(left);
+                Application.ThreadException -= onThrow;
+
                 Assert.True(seenByHandler);
-                Assert.Equal(3m, box.Value);
+                Assert.Single(warnings);
+                Assert.True(focusKept);
+                Assert.Null(thrown);
+                Assert.True(taken);
+                Assert.Equal(9500m, box.Value);
             }
         }
 
