@@ -120,20 +120,40 @@ namespace IDManager.Tests.Start
 
         // Help > Language: a new choice is saved and FrmRestart asks to restart; Cancel keeps the
         // running language (Mono raises the change again when the handler sets the index back, so
-        // every prompt is cancelled).
+        // every prompt is cancelled). The program starts by its Main in a domain of its own, so that
+        // IDManager.exe is the entry, through whose config Mono's settings load and save, and a new
+        // Settings reads what the next start would. The domain stays loaded: unloading it crashed
+        // the test host.
         [Fact]
         public void ChoosingALanguageSavesItAndCancellingTheRestartKeepsTheOld()
         {
-            Settings.Default.lan = "zh";
-            Program.Start();
-            var form = new FormMain();
-            string savedWhenAsked = null;
+            // Mono keeps user.config under LocalApplicationData: here the test's folder.
+            string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _home);
+            AppDomain start = AppDomain.CreateDomain("IDManager.exe", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                start.DoCallBack(() => Application.Idle += ChooseEnglishAndCancel);
+                start.ExecuteAssemblyByName(typeof(Program).Assembly.FullName);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            }
+            Assert.Equal("en", start.GetData("savedWhenAsked"));
+            Assert.Equal("zh", start.GetData("saved"));
+        }
+
+        private static void ChooseEnglishAndCancel(object sender, EventArgs e)
+        {
+            Application.Idle -= ChooseEnglishAndCancel;
+            var form = Application.OpenForms.OfType<FormMain>().Single();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            timer.Tick += (s, a) =>
             {
                 foreach (var r in Application.OpenForms.OfType<FrmRestart>().Where(f => f.Visible).ToList())
                 {
-                    savedWhenAsked = savedWhenAsked ?? Settings.Default.lan;
+                    AppDomain.CurrentDomain.SetData("savedWhenAsked", AppDomain.CurrentDomain.GetData("savedWhenAsked") ?? new Settings().lan);
                     r.DialogResult = DialogResult.Cancel;
                 }
             };
@@ -141,13 +161,14 @@ namespace IDManager.Tests.Start
             try
             {
                 ReaderJobsTests.Field<ToolStripComboBox>(form, "_comboLanguage").SelectedIndex = 1;
+                AppDomain.CurrentDomain.SetData("saved", new Settings().lan);
             }
             finally
             {
                 timer.Dispose();
+                // Mono's Exit ends the loop without FormClosed (whose Environment.Exit ends the process).
+                Application.Exit();
             }
-            Assert.Equal("en", savedWhenAsked);
-            Assert.Equal("zh", Settings.Default.lan);
         }
 
         // The read-test picture and (developer menu) image save mode combos set what the picture
