@@ -334,27 +334,43 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
-        public void PicCodeShowsAPictureDoubleClickedInTheChosenFolder()
+        public void PicCodeListsTheChosenFolderAndShowsAPictureDoubleClickedInIt()
         {
             var reader = NewReader();
             string dir = Path.Combine(Path.GetTempPath(), "idm-pic-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllBytes(Path.Combine(dir, "a1.bmp"), Bmp());
-            // A warning box (the picture not found or not readable) is closed, so the test ends.
+            foreach (var name in new[] { "img10.bmp", "img1.bmp", "img2.bmp" })
+                File.WriteAllBytes(Path.Combine(dir, name), Bmp());
+            // Browse's file dialog is answered as a user types the folder, then img1.bmp, into its
+            // name box (it may open on a folder that no longer exists); a warning box (the picture
+            // not found or not readable) is closed, so the test ends.
             var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is FrmPIC) && f.Modal).ToList().ForEach(f => f.Close());
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is FrmPIC) && f.Modal).ToList().ForEach(f =>
+            {
+                if (!(f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is FileDialog dialog))
+                {
+                    f.Close();
+                    return;
+                }
+                var name = Field<ComboBox>(dialog, "fileNameComboBox");
+                var open = Field<Button>(dialog, "openSaveButton");
+                name.Text = dir;
+                open.PerformClick();
+                name.Text = "img1.bmp";
+                open.PerformClick();
+            });
             closer.Start();
             try
             {
                 using (var form = new FrmPIC(reader))
                 {
                     form.Show();
-                    Field<TextBox>(form, "txtFilePath").Text = dir;
+                    Field<Button>(form, "btnBrowse").PerformClick();
                     var list = Field<DataGridView>(form, "zDataGridView1");
-                    list.Rows.Add(1, "a1.bmp");
+                    Assert.Equal(new[] { "img1.bmp", "img2.bmp", "img10.bmp" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                     // The ROI button is shown, so a double-click shows the picture for drawing regions.
                     typeof(FrmPIC).GetMethod("zDataGridView1_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { list, new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
+                        .Invoke(form, new object[] { list, new DataGridViewCellMouseEventArgs(1, 1, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)) });
                     Assert.True(Pump(() => Field<Image>(Field<UCLiveViewer>(form, "ucLiveViewer1"), "_image") != null));
                     form.Close();
                 }

@@ -10,6 +10,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ZTools;
@@ -275,7 +276,17 @@ namespace IDManager.View.PicCode
         {
             public int Compare(string x, string y)
             {
-                return StrCmpLogicalW(x, y);
+                try
+                {
+                    return StrCmpLogicalW(x, y);
+                }
+                catch (DllNotFoundException)
+                {
+                    // No Shlwapi (Mono off Windows): runs of digits are padded to one width, so
+                    // they still compare as numbers.
+                    Func<string, string> pad = s => Regex.Replace(s, @"\d+", m => m.Value.PadLeft(20, '0'));
+                    return string.Compare(pad(x), pad(y), StringComparison.CurrentCultureIgnoreCase);
+                }
             }
 
             [DllImport("Shlwapi.dll", CharSet = CharSet.Unicode)]
