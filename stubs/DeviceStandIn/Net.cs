@@ -99,6 +99,14 @@ namespace DeviceStandIn
                 u.Send(data, data.Length, to);
         }
 
+        /// <summary>Replies only to loopback senders, from the address ip (a reader's own).</summary>
+        public static void Reply(string ip, IPEndPoint to, byte[] data)
+        {
+            if (IPAddress.IsLoopback(to.Address))
+                using (var u = new UdpClient(new IPEndPoint(IPAddress.Parse(ip), 0)))
+                    u.Send(data, data.Length, to);
+        }
+
         public static bool IsLoopback(string ip)
         {
             return IPAddress.TryParse(ip, out IPAddress a) && a.AddressFamily == AddressFamily.InterNetwork && IPAddress.IsLoopback(a);

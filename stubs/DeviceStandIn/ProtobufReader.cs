@@ -1,9 +1,9 @@
 // Part of DeviceStandIn (a stand-in for reader devices): a binary reader, VS110 to VS640. Frames
 // are packed by the program's own ProtocolBase.Pack, payloads are the program's Ixtelin.Reader
 // messages. Discovery, force IP and find group on UDP 55266 (one socket
-// on 0.0.0.0 for all binary readers); TCP 55266 commands and their replies, 55276 files and images
-// (SendFile packages, live view blobs), 55286 reports (codes, update result, tune, tests, focus),
-// 55256 raw code data.
+// on 0.0.0.0 for all binary readers, each answering from its own address); TCP 55266 commands and
+// their replies, 55276 files and images (SendFile packages, live view blobs), 55286 reports (codes,
+// update result, tune, tests, focus), 55256 raw code data.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,6 +42,11 @@ namespace DeviceStandIn
         const int Width = 640, Height = 480, PackageSize = 16 * 1024;
         static readonly List<ProtobufReader> All = new List<ProtobufReader>();
         static UdpClient _udp;
+        // The program sends commands only to the reader it has selected (CoreUIManager.DeviceSN), and
+        // ProtocolBase.ParseFrom reads a frame only when its header carries that SN or its type is
+        // find group; the found reader is read from the reply's body. So the UDP replies carry the
+        // SN of the reader last sent a command (their own until then).
+        static string _selectedSn;
 
         readonly string _model, _sn, _mac, _startIp;
         string _ip, _mask = "255.0.0.0", _gw = "127.0.0.1";
@@ -91,9 +96,9 @@ namespace DeviceStandIn
 
         // ---------------------------------------------------------------- frames
 
-        byte[] Frame(byte type, byte index, IMessage payload, bool response)
+        byte[] Frame(byte type, byte index, IMessage payload, bool response, string sn = null)
         {
-            var cmd = new Command(response) { CmdType = type, CmdIndex = index, SerialNumber = _sn };
+            var cmd = new Command(response) { CmdType = type, CmdIndex = index, SerialNumber = sn ?? _sn };
             byte[] data = payload?.ToByteArray();
             if (data != null && data.Length > 0) cmd.DataPart = data;
             return ProtocolBase.Pack(cmd);
@@ -157,7 +162,7 @@ namespace DeviceStandIn
                         {
                             IMessage resp = r.Discovery(req);
                             if (resp != null)
-                                Udp.Reply(_udp, from, r.Frame(req.CmdType, req.CmdIndex, resp, true));
+                                Udp.Reply(r._ip, from, r.Frame(req.CmdType, req.CmdIndex, resp, true, _selectedSn));
                         }
                 }
                 catch (Exception e) { Program.Log("binary udp", e.Message); }
@@ -238,6 +243,7 @@ namespace DeviceStandIn
         {
             byte[] d = req.DataPart ?? new byte[0];
             Program.Log(_model, "<- " + (CT)req.CmdType + " (" + d.Length + " bytes)");
+            _selectedSn = _sn;
             switch ((CT)req.CmdType)
             {
                 case CT.GetConfigOpt:

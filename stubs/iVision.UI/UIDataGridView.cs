@@ -53,10 +53,14 @@ namespace iVision.UI
             Rows.Clear();
         }
 
-        /// <summary>Index of the current row, or -1 when there is none; setting it selects that row.</summary>
+        /// <summary>
+        /// Index of the selected (highlighted) row, else of the current row, or -1 when there is none;
+        /// setting it selects that row. (Mono moves the current cell back to the first row when the
+        /// grid is bound anew, while the clicked row stays selected.)
+        /// </summary>
         public int SelectedIndex
         {
-            get => CurrentCell?.RowIndex ?? -1;
+            get => SelectedRows.Count > 0 ? SelectedRows[0].Index : CurrentCell?.RowIndex ?? -1;
             set
             {
                 ClearSelection();

@@ -17,11 +17,10 @@ namespace IDManager.Tests.Start
 {
     // The device stand-in's VS600: the main window finds, registers and connects it through the
     // device list as a user does (Register > Ethernet, check it, Register, Connect), shows its
-    // panel, and the toolbar works on it.
+    // panel, and the toolbar works on it. A stand-in VS110 answers the searches too.
     public sealed class MainWindowOnStandIn : IDisposable
     {
-        // The panels' tests play this VS600 in the same process; one binary reader per process
-        // answers the program's search reliably, so both use it.
+        // The panels' tests play this VS600 in the same process, so both use it.
         // The VS600 chosen in the register dialog: any stand-in VS600 played in this process.
         public static string Sn;
         public readonly FormMain Form;
@@ -29,6 +28,8 @@ namespace IDManager.Tests.Start
         public MainWindowOnStandIn()
         {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IDManager.Tests.Panels.StandInTests).TypeHandle);
+            int n = new Random().Next(1, 9999);
+            new DeviceStandIn.ProtobufReader("VS110", "127.2." + (1 + n / 100) + "." + (2 + n % 100), n).Start();
             AppConfig.Instance.Lan = "en";
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
@@ -105,15 +106,29 @@ namespace IDManager.Tests.Start
             Core.DeviceSN = null;
             AppConfig.Instance.NwkAdaptorIP = "127.0.0.1";
             AppConfig.Instance.NwkAdaptorSubnet = "255.0.0.0";
+            Register("SIM600");
+            var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
+            Assert.Equal(1, grid.RowCount);
+            MainWindowOnStandIn.Sn = (string)grid.Rows[0].Cells[0].Value;
+
+            Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnConnect").PerformClick();
+            Assert.True(Until(() => Core.IsConnected() && Core.SelectedReader()?.NormalConfig() != null));
+            Settle();
+        }
+
+        // System > Register > Ethernet, as the menu does it: the user checks and registers one
+        // reader of each model the SN prefixes name, searching again until all are listed.
+        private static void Register(params string[] models)
+        {
             WhenOpen<FrmInterfaceSel>(sel => { Field<Button>(sel, "btnEthernet").PerformClick(); return true; });
             var search = Stopwatch.StartNew();
             WhenOpen<FrmRegisterDevice>(reg =>
             {
-                var mine = reg.listDevices.Items.Cast<ListViewItem>().FirstOrDefault(i => ((string)i.Tag).StartsWith("SIM600"));
-                if (mine == null)
+                var mine = models.Select(m => reg.listDevices.Items.Cast<ListViewItem>().FirstOrDefault(i => ((string)i.Tag).StartsWith(m))).ToList();
+                if (mine.Contains(null))
                 {
-                    // The search reports what answered within 200 ms; another reader played in
-                    // this process can crowd ours out of one round, so the user searches again.
+                    // The search reports what answered within 200 ms; a reader can miss one
+                    // round, so the user searches again.
                     if (search.ElapsedMilliseconds > 1000)
                     {
                         reg.Search();
@@ -121,21 +136,12 @@ namespace IDManager.Tests.Start
                     }
                     return false;
                 }
-                MainWindowOnStandIn.Sn = (string)mine.Tag;
                 foreach (ListViewItem i in reg.listDevices.Items)
-                    i.Checked = i == mine;
+                    i.Checked = mine.Contains(i);
                 reg.AcceptButton.PerformClick();
                 return true;
             });
-            // System > Register, as the menu does it.
             UCDeviceList.Instance.PerformClick(UCDeviceList.ClickBtn_E.Register);
-            var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
-            Assert.Equal(1, grid.RowCount);
-            Assert.Equal(MainWindowOnStandIn.Sn, grid.Rows[0].Cells[0].Value);
-
-            Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnConnect").PerformClick();
-            Assert.True(Until(() => Core.IsConnected() && Core.SelectedReader()?.NormalConfig() != null));
-            Settle();
         }
 
         // Lets the configuration loads that connecting starts come in before a test edits.
@@ -217,16 +223,49 @@ namespace IDManager.Tests.Start
             Assert.Contains("DtypeVs600", shown);
         }
 
+        // After the VS600 was connected, Register lists the VS110 too; both are registered, the
+        // second row is clicked (it connects) and Delete takes that one off.
         [Fact]
-        public void DeleteTakesTheReaderOffTheListAndDisconnectsIt()
+        public void DeleteTakesTheClickedReaderOffTheListAndDisconnectsIt()
         {
+            // Disconnected by the user first, so Register's own disconnect shows no message box.
+            Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnConnect").PerformClick();
+            Assert.True(Until(() => !Core.IsConnected()));
+            Register("SIM600", "SIM110");
             var grid = Field<DataGridView>(UCDeviceList.Instance, "uiDataGridView1");
+            Assert.Equal(2, grid.RowCount);
+            string first = (string)grid.Rows[0].Cells[0].Value, second = (string)grid.Rows[1].Cells[0].Value;
+            // Under Mono the first panel a click shows makes the window's binding context; the
+            // grid, bound anew, moves its current cell back to the first row while the clicked
+            // row stays selected. This handler, after the device list's, does that on the click.
+            DataGridViewCellEventHandler rebind = (s, e) => grid.BindingContext = new BindingContext();
+            grid.CellClick += rebind;
+            try
+            {
+                ClickRow(grid, 1);
+            }
+            finally
+            {
+                grid.CellClick -= rebind;
+            }
+            Assert.True(Until(() => Core.IsConnected() && Core.DeviceSN == second));
+
             // The confirmation is a MessageBox: OK.
             WhenOpen<Form>(m => { m.DialogResult = DialogResult.OK; return true; }, m => m.Modal && !(m is FormMain));
             ClickMenu(_form, "SystemToolStripMenuItem_DropDownItemClicked", "deleteDeviceMenuItem");
-            Assert.Equal(0, grid.RowCount);
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(first, grid.Rows[0].Cells[0].Value);
             Assert.True(Until(() => !Core.IsConnected()));
             Assert.Null(Panel);
+        }
+
+        // A left click on a row's name cell, as the mouse gives it to the grid.
+        private static void ClickRow(DataGridView grid, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(3, row, false);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { at });
         }
 
         // System > Temporary IP (FrmDHCP) moves the reader; it reports the new address when read.
