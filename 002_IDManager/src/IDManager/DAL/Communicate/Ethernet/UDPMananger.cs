@@ -101,7 +101,10 @@ namespace IDManager.DAL.Communicate.Ethernet
         private void OnReceive(object sender, ReceivedEventArgs args)
         {
             Logger.Debug("ip" + args.Message.Destination.Address.ToString());
-            this.ReceiveProcess(args.Message.Origin.Address.ToString(), args.Message.Data, args.Message.Origin.Port);
+            // Both sockets receive, and each sender's parser raises its replies on its own thread:
+            // the parsers and the found lists are shared.
+            lock (this._lock)
+                this.ReceiveProcess(args.Message.Origin.Address.ToString(), args.Message.Data, args.Message.Origin.Port);
         }
         private void ReceiveProcess(string remoteIP, byte[] data,int ports)
         {
@@ -115,6 +118,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                 UDPConnection newConn = new UDPConnection("", remoteIP, this._port);
                 newConn.Events.CommandReceived += (object s, CommandEventArgs e) =>
                 {
+                    lock (this._lock)
                     if (e.Commands != null)
                     {
                         foreach (Command cmd in e.Commands)
