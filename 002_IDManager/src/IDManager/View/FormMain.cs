@@ -583,6 +583,9 @@ namespace IDManager.View {
                         toolBtnDefault.Visible = true;
                         tsBtnOpen.Visible = true;
                         tsBtnSave.Visible = true;
+                        tsBtnDeviceFile.Visible = true;
+                        tsBtnLiveview.Visible = true;
+                        tsBtnViewPicture.Visible = true;
                         upgradeMenuItem.Enabled = bConnect;
                         toolBtnRetrive.Enabled = bConnect;
                         toolBtnSendCfg.Enabled = bConnect;
