@@ -224,7 +224,8 @@ namespace IDManager.Tests.Start
         }
 
         // After the VS600 was connected, Register lists the VS110 too; both are registered, the
-        // second row is clicked (it connects) and Delete takes that one off.
+        // second row is clicked (it connects) and Delete takes that one off. The reader left is
+        // clicked then: its panel goes right of the device list, the deleted one's is gone.
         [Fact]
         public void DeleteTakesTheClickedReaderOffTheListAndDisconnectsIt()
         {
@@ -257,6 +258,16 @@ namespace IDManager.Tests.Start
             Assert.Equal(first, grid.Rows[0].Cells[0].Value);
             Assert.True(Until(() => !Core.IsConnected()));
             Assert.Null(Panel);
+
+            var table = Field<TableLayoutPanel>(_form, "tableLayoutPanel1");
+            // The deleted reader's queued disconnect is handled before the next click, as by a user.
+            Settle();
+            ClickRow(grid, 0);
+            Assert.True(Until(() => Core.IsConnected() && Core.DeviceSN == first && Panel != null));
+            Settle();
+            Assert.Equal(first, Assert.Single(table.Controls.OfType<UCMainReader>()).DeviceSN);
+            var list = UCDeviceList.Instance;
+            Assert.True(list.Visible && list.Height > 0 && Panel.Left >= list.Right, Panel.Bounds + " / " + list.Bounds);
         }
 
         // A left click on a row's name cell, as the mouse gives it to the grid.

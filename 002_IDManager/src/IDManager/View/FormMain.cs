@@ -773,8 +773,8 @@ namespace IDManager.View {
         }
         private void OnDeviceRemove(object sender, DeviceInfoEventArgs e)
         {
-            // If the removed reader is the selected one, the selection and current panel are
-            // cleared. The map entry is dropped either way.
+            // If the removed reader is the selected one, the selection is cleared and the current
+            // panel is taken out of the layout. The map entry is dropped either way.
             if (CoreUIManager.Instance.DeviceSN == e.SerialNum)
             {
                 if (this.InvokeRequired)
@@ -784,6 +784,7 @@ namespace IDManager.View {
                 else
                     SetMainReaderVisible(e.SerialNum, false);
                 CoreUIManager.Instance.DeviceSN = "";
+                tableLayoutPanel1.Controls.Remove(_lastUCMainReader);
                 _lastUCMainReader = null;
             }
             Logger.Debug("Remove Device:" + e.SerialNum);
