@@ -185,6 +185,21 @@ namespace IDManager.Tests.Start
             Assert.Equal(MainWindowOnStandIn.Sn, Panel.DeviceSN);
             Assert.IsType<IDManager.View.Reading.VS600.UCReading>(Field<object>(Panel, "ucReading1"));
             Assert.True(Field<ToolStripButton>(_form, "toolBtnSendCfg").Enabled);
+
+            // A VS95 clicked, then the VS600 again (its connection kept): the VS600's toolbar is back.
+            int n = new Random().Next(2, 250);
+            string mac = "AABBCCDD95" + n.ToString("X2");
+            new DeviceStandIn.TextReader("127.9.9." + n, "AA-BB-CC-DD-95-" + n.ToString("X2")).Start();
+            Field<ToolStripButton>(UCDeviceList.Instance, "toolBtnConnect").PerformClick();
+            Assert.True(Until(() => !Core.IsConnected()));
+            Register("SIM600", mac);
+            foreach (string sn in new[] { MainWindowOnStandIn.Sn, mac, MainWindowOnStandIn.Sn })
+            {
+                ClickRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == sn).Index);
+                Assert.True(Until(() => Core.IsConnected() && Core.DeviceSN == sn && Panel?.DeviceSN == sn), sn);
+            }
+            foreach (string b in new[] { "tsBtnOpen", "tsBtnSave", "toolBtnDefault", "toolBtnRetrive", "toolBtnSendCfg", "tsBtnLiveview", "tsBtnViewPicture", "tsBtnDeviceFile" })
+                Assert.True(Field<ToolStripButton>(_form, b).Available, b);
         }
 
         // A configuration comes in on the receive thread; the tabs not shown yet (no handle, so
@@ -316,6 +331,13 @@ namespace IDManager.Tests.Start
                 Assert.True(Until(() => _form.Enabled && !Application.OpenForms.OfType<FrmWait>().Any(), 12000), "FrmWait still open");
                 // Read back 2 s after the send.
                 Assert.True(Until(() => Name(false) == "Line 3"), "read back: " + Name(false));
+                // Transfer > Send config and Load config do the same as the toolbar's buttons.
+                Rename("Line 5");
+                Field<ToolStripMenuItem>(_form, "sendConfigMenuItem").PerformClick();
+                Assert.True(Until(() => _form.Enabled && Name(false) == "Line 5", 12000), "menu send: " + Name(false));
+                Rename("unsent");
+                Field<ToolStripMenuItem>(_form, "loadConfigMenuItem").PerformClick();
+                Assert.True(Until(() => Name() == "Line 5"), "menu load: " + Name());
             }
             finally
             {

@@ -82,6 +82,7 @@ namespace IDManager.View {
             systemToolStripMenuItem.DropDownItemClicked += SystemToolStripMenuItem_DropDownItemClicked;
             helpToolStripMenuItem.DropDownItemClicked += HelpToolStripMenuItem_DropDownItemClicked;
             toolsToolStripMenuItem.DropDownItemClicked += ToolsToolStripMenuItem_DropDownItemClicked;
+            transferToolStripMenuItem.DropDownItemClicked += TransferToolStripMenuItem_DropDownItemClicked;
             saveMenuItem.Enabled = false;
             saveAsMenuItem.Enabled = false;
             tempIPMenuItem.Enabled = false;
@@ -189,6 +190,18 @@ namespace IDManager.View {
 
             }
         }
+
+        private void TransferToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (e.ClickedItem == loadConfigMenuItem)
+            {
+                toolBtnRetrive.PerformClick();
+            }
+            else if (e.ClickedItem == sendConfigMenuItem)
+            {
+                toolBtnSendCfg.PerformClick();
+            }
+        }
         /// <summary>
         /// 清空设备列表
         /// </summary>
@@ -286,6 +299,7 @@ namespace IDManager.View {
                                 {
                                     UCMainReader._isVS95 = false;
                                     CoreUIManager.Instance.ExecCommand(CommandBank.LoadConfig());
+                                    UpdateConnectStatus(true);
                                 }
                                 // The previous panel is hidden and taken out of the layout but
                                 // stays in _DevSn2MainReader, so switching back reuses it.
