@@ -1,7 +1,8 @@
 // Part of DeviceStandIn (a stand-in for reader devices): the full configuration a binary reader
 // starts with and returns to on reset. Every field of the program's own configuration messages is
 // given a value (walked through the protobuf descriptors), then the reader's identity, its 16 banks
-// with their code list and each code's detail options, and its network settings are set.
+// with their code list and each code's detail options, the values the program's boxes refuse empty
+// or at 1, and its network settings are set.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,6 +46,12 @@ namespace DeviceStandIn
                 n.InputOpt.InputOpt.Channels.Add(Filled<Ixtelin.Reader.Input.InputChannelOpt>());
             for (int i = n.OutputOpt.OutputOpt.Channels.Count; i < 3; i++)
                 n.OutputOpt.OutputOpt.Channels.Add(Filled<Ixtelin.Reader.Output.OutputChannelOpt>());
+            // Values the program's boxes take (as a reader keeps them): trigger commands and a
+            // separator that are not empty, an auto-tune exposure up limit from 30 to 100000 us.
+            n.TriggerOpt.TriggerOpt.TrigCommand = ByteString.CopyFromUtf8("T");
+            n.TriggerOpt.TriggerOpt.UntrigCommand = ByteString.CopyFromUtf8("S");
+            n.FormatOpt.DataFormat.PartitionMark = ByteString.CopyFromUtf8(",");
+            n.AutoTuneOpt.TuneOpt.ExposureUpLimit = 3000;
             return n;
         }
 

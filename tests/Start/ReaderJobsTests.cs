@@ -77,7 +77,8 @@ namespace IDManager.Tests.Start
 
         // Acts on the next shown form of type T (a modal dialog runs its own message loop) until
         // act returns true; after 10 s the form is closed, so a failing test does not hang.
-        internal static void WhenOpen<T>(Func<T, bool> act, Func<T, bool> which = null) where T : Form
+        // Disposing the returned timer ends the watch.
+        internal static Timer WhenOpen<T>(Func<T, bool> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             var sw = Stopwatch.StartNew();
@@ -92,6 +93,7 @@ namespace IDManager.Tests.Start
                 }
             };
             timer.Start();
+            return timer;
         }
 
         private void Connected()
@@ -185,6 +187,17 @@ namespace IDManager.Tests.Start
             Assert.Equal(MainWindowOnStandIn.Sn, Panel.DeviceSN);
             Assert.IsType<IDManager.View.Reading.VS600.UCReading>(Field<object>(Panel, "ucReading1"));
             Assert.True(Field<ToolStripButton>(_form, "toolBtnSendCfg").Enabled);
+
+            // File > Exit: Mono validates every box of the window, shown or not, and a box that
+            // refuses the reader's value cancels the close. The test holds the close once seen:
+            // FormClosed would end the test's process.
+            bool? cancelled = null;
+            FormClosingEventHandler seen = (s, e) => { cancelled = e.Cancel; e.Cancel = true; };
+            _form.FormClosing += seen;
+            using (WhenOpen<Form>(m => { m.Close(); return true; }, m => m.Modal && !(m is FormMain)))
+                ClickMenu(_form, "FileToolStripMenuItem_DropDownItemClicked", "exitMenuItem");
+            _form.FormClosing -= seen;
+            Assert.False(cancelled ?? true, "the close was cancelled");
         }
 
         // A configuration comes in on the receive thread; the tabs not shown yet (no handle, so
