@@ -203,9 +203,10 @@ namespace IDManager.Tests.Start
             foreach (string b in new[] { "tsBtnOpen", "tsBtnSave", "toolBtnDefault", "toolBtnRetrive", "toolBtnSendCfg", "tsBtnLiveview", "tsBtnViewPicture", "tsBtnDeviceFile" })
                 Assert.True(Field<ToolStripButton>(_form, b).Available, b);
 
-            // File > Exit: Mono validates every box of the window, shown or not, and a box that
-            // refuses the reader's value cancels the close. The test holds the close once seen:
-            // FormClosed would end the test's process.
+            // File > Exit, once the configuration the switch asked for is in: Mono validates every
+            // box of the window, shown or not, and a box that refuses the reader's value cancels
+            // the close. The test holds the close once seen: FormClosed would end the test's process.
+            Settle();
             bool? cancelled = null;
             FormClosingEventHandler seen = (s, e) => { cancelled = e.Cancel; e.Cancel = true; };
             _form.FormClosing += seen;
