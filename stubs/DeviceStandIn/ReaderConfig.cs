@@ -1,8 +1,8 @@
 // Part of DeviceStandIn (a stand-in for reader devices): the full configuration a binary reader
 // starts with and returns to on reset. Every field of the program's own configuration messages is
 // given a value (walked through the protobuf descriptors), then the reader's identity, its 16 banks
-// with their code list and each code's detail options, the values the program's boxes refuse empty
-// or at 1, and its network settings are set.
+// with their code list and each code's detail options, values the program's boxes take where the
+// walk leaves a field empty or at 1, and its network settings are set.
 using System;
 using System.Collections;
 using System.Collections.Generic;

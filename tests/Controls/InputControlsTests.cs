@@ -62,17 +62,6 @@ namespace IDManager.Tests.Controls
             }
         }
 
-        // Runs the form's messages until done, as the program's message loop would.
-        private static bool Until(Func<bool> done, int ms = 5000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
         [Fact]
         public void LimitedTextBoxTakesOnlyWhatItsLimitAllows()
         {
@@ -183,10 +172,10 @@ namespace IDManager.Tests.Controls
                     box.Focus();
                     box.Text = "70000";
                     tab();
-                    focusKept = Until(() => warnings.Count > 0 && box.Focused);
+                    focusKept = Start.ReaderJobsTests.Until(() => warnings.Count > 0 && box.Focused);
                     box.Text = "9500";
                     tab();
-                    taken = Until(() => back.Focused);
+                    taken = Start.ReaderJobsTests.Until(() => back.Focused);
                     dialog.Close();
                 };
                 owner.Show();
