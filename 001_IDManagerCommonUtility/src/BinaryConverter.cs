@@ -82,9 +82,9 @@ namespace IDManager.CommonUtility
                 if (int.TryParse(hexTemp, System.Globalization.NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out iOut))
                 {
                     // ¶ªðÆ­ ÛèÜ½ÍÀÒ{²ÊÅÍÈ¢
-                    if (ascii[i] != MIDDLE_DOT.ToCharArray()[0] || !char.IsControl((char)iOut))
+                    if (ascii[i] != MIDDLE_DOT.ToCharArray()[0] || IsAscii((byte)iOut))
                     {
-                        // A middle dot that stands in for an original control byte keeps that
+                        // A middle dot that stands in for an original non-printable byte keeps that
                         // byte's hex. Any other character is re-encoded from its char code. Char
                         // codes above 0xFF give more than two digits.
                         hexTemp = ((int)ascii[i]).ToString("X2", CultureInfo.InvariantCulture);
