@@ -226,9 +226,9 @@ namespace IDManager.CommonUtility
         return null;
       }
 
-      // Returns a copy made with new Bitmap(Image) so that tempImage can be disposed. The copy
-      // uses the GDI+ default format rather than 24bpp.
-      Bitmap result = new Bitmap(tempImage);
+      // Returns a copy made with Clone so that tempImage can be disposed. The copy
+      // keeps the 24bpp format.
+      Bitmap result = ((Bitmap)tempImage).Clone(rectangle, PixelFormat.Format24bppRgb);
       tempImage.Dispose();
       return result;
     }
@@ -301,9 +301,9 @@ namespace IDManager.CommonUtility
           return null;
         }
 
-        // The copy's pixel format is not guaranteed to be 24bpp. CreateIndexedBitmap derives the
-        // pixel size from the stride for that reason.
-        Bitmap result = new Bitmap(tempImage);
+        // The copy keeps the 24bpp format. CreateIndexedBitmap derives the
+        // pixel size from the stride.
+        Bitmap result = ((Bitmap)tempImage).Clone(rect, PixelFormat.Format24bppRgb);
         tempImage.Dispose();
         return result;
       }
@@ -394,6 +394,7 @@ namespace IDManager.CommonUtility
             memoryStream.Write(bitmapInfoHeader, 0, bitmapInfoHeader.Length);
             memoryStream.Write(palette, 0, palette.Length);
             memoryStream.Write(bitmapData, 0, bitmapData.Length);
+            memoryStream.Position = 0;
 
             return new Bitmap(memoryStream);
           }
