@@ -65,8 +65,8 @@ namespace IDManager.Common
 
         /// <summary>
         /// Returns false if the file is missing or unreadable, or if the JSON is "null". Only name,
-        /// IP, subnet and ScannerMode are copied into this instance; other fields keep their
-        /// current values.
+        /// IP, subnet, gateway, SaveImg2PC and ScannerMode are copied into this instance; other
+        /// fields keep their current values.
         /// </summary>
         public bool LoadFromFile()
         {
@@ -82,6 +82,7 @@ namespace IDManager.Common
                     ScannerMode = cfg.ScannerMode;
                     NwkAdaptorSubnet = cfg.NwkAdaptorSubnet;
                     NwkAdaptorGateWay = cfg.NwkAdaptorGateWay;
+                    SaveImg2PC = cfg.SaveImg2PC;
 
                     Logger.Debug("_configFilePath:" + _configFilePath);
                     return true;
