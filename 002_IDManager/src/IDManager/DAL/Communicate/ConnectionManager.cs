@@ -187,6 +187,10 @@ namespace IDManager.DAL.Communicate
 
                                 _device = HidLibrary.HidDevices.GetDevice(ver);
                                 Logger.Debug("_device:" + _device?.Description);
+                                if (_device == null)
+                                {
+                                    return false;
+                                }
                                 // If the device is already open, Connect reports a conflict,
                                 // raises a disconnect and fails.
                                 if (_device.IsOpen)
@@ -286,15 +290,19 @@ namespace IDManager.DAL.Communicate
             }
             else if (eventType == "3") // 设备拔出事件
             {
-                
+                var port = sp;
+                if (port == null || SerialPort.GetPortNames().Contains(port.PortName))
+                {
+                    return;
+                }
 
                 MessageBox.Show("设备已拔出，配置未保存", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 watcher.Stop();
                 watcher?.Dispose();
                 Console.WriteLine("设备拔出");
                 // Disposing here fires Sp_Disposed, which raises the disconnect and clears sp.
-                sp.Close();
-                sp.Dispose();
+                sp?.Close();
+                sp?.Dispose();
             }
         }
         private void Sp_Disposed(object sender, EventArgs e)
@@ -378,10 +386,11 @@ namespace IDManager.DAL.Communicate
                 return;
             }
 
-            // Only reports with ID 0x02 carry data, and returning on other IDs also ends the read
-            // loop.
+            // Only reports with ID 0x02 carry data; other IDs are skipped and the next read is
+            // queued.
             if (report.ReportId != 0x02)
             {
+                _device.ReadReport(OnReport);
 
 
                 return;
@@ -701,6 +710,11 @@ namespace IDManager.DAL.Communicate
                             if (command[0].Contains("Online") || command[0].Contains("setTest(1") || command[0].Contains("setTest(2") || mode == 1)
                             {
                                 tcp = 1;
+                                if (imgConn != null)
+                                {
+                                    imgConn.Disconnect();
+                                    imgConn.Dispose();
+                                }
                                 ImageConn(sn);
                                 imgConn.Connect();
 
