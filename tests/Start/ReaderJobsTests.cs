@@ -129,9 +129,9 @@ namespace IDManager.Tests.Start
                 var mine = models.Select(m => reg.listDevices.Items.Cast<ListViewItem>().FirstOrDefault(i => ((string)i.Tag).StartsWith(m))).ToList();
                 if (mine.Contains(null))
                 {
-                    // The search reports what answered within 200 ms; a reader can miss one
+                    // The search reports what answered within 3000 ms; a reader can miss one
                     // round, so the user searches again.
-                    if (search.ElapsedMilliseconds > 1000)
+                    if (search.ElapsedMilliseconds > 4000)
                     {
                         reg.Search();
                         search.Restart();

@@ -46,10 +46,9 @@ namespace IDManager.DAL.Communicate.Ethernet
         {
             this._port = port;
             _port1 = port;
-            // The device timer waits 200 ms after a find before reporting, while the reply filter
-            // accepts FindDev replies for 3000 ms; late replies land in the list after it has been
-            // reported.
-            this._timer.Interval = 200;
+            // The device timer waits 3000 ms after a find before reporting, matching the window
+            // in which the reply filter accepts FindDev replies.
+            this._timer.Interval = 3000;
             this._timer.AutoReset = false;
             this._timer.Elapsed += (object sender, ElapsedEventArgs e) =>
             {
