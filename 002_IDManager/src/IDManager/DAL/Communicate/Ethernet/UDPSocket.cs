@@ -36,7 +36,7 @@ namespace IDManager.DAL.Communicate.Ethernet {
         public void Server(string address, int port) {
             _socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             // ReuseAddress lets another socket share this local port.
-            _socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.ReuseAddress, true);
+            _socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             _socket.Bind(new IPEndPoint(IPAddress.Parse(address), port));
             Receive();
         }
@@ -76,12 +76,18 @@ namespace IDManager.DAL.Communicate.Ethernet {
                 try {
                     State so = (State)ar.AsyncState;
                     int bytes = _socket.EndReceiveFrom(ar, ref epFrom);
-                    // The next receive is armed before OnReceived runs, so it can fill the buffer
-                    // while handlers are still reading it.
-                    _socket.BeginReceiveFrom(so.buffer, 0, bufSize, SocketFlags.None, ref epFrom, recv, so);
+                    // The next receive is armed after OnReceived and logging finish, so it does not
+                    // fill the buffer while handlers are still reading it.
                     if (OnReceived != null) OnReceived(state.buffer, bytes);
                     Logger.Debug($"RECV: {epFrom.ToString()}: {bytes}, {Encoding.ASCII.GetString(so.buffer, 0, bytes)}");
+                } catch (ObjectDisposedException) {
+                    return;
                 } catch {
+                }
+                try {
+                    _socket.BeginReceiveFrom(state.buffer, 0, bufSize, SocketFlags.None, ref epFrom, recv, state);
+                } catch (ObjectDisposedException) {
+                } catch (SocketException) {
                 }
             }, state);
         }
