@@ -227,9 +227,8 @@ namespace IDManager.DAL
                 {
                     if (args.DeviceResps != null)
                     {
-                        // Cleared before refilling so only devices from this reply are kept; Add
-                        // throws on a repeated SN within one reply, unlike the second list which
-                        // checks ContainsKey first.
+                        // Cleared before refilling so only devices from this reply are kept; a
+                        // repeated SN within one reply keeps the first entry only.
                         _Readers1.Clear();
                         foreach (var r in args.DeviceResps)
                         {
@@ -237,7 +236,8 @@ namespace IDManager.DAL
                             if (r != null && r.DevInfo != null && r.DevInfo.Sn != null && r.DevInfo.Sn.Length > 0)
                             {
                                 DeviceManager.AddDevice(r);
-                                _Readers1.Add(r.DevInfo.Sn, new Reader(r.DevInfo.Sn));
+                                if (!_Readers1.ContainsKey(r.DevInfo.Sn))
+                                    _Readers1.Add(r.DevInfo.Sn, new Reader(r.DevInfo.Sn));
                             }
                             else
                             {
@@ -429,7 +429,20 @@ namespace IDManager.DAL
                 }
                 string jsonString = System.IO.File.ReadAllText(filePath);
                 // 解析JSON字符串到字典
-                Instance.DeviceManager.ParamMap = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string[]>>(jsonString);
+                Dictionary<string, string[]> map = null;
+                try
+                {
+                    map = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string[]>>(jsonString);
+                }
+                catch (Newtonsoft.Json.JsonException)
+                {
+                }
+                if (map == null)
+                {
+                    msg = "加载文件失败，文件格式不正确";
+                    return false;
+                }
+                Instance.DeviceManager.ParamMap = map;
                 rd.Events.HandleLoadConfigSucc(this, rd.DeviceSN);
 
                 return true;
@@ -494,9 +507,9 @@ namespace IDManager.DAL
                             {
                                 DeviceManager.UpateCurrentConfig(cfgOpt,e.SerialNum);
                                 Logger.Debug("====================>Load Config:" + cfgOpt.ToString());
-                                // Assumes the first bank has a code list; an empty bank list
-                                // throws here, and the handler has no try around this case.
-                                Logger.Debug("====================>Code Count:" + cfgOpt.NormalConfigOpt.BankOpt.Banks[0].CodeOpt.Codes.Count);
+                                // Logs the code count of the first bank only when a bank exists.
+                                if (cfgOpt.NormalConfigOpt?.BankOpt?.Banks.Count > 0 && cfgOpt.NormalConfigOpt.BankOpt.Banks[0].CodeOpt != null)
+                                    Logger.Debug("====================>Code Count:" + cfgOpt.NormalConfigOpt.BankOpt.Banks[0].CodeOpt.Codes.Count);
                              }
                             ReaderOfSerialNum(e.SerialNum)?.Events.HandleLoadConfigSucc(this, e.SerialNum);
                             break;
@@ -676,16 +689,18 @@ namespace IDManager.DAL
                 {
                     // Expected form is CodeDataToManager(length,data); the first field gives how
                     // many characters of the second to keep. A missing comma or a length larger
-                    // than the data throws.
+                    // than the data is ignored.
                     if (Msg.Contains("CodeDataToManager("))
                     {
                         string[] strArr1 = GetDatalist(Msg);
-                        int num = Convert.ToInt32(strArr1[0]);
-                        string Code = strArr1[1].Substring(0,num);
-                        ReaderOfSerialNum(e.SerialNum)?.Events.HandleReceiveCodes95(this,Code);
-                        // while the reader runs a test (config_state, below) each code is a good read of it
-                        if (config_state == 1)
-                            ReaderOfSerialNum(e.SerialNum)?.Events.HandleReportReadRateTest(this, new ReaderEvents.ReadRateEventArgs(new List<CodeResults> { new CodeResults { data = Code.ToCharArray(), success = 1 } }));
+                        if (strArr1 != null && strArr1.Length >= 2 && int.TryParse(strArr1[0], out int num) && num >= 0 && num <= strArr1[1].Length)
+                        {
+                            string Code = strArr1[1].Substring(0,num);
+                            ReaderOfSerialNum(e.SerialNum)?.Events.HandleReceiveCodes95(this,Code);
+                            // while the reader runs a test (config_state, below) each code is a good read of it
+                            if (config_state == 1)
+                                ReaderOfSerialNum(e.SerialNum)?.Events.HandleReportReadRateTest(this, new ReaderEvents.ReadRateEventArgs(new List<CodeResults> { new CodeResults { data = Code.ToCharArray(), success = 1 } }));
+                        }
                     }
                     
                     // start goes to 1 when a Gain reply arrives and back to 0 on FtpAdminerPwd;
@@ -1091,24 +1106,26 @@ namespace IDManager.DAL
                             }
                         }
 
-                        // Runs after the line loop and overwrites any ExpMode value stored there
-                        // with the list after the last "Mode(".
+                        // Runs after the line loop and, when a list follows the last "Mode(",
+                        // overwrites any ExpMode value stored there with it.
                         if (Msg.Contains("ExpMode"))
                         {
 
                             // 查找子字符串出现的最后一次位置
                             int lastIndex = Msg.LastIndexOf("Mode(");
-                            // Takes a fixed 9 characters from the last "Mode(", which covers
-                            // "Mode(" plus four more; a reply ending sooner throws, and a longer
-                            // list is cut off before its ')' so GetDatalist returns null.
-                            string[] strArr2 = GetDatalist(Msg.Substring(lastIndex, 9));
-                            if (!Instance.DeviceManager.ParamMap.ContainsKey("ExpMode"))
+                            // Takes the list from the last "Mode(" up to its ')'; nothing is
+                            // stored when no such list is found.
+                            string[] strArr2 = lastIndex >= 0 ? GetDatalist(Msg.Substring(lastIndex)) : null;
+                            if (strArr2 != null)
                             {
-                                Instance.DeviceManager.ParamMap.Add("ExpMode", strArr2);
-                            }
-                            else
-                            {
-                                Instance.DeviceManager.ParamMap["ExpMode"] = strArr2;
+                                if (!Instance.DeviceManager.ParamMap.ContainsKey("ExpMode"))
+                                {
+                                    Instance.DeviceManager.ParamMap.Add("ExpMode", strArr2);
+                                }
+                                else
+                                {
+                                    Instance.DeviceManager.ParamMap["ExpMode"] = strArr2;
+                                }
                             }
 
 
