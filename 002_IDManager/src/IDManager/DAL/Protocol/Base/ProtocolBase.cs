@@ -42,7 +42,7 @@ namespace IDManager.DAL.Protocol.Base
             buf[startIdx++] = (byte)(dataLen >> 24);
             buf[startIdx++] = (byte)(cmd.Flag); 
             //SN
-            if(deviceSNLen == 10)
+            if(deviceSNLen > 0)
             { 
                 mEncoding.GetBytes(cmd.SerialNumber, 0, deviceSNLen, buf, startIdx);
                 startIdx += deviceSNLen;
@@ -225,6 +225,11 @@ namespace IDManager.DAL.Protocol.Base
                             tmpIndex += dataPartLen;
                             UInt32 checkSum = (UInt32)revBuf[tmpIndex++] << 8;
                             checkSum += (UInt32)revBuf[tmpIndex++];
+                            if (checkSum != (CheckSum.GetCheckSum(revBuf, preIndex, dataPartLen) & 0xFFFF))
+                            {
+                                Logger.Debug("checkSum error: " + checkSum);
+                                goto Sync;
+                            }
 
                             datagram = new byte[dataPartLen];
                             Array.Copy(revBuf, preIndex, datagram, 0, dataPartLen);
@@ -368,12 +373,14 @@ namespace IDManager.DAL.Protocol.Base
                         DataPart = datagram,
                     });
 
+                    result.ProcessedDataLen += commandLen;
                     revBufLen -= commandLen;
 
                     continue;
                 }
 
                 End:
+                result.ProcessedDataLen++;
                 revBufLen--;
             }
           
