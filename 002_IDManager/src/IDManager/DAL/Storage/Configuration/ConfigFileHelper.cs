@@ -1,4 +1,5 @@
 using Google.Protobuf;
+using System;
 using Ixtelin.Reader;
 using System.IO;
 using Newtonsoft.Json;
@@ -33,30 +34,35 @@ namespace IDManager.DAL.Storage.Configuration
 
             try
             {
+                ConfigFileOpt config_file = new ConfigFileOpt();
+                if ((items & (int)SaveItem_E.SaveItem_NormalConfigOpt) != 0)
+                {
+                    config_file.ConfigOpt = reader.NormalConfig();
+                }
+                if ((items & (int)SaveItem_E.SaveItem_GlobalOpt) != 0)
+                {
+                    config_file.GlobalOpt = reader.GlobalOpt();
+                }
+
+                // Reading DeviceModel throws a null reference when no device info is loaded;
+                // that is reported as false before the file is touched.
+                config_file.DevType = reader.DeviceModel;
+
+                config_file.ProtocolVersion = 1;
+
                 // File.Create truncates an existing file before anything is written, so a failure
                 // below leaves a truncated file.
                 using (FileStream fOut = File.Create(path))
                 {
-                    ConfigFileOpt config_file = new ConfigFileOpt();
-                    if ((items & (int)SaveItem_E.SaveItem_NormalConfigOpt) != 0)
-                    {
-                        config_file.ConfigOpt = reader.NormalConfig();
-                    }
-                    if ((items & (int)SaveItem_E.SaveItem_GlobalOpt) != 0)
-                    {
-                        config_file.GlobalOpt = reader.GlobalOpt();
-                    }
-
-                    // Reading DeviceModel throws a null reference when no device info is loaded;
-                    // only IOException is caught.
-                    config_file.DevType = reader.DeviceModel;
-
-                    config_file.ProtocolVersion = 1;
                     config_file.WriteTo(fOut);
                     return true;
                 }
             }
             catch (IOException)
+            {
+                return false;
+            }
+            catch (NullReferenceException)
             {
                 return false;
             }
