@@ -33,7 +33,8 @@ namespace IDManager.Midware.Tools
         {
             // The abstract type cannot be instantiated, so the designer creates a plain
             // UserControl in its place.
-            objectType = typeof(UserControl);
+            if (objectType.IsAbstract)
+                objectType = typeof(UserControl);
             return base.CreateInstance(provider, objectType, argTypes, args);
         }
     }
