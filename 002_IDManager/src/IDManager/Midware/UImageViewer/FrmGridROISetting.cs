@@ -280,8 +280,8 @@ namespace IDManager.Midware.UImageViewer
                 if (EnableCommit)
                 {
                     this.DialogResult = DialogResult.OK;
-                    // FormClosing runs inside Close and resets DialogResult to Cancel and raises
-                    // OnCancelClick before OnOKClick is raised below.
+                    // FormClosing runs inside Close and leaves DialogResult as OK, so OnCancelClick
+                    // is not raised before OnOKClick below.
                     this.Close();
 
                     // Do if there is an OK event
@@ -327,7 +327,9 @@ namespace IDManager.Midware.UImageViewer
         /// </summary>
         private void FrmGridROISetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Runs for every close, including the one started by OK.
+            // Runs for every close except the one started by OK.
+            if (this.DialogResult == DialogResult.OK)
+                return;
             this.DialogResult = DialogResult.Cancel;
 
             // Do if there is a cancel event
