@@ -69,7 +69,7 @@ namespace IDManager.View.Bank
                     // Any holds a serialized copy, so edits to qr take effect only once it is
                     // packed back into DetailOpt. Unpack throws if DetailOpt holds another message
                     // type.
-                    DetailOptQR qr = _codeItem.DetailOpt.Unpack<DetailOptQR>();
+                    DetailOptQR qr = _codeItem.DetailOpt == null ? new DetailOptQR() : _codeItem.DetailOpt.Unpack<DetailOptQR>();
                     qr.Model1Verions = Convert.ToUInt32(_viewQR.QRVersion1, CultureInfo.CurrentCulture);
                     // Two 32-bit halves form one 64-bit value; for example, high 2 and low 5 give
                     // 2 × 2^32 + 5 = 8589934597.
@@ -79,7 +79,7 @@ namespace IDManager.View.Bank
                     _codeItem.DetailOpt = Any.Pack(qr);
                     break;
                 case CodeType_E.CodeDm:
-                    DetailOptDM dm = _codeItem.DetailOpt.Unpack<DetailOptDM>();
+                    DetailOptDM dm = _codeItem.DetailOpt == null ? new DetailOptDM() : _codeItem.DetailOpt.Unpack<DetailOptDM>();
                     dm.EnSymSizes = this._viewDM.DMSize;
 
                     _codeItem.DetailOpt = Any.Pack(dm);
