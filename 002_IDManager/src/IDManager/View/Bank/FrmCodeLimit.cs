@@ -52,7 +52,7 @@ namespace IDManager.View.Bank
             if (_MultiCodeOpt != null)
             {
                 // The checkbox starts from the device's stored flag.
-                _chkBoxEnableLess.Checked = _MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = _MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
                 foreach (var codeType in _MultiCodeOpt.CodeCntOpts)
                 {
                     int index = _dataGrid.Rows.Add();
