@@ -502,6 +502,7 @@ namespace IDManager.View.Bank.VS111
                 && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
 
                 // The edit is ended before the selection is read, so _currentComboBox holds the
                 // value the user picked.
@@ -765,11 +766,13 @@ namespace IDManager.View.Bank.VS111
         {
             ZTools.Logger.Debug(_numEditCodeCnt.Text);
             // Empty text is ignored so the box can be cleared while typing.
-            if (_numEditCodeCnt.Text == "")
+            int cnt;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
+                || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum)
             {
                 return;
             }
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            _numEditCodeCnt.Value = cnt;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
