@@ -752,7 +752,8 @@ namespace IDManager.View.Bank.VS120
         private void dataGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Moving the mouse out of a cell commits a pending combo edit to the config.
-            DataGridViewBank_CellLeave(sender, e);
+            var cur = dataGridViewBank.CurrentCell;
+            if (cur != null) DataGridViewBank_CellLeave(sender, new DataGridViewCellEventArgs(cur.ColumnIndex, cur.RowIndex));
             if ((sender as DataGridView).RectangleToScreen(_ZCellButton.Bounds).Contains(Control.MousePosition))
             {
             }
@@ -780,7 +781,8 @@ namespace IDManager.View.Bank.VS120
             {
                 // CodeCnt in the config is updated by the ValueChanged handler when this changes
                 // Value.
-                _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+                if (int.TryParse(_numEditCodeCnt.Text, out int cnt) && cnt >= _numEditCodeCnt.Minimum && cnt <= _numEditCodeCnt.Maximum)
+                    _numEditCodeCnt.Value = cnt;
             }
             UploadBankHandler?.Invoke(true);
         }
