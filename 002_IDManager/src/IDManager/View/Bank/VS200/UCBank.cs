@@ -358,7 +358,8 @@ namespace IDManager.View.Bank.VS200
             // the same values.
             this.dataGridViewBank.CellValidating += (sender, e) =>
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);
             this.dataGridViewBank.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
@@ -552,6 +553,7 @@ namespace IDManager.View.Bank.VS200
             {
                 // The tag is reset before EndEdit. Later mouse-leave calls on this cell then do
                 // nothing until CellBeginEdit marks it again.
+                e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 dataGridViewBank.EndEdit();
                 if (e.ColumnIndex > 1)
@@ -864,13 +866,15 @@ namespace IDManager.View.Bank.VS200
         private void _numEditCodeCnt_TextChanged(object sender, EventArgs e)
         {
             Logger.Debug(_numEditCodeCnt.Text);
-            // The box can be empty while the user is typing. Convert.ToInt32 would throw on an
-            // empty string.
-            if (this._numEditCodeCnt.Text == "")
+            // The box can be empty, or hold a lone minus sign, while the user is typing. Such text,
+            // and a number out of range, is left alone.
+            int cnt;
+            if (this._numEditCodeCnt.Text == "" || !int.TryParse(this._numEditCodeCnt.Text, out cnt)
+                || cnt < this._numEditCodeCnt.Minimum || cnt > this._numEditCodeCnt.Maximum)
             {
                 return;
             }
-            this._numEditCodeCnt.Value = Convert.ToInt32(this._numEditCodeCnt.Text);
+            this._numEditCodeCnt.Value = cnt;
             
         }
 
