@@ -394,9 +394,10 @@ namespace IDManager.View.Bank.VS210
             ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
             ((DataGridView)dataGridViewBank).CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
-                // This runs whenever a cell is about to lose focus, writing numeric or ROI values
-                // into the config before the edit ends. CellEndEdit writes them again.
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                // This runs whenever a cell is about to lose focus, writing numeric values, and ROI
+                // values being edited, into the config before the edit ends. CellEndEdit writes them again.
+                if (e.RowIndex != (int)ItemIndex_E.ROI || ((DataGridView)dataGridViewBank).IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
 
             Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
@@ -788,7 +789,9 @@ namespace IDManager.View.Bank.VS210
 
         private void dataGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewBank_CellLeave(sender, e);
+            DataGridViewCell cur = ((DataGridView)dataGridViewBank).CurrentCell;
+            if (cur == null) return;
+            DataGridViewBank_CellLeave(sender, new DataGridViewCellEventArgs(cur.ColumnIndex, cur.RowIndex));
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -811,7 +814,13 @@ namespace IDManager.View.Bank.VS210
                 return;
             }
 
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            int v;
+            if (!int.TryParse(_numEditCodeCnt.Text, out v) || v < _numEditCodeCnt.Minimum || v > _numEditCodeCnt.Maximum)
+            {
+                return;
+            }
+
+            _numEditCodeCnt.Value = v;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
