@@ -831,8 +831,10 @@ namespace IDManager.View.Bank.VS600
         void dataGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Combo selections reach the configuration through this call when the mouse leaves a
-            // cell. e names the cell that was left, and its column picks the bank.
-            DataGridViewBank_CellLeave(sender, e);
+            // cell. The current cell, not the cell the mouse left, picks the bank and row.
+            var cur = dataGridViewBank.CurrentCell;
+            if (cur != null)
+                DataGridViewBank_CellLeave(sender, new DataGridViewCellEventArgs(cur.ColumnIndex, cur.RowIndex));
             if ((sender as DataGridView).RectangleToScreen(((Control)_ZCellButton).Bounds).Contains(MousePosition))
             {
                 //is inside grid view, don't hide it
@@ -853,14 +855,17 @@ namespace IDManager.View.Bank.VS600
 
         /// <summary>
         /// Empty text is ignored so the box can be cleared while typing. Any other text is pushed
-        /// into Value, whose designer range is 1 to 200.
+        /// into Value, whose designer range is 1 to 200; a lone minus sign or a number out of that
+        /// range is ignored too.
         /// </summary>
         private void _numEditCodeCnt_TextChanged(object sender, EventArgs e)
         {
             Logger.Debug(_numEditCodeCnt.Text);
-            if (_numEditCodeCnt.Text == "")
+            int cnt;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
+                || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum)
                 return;
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            _numEditCodeCnt.Value = cnt;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
