@@ -322,7 +322,8 @@ namespace IDManager.View.Bank.VS601
             ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
             ((DataGridView)dataGridViewBank).CellValidating += (s, e) =>
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || ((DataGridView)dataGridViewBank).IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
             ((DataGridView)dataGridViewBank).EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
@@ -504,9 +505,11 @@ namespace IDManager.View.Bank.VS601
             // does not write again. It runs from the mouse-leave handler, using the ComboBox
             // captured in EditingControlShowing.
             if (((DataGridView)dataGridViewBank).CurrentCell != null && ((DataGridView)dataGridViewBank).CurrentCell.Tag != null
-               && (CellStatus_E)((DataGridView)dataGridViewBank).CurrentCell.Tag == CellStatus_E.BeginEdit)
+               && (CellStatus_E)((DataGridView)dataGridViewBank).CurrentCell.Tag == CellStatus_E.BeginEdit
+               && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.Idle;
+                e = new DataGridViewCellEventArgs(((DataGridView)dataGridViewBank).CurrentCell.ColumnIndex, ((DataGridView)dataGridViewBank).CurrentCell.RowIndex);
                 ((DataGridView)dataGridViewBank).EndEdit();
 
                 if (e.ColumnIndex > 1)
@@ -767,8 +770,10 @@ namespace IDManager.View.Bank.VS601
         {
             Logger.Debug(_numEditCodeCnt.Text);
             // An empty box is skipped so that clearing the text does not reset Value.
-            if (_numEditCodeCnt.Text == "") return;
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            int cnt;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
+                || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum) return;
+            _numEditCodeCnt.Value = cnt;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
