@@ -328,7 +328,8 @@ namespace IDManager.View.Bank.VS602
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
             dataGridViewBank.CellValidating += (sender, e) =>
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
 
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);
@@ -515,6 +516,7 @@ namespace IDManager.View.Bank.VS602
                 (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
                 dataGridViewBank.EndEdit();
                 if (e.ColumnIndex <= 1) return;
                 DeviceConfig deviceCfg = CoreUIManager.Instance.DeviceManager.ChangingConfig(DeviceSN);
@@ -526,7 +528,8 @@ namespace IDManager.View.Bank.VS602
                 var bankIndex = e.ColumnIndex - 2;
                 var bank = deviceCfg.NormalCfg.BankOpt.Banks[bankIndex];
                 // The value comes from _currentComboBox, the editor captured in
-                // DataGridViewBank_EditingControlShowing, while the row and bank come from e.
+                // DataGridViewBank_EditingControlShowing, while the row and bank come from the
+                // current cell.
                 if (_comboCellIndexs.FindIndex(0, x => x == e.RowIndex) >= 0 && _currentComboBox != null)
                 {
                     switch ((ItemIndex_E)e.RowIndex)
@@ -766,12 +769,13 @@ namespace IDManager.View.Bank.VS602
         private void _numEditCodeCnt_TextChanged(object sender, EventArgs e)
         {
             Logger.Debug(_numEditCodeCnt.Text);
-            // An empty box while typing is left alone; any other text is parsed and pushed into
-            // Value, whose range is 1 to 200.
-            if (_numEditCodeCnt.Text == "")
+            // An empty box while typing, text that is not a whole number, or a number outside
+            // Value's range of 1 to 200 is left alone; any other text is pushed into Value.
+            int val;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out val) || val < _numEditCodeCnt.Minimum || val > _numEditCodeCnt.Maximum)
                 return;
             else
-                _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+                _numEditCodeCnt.Value = val;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
