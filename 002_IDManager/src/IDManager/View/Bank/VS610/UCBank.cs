@@ -493,6 +493,7 @@ namespace IDManager.View.Bank.VS610
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
                 dataGridViewBank.EndEdit();
                 if (e.ColumnIndex > 1)
                 {
@@ -729,7 +730,9 @@ namespace IDManager.View.Bank.VS610
             }
             else
             {
-                _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+                int cnt;
+                if (int.TryParse(_numEditCodeCnt.Text, out cnt) && cnt >= _numEditCodeCnt.Minimum && cnt <= _numEditCodeCnt.Maximum)
+                    _numEditCodeCnt.Value = cnt;
             }
         }
 
