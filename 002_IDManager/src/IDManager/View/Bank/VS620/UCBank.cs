@@ -359,11 +359,12 @@ namespace IDManager.View.Bank.VS620
             dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             // Numeric and ROI edits are written back here and again in CellEndEdit. Row and column
             // filtering happens inside UpdateTextCellValue.
             dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode) UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);
             // With this mode, selecting a cell does not start editing. Typing or F2 does.
@@ -773,7 +774,8 @@ namespace IDManager.View.Bank.VS620
 
         private void dataGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewBank_CellLeave(sender, e);
+            if (dataGridViewBank.CurrentCell != null)
+                DataGridViewBank_CellLeave(sender, new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex));
             if ((sender as DataGridView).RectangleToScreen(_ZCellButton.Bounds).Contains(Control.MousePosition))
             {
             }
@@ -800,8 +802,9 @@ namespace IDManager.View.Bank.VS620
             if (_numEditCodeCnt.Text == "") { }
             else
             {
-                var c = Convert.ToInt32(_numEditCodeCnt.Text);
-                _numEditCodeCnt.Value = c;
+                int c;
+                if (int.TryParse(_numEditCodeCnt.Text, out c) && c >= _numEditCodeCnt.Minimum && c <= _numEditCodeCnt.Maximum)
+                    _numEditCodeCnt.Value = c;
             }
         }
 
