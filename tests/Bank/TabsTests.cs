@@ -55,6 +55,36 @@ namespace IDManager.Tests.Bank
         }
 
         [Fact]
+        public void ZZExperimentKeyboardCombo()
+        {
+            using (var standIn = new StandInTabs("VS620", 47))
+            using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, Size = new Size(640, 480) })
+            {
+                var bank = new View.Bank.VS620.UCBank { Dock = DockStyle.Fill };
+                form.Controls.Add(bank);
+                bank.Initialize(standIn.Reader);
+                form.Show();
+                bank.OnLoadSucc();
+                var grid = (DataGridView)bank.Controls.Find("dataGridViewBank", true)[0];
+                var log = "/tmp/h3dbg.txt";
+                System.IO.File.AppendAllText(log, "enable before " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + "\n");
+                grid.Focus();
+                grid.CurrentCell = grid[2, 0];
+                Pump();
+                grid.BeginEdit(true);
+                Pump();
+                var cb = (ComboBox)grid.EditingControl;
+                System.IO.File.AppendAllText(log, "sel " + cb.SelectedIndex + " dd " + cb.DroppedDown + "\n");
+                cb.SelectedIndex = 1 - cb.SelectedIndex;
+                Pump();
+                System.IO.File.AppendAllText(log, "after pick " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + " tag " + grid[2,0].Tag + "\n");
+                grid.CurrentCell = grid[2, 2];
+                Pump();
+                System.IO.File.AppendAllText(log, "after move " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + " bank2 " + standIn.Reader.BankOpt().Banks[1].CommonOpt.Enable + " editing " + grid.IsCurrentCellInEditMode + "\n");
+            }
+        }
+
+        [Fact]
         public void TableEditReachesTheStandInAfterSend()
         {
             using (var standIn = new StandInTabs("VS630", 44))

@@ -347,11 +347,13 @@ namespace IDManager.View.Bank.VS630
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit; //编辑完成事件
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             // CellValidating and CellEndEdit both call UpdateTextCellValue, so a committed edit is
             // written twice with the same value. Validating also fires when focus merely moves
             // between cells, which is why the method ignores columns 0 and 1 and rows it does not
             // handle.
             dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e)=> {
+                if (e.RowIndex == (int)ItemIndex_E.ROI && !dataGridViewBank.IsCurrentCellInEditMode) return;
                 UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };//验证单元格事件
 
@@ -524,6 +526,7 @@ namespace IDManager.View.Bank.VS630
             if (dataGridViewBank.CurrentCell == null || dataGridViewBank.CurrentCell.Tag == null || (CellStatus_E)dataGridViewBank.CurrentCell.Tag != CellStatus_E.BeginEdit)
                 return;
             dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+            e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
             dataGridViewBank.EndEdit();
 
             
