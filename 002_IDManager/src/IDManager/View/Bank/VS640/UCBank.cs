@@ -339,6 +339,7 @@ namespace IDManager.View.Bank.VS640
             // even when CellEndEdit is not the path taken.
             dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
+                if (e.RowIndex == (int)ItemIndex_E.ROI && !dataGridViewBank.IsCurrentCellInEditMode) return;
                 UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
@@ -519,8 +520,10 @@ namespace IDManager.View.Bank.VS640
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                int curCol = dataGridViewBank.CurrentCell.ColumnIndex;
+                int curRow = dataGridViewBank.CurrentCell.RowIndex;
                 dataGridViewBank.EndEdit();
-                if (e.ColumnIndex > 1)
+                if (curCol > 1)
                 {
                     var cfg = CoreUIManager.Instance.DeviceManager.ChangingConfig(DeviceSN);
                     if (cfg == null || cfg.NormalCfg == null || cfg.NormalCfg.BankOpt == null || cfg.NormalCfg.BankOpt.Banks.Count != dataGridViewBank.ColumnCount - 2 || cfg.NormalCfg.BankOpt.Banks.Count == 0)
@@ -528,19 +531,19 @@ namespace IDManager.View.Bank.VS640
                         MessageBox.Show("BankOpt is null or bank count != column count");
                         return;
                     }
-                    var opt = cfg.NormalCfg.BankOpt.Banks[e.ColumnIndex - 2];
+                    var opt = cfg.NormalCfg.BankOpt.Banks[curCol - 2];
                     // _currentComboBox is the editing control captured in EditingControlShowing.
                     // Its SelectedIndex holds the choice.
-                    if ((_comboCellIndexs.FindIndex(0, (x) => x == e.RowIndex) >= 0)
+                    if ((_comboCellIndexs.FindIndex(0, (x) => x == curRow) >= 0)
                         && _currentComboBox != null)
                     {
-                        switch ((ItemIndex_E)e.RowIndex)
+                        switch ((ItemIndex_E)curRow)
                         {
                             case ItemIndex_E.Enable:
                                 // For the two-item combos, index 1 is the "Enable" entry in both
                                 // languages.
                                 opt.CommonOpt.Enable = _currentComboBox.SelectedIndex == 1;
-                                ZTools.Logger.Debug("-----------BANK:" + (e.ColumnIndex-1).ToString() +"\tEnable:"+ opt.CommonOpt.Enable.ToString());
+                                ZTools.Logger.Debug("-----------BANK:" + (curCol-1).ToString() +"\tEnable:"+ opt.CommonOpt.Enable.ToString());
                                 break;
                             case ItemIndex_E.DecodeType:
                                 // DecoderType_E starts at 1 while combo indexes start at 0, so
@@ -780,7 +783,11 @@ namespace IDManager.View.Bank.VS640
             {
             }
             else
-                _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            {
+                int cnt;
+                if (int.TryParse(_numEditCodeCnt.Text, out cnt) && cnt >= _numEditCodeCnt.Minimum && cnt <= _numEditCodeCnt.Maximum)
+                    _numEditCodeCnt.Value = cnt;
+            }
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)
