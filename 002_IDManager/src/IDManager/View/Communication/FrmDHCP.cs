@@ -91,19 +91,19 @@ namespace IDManager.View.Communication
                     setcmdarray[2] = 1;
                 }
 
-                DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
-                DevRecord.NetMask = _ctlEtherSubnet.IPAddress.ToString();
-                DevRecord.GetWay = _ctlEtherGateway.IPAddress.ToString();
-
-                uint nIP = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.IPAddress);
-                uint nNetMask = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.NetMask);
-                uint nGateWay = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.GetWay);
+                uint nIP = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherIPAddress.IPAddress.ToString());
+                uint nNetMask = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherSubnet.IPAddress.ToString());
+                uint nGateWay = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherGateway.IPAddress.ToString());
                 ZTools.Logger.Debug("nIP:" + nIP.ToString() + "nNetMask:" + nNetMask.ToString() + "nGateWay:" + nGateWay.ToString());
                 if ((nIP & nNetMask) != (nGateWay & nNetMask))
                 {
                     MessageBox.Show("IP地址/网关地址不在同一网段");
                     return;
                 }
+
+                DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
+                DevRecord.NetMask = _ctlEtherSubnet.IPAddress.ToString();
+                DevRecord.GetWay = _ctlEtherGateway.IPAddress.ToString();
 
                 // Keep this order: subnet and gateway are sent first, the address last.
                 if (setcmdarray[1] != 0)
@@ -157,8 +157,15 @@ namespace IDManager.View.Communication
 
         private async void _btnSet_Click(object sender, EventArgs e)
         {
-            _ctlEtherSubnet.IPAddress = IPAddress.Parse(AppConfig.Instance.NwkAdaptorSubnet);
-            _ctlEtherGateway.IPAddress = IPAddress.Parse(AppConfig.Instance.NwkAdaptorGateWay);
+            IPAddress adaptorSubnet, adaptorGateway;
+            if (!IPAddress.TryParse(AppConfig.Instance.NwkAdaptorSubnet, out adaptorSubnet) ||
+                !IPAddress.TryParse(AppConfig.Instance.NwkAdaptorGateWay, out adaptorGateway))
+            {
+                Console.WriteLine("未找到可用的IP地址。");
+                return;
+            }
+            _ctlEtherSubnet.IPAddress = adaptorSubnet;
+            _ctlEtherGateway.IPAddress = adaptorGateway;
             // 获取可用的IP地址
             IPAddress availableIp = await FindAvailableIpAddressAsync(_ctlEtherSubnet.IPAddress.ToString());
 
