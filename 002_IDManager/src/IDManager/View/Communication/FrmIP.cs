@@ -126,19 +126,19 @@ namespace IDManager.View.Communication
                     setcmdarray[2] = 1;
                 }
 
-                DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
-                DevRecord.NetMask = _ctlEtherSubnet.IPAddress.ToString();
-                DevRecord.GetWay = _ctlEtherGateway.IPAddress.ToString();
-
-                uint nIP = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.IPAddress);
-                uint nNetMask = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.NetMask);
-                uint nGateWay = ZTools.NetworkAdaptorHelper.IpToInt(DevRecord.GetWay);
+                uint nIP = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherIPAddress.IPAddress.ToString());
+                uint nNetMask = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherSubnet.IPAddress.ToString());
+                uint nGateWay = ZTools.NetworkAdaptorHelper.IpToInt(_ctlEtherGateway.IPAddress.ToString());
                 ZTools.Logger.Debug("nIP:" + nIP.ToString() + "nNetMask:" + nNetMask.ToString() + "nGateWay:" + nGateWay.ToString());
                 if ((nIP & nNetMask) != (nGateWay & nNetMask))
                 {
                     MessageBox.Show("IP地址/网关地址不在同一网段");
                     return;
                 }
+
+                DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
+                DevRecord.NetMask = _ctlEtherSubnet.IPAddress.ToString();
+                DevRecord.GetWay = _ctlEtherGateway.IPAddress.ToString();
 
                 // Only changed settings are sent, with subnet and gateway before the address.
                 if (setcmdarray[1] != 0)
