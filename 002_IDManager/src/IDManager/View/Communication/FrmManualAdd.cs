@@ -120,21 +120,20 @@ namespace IDManager.View.Communication
                         array[2] = 1;
                     }
 
-                    //获取修改后的IP 地址、网关地址、子网地址信息
-                    DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
-                    DevRecord.NetMask = this._ctlEtherSubnet.IPAddress.ToString();
-                    DevRecord.GetWay = this._ctlEtherGateway.IPAddress.ToString();
-
-
-                    uint nIP = NetworkAdaptorHelper.IpToInt(DevRecord.IPAddress);
-                    uint nNetMask = NetworkAdaptorHelper.IpToInt(DevRecord.NetMask);
-                    uint nGateWay = NetworkAdaptorHelper.IpToInt(DevRecord.GetWay);
+                    uint nIP = NetworkAdaptorHelper.IpToInt(_ctlEtherIPAddress.IPAddress.ToString());
+                    uint nNetMask = NetworkAdaptorHelper.IpToInt(this._ctlEtherSubnet.IPAddress.ToString());
+                    uint nGateWay = NetworkAdaptorHelper.IpToInt(this._ctlEtherGateway.IPAddress.ToString());
                     Logger.Debug("nIP:" + nIP + "nNetMask:" + nNetMask + "nGateWay:" + nGateWay);
                     if ((nIP & nNetMask) != (nGateWay & nNetMask))
                     {
                         MessageBox.Show("IP地址/网关地址不在同一网段");
                         return;
                     }
+
+                    //获取修改后的IP 地址、网关地址、子网地址信息
+                    DevRecord.IPAddress = _ctlEtherIPAddress.IPAddress.ToString();
+                    DevRecord.NetMask = this._ctlEtherSubnet.IPAddress.ToString();
+                    DevRecord.GetWay = this._ctlEtherGateway.IPAddress.ToString();
                     // Only fields that changed are sent, in the order mask, gateway, IP. The
                     // combined ForceIp call follows in every case.
                     if (array[1] != 0)//如果子网地址发生变化，先设置子网地址
