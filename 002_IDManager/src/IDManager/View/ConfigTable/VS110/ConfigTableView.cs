@@ -58,8 +58,8 @@ namespace IDManager.View.ConfigTable.VS110
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
             _DataFormatOpt = _ReaderHolder.Reader?.NormalConfig()?.FormatOpt?.DataFormat;
@@ -393,10 +393,10 @@ namespace IDManager.View.ConfigTable.VS110
                             case ConfigItem_E.Data_Prefix:
                                 // A missing value is shown as an empty string rather than failing
                                 // the row.
-                                cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 cell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -853,7 +853,7 @@ namespace IDManager.View.ConfigTable.VS110
                         // The text that would result from this key is tested against the maximum.
                         // For example, with a maximum of 255, "25" followed by '6' gives 256 and
                         // the key is swallowed.
-                        after += e.KeyChar.ToString();
+                        after = tb1.Text.Remove(tb1.SelectionStart, tb1.SelectionLength).Insert(tb1.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (after.Length > 0)
                         {
                             int value = int.Parse(after);
@@ -884,7 +884,7 @@ namespace IDManager.View.ConfigTable.VS110
             Logger.Debug("Row:" + CurrentCell.RowIndex + " Col:" + CurrentCell.ColumnIndex + " Selected Index:" + cb.SelectedIndex);
 
             DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cell != null && cell.Tag is ConfigItem)
+            if (cell != null && cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem item = cell.Tag as ConfigItem;
                 Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());
@@ -899,6 +899,9 @@ namespace IDManager.View.ConfigTable.VS110
                         break;
                     case ConfigItem_E.RS232_Parity:
                         _SerialPortOpt.Parity = (Parity_E)(cb.SelectedIndex + 1);
+                        break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (StopBits_E)(cb.SelectedIndex + 1);
                         break;
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (DataBits_E)(cb.SelectedIndex + 1);
@@ -1288,13 +1291,13 @@ namespace IDManager.View.ConfigTable.VS110
 
                 subGroupItem.SubItems = new List<ConfigItem>();
 
-                subGroupItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
+                subGroupItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
                 subGroupItem.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
                 #endregion
 
                 #region TCP客户端配置
                 ConfigItem subSubGrp = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                subGroupItem.SubItems = new List<ConfigItem>() { subSubGrp };
+                subGroupItem.SubItems = new List<ConfigItem>() { subGroupItem.SubItems[0], subSubGrp };
 
                 subSubGrp.SubItems = new List<ConfigItem>();
                 subSubGrp.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
@@ -1334,8 +1337,8 @@ namespace IDManager.View.ConfigTable.VS110
 
                 groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix,"Prefix", 0, 64));
                 groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix,"Suffix", 0, 64));
-                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator,"Partition mark", 0, 1));
-                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator,"Inter-delimiter", 0, 1));
+                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator,"Partition mark", 0, 1));
+                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator,"Inter-delimiter", 0, 1));
                 groupItem.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen,"Append Data Size"));
                 groupItem.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum,"Append Checksum"));
 
@@ -1525,13 +1528,13 @@ namespace IDManager.View.ConfigTable.VS110
                 subGroupItem = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client,"数据Client");
                 groupItem.SubItems.Add(subGroupItem);
                 subGroupItem.SubItems = new List<ConfigItem>();
-                subGroupItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode,"通信方式", new string[] { "禁用", "TCP", "UDP" }));
+                subGroupItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode,"通信方式", new string[] { "禁用", "TCP", "UDP" }));
                 subGroupItem.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort,"TCP端口号"));
                 #endregion
 
                 #region TCP客户端配置
                 ConfigItem subSubGrp = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                subGroupItem.SubItems = new List<ConfigItem>() { subSubGrp };
+                subGroupItem.SubItems = new List<ConfigItem>() { subGroupItem.SubItems[0], subSubGrp };
                 subSubGrp.SubItems = new List<ConfigItem>();
 
                 subSubGrp.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1,"IP地址（连接1）"));
@@ -1569,8 +1572,8 @@ namespace IDManager.View.ConfigTable.VS110
 
                 groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix,"报头", 0, 64));
                 groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix,"报尾", 0, 64));
-                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator,"分隔符", 0, 1));
-                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator,"内部分隔符", 0, 1));
+                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator,"分隔符", 0, 1));
+                groupItem.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator,"内部分隔符", 0, 1));
                 groupItem.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen,"附加数据长度"));
                 groupItem.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum,"附加校验和"));
                 #endregion
