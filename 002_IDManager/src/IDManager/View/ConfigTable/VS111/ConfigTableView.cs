@@ -133,10 +133,10 @@ namespace IDManager.View.ConfigTable.VS111
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
 
             //FTP
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
 
             //Grouping
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
 
             //Misc
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
@@ -491,13 +491,13 @@ namespace IDManager.View.ConfigTable.VS111
                                     break;
 
                                 case ConfigItem_E.Data_Prefix:
-                                    // A null header is shown as an empty hex string rather than
+                                    // A null prefix is shown as an empty hex string rather than
                                     // throwing.
-                                    cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                    cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                     break;
 
                                 case ConfigItem_E.Data_Suffix:
-                                    cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                    cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                     break;
 
                                 case ConfigItem_E.Data_Separator:
@@ -1089,6 +1089,10 @@ namespace IDManager.View.ConfigTable.VS111
 
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(cb.SelectedIndex + 1);
+                        break;
+
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(cb.SelectedIndex + 1);
                         break;
 
                     case ConfigItem_E.RS232_Enable:
