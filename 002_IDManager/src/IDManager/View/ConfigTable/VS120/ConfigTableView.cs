@@ -434,14 +434,14 @@ namespace IDManager.View.ConfigTable.VS120
                             case ConfigItem_E.Data_Prefix:
                                 // A missing byte string is shown as an empty cell rather than
                                 // throwing. The hex text format comes from BinaryConverter.
-                                cell.Value = _SerialPortOpt.Header == null
+                                cell.Value = _DataFormatOpt.Prefix == null
                                     ? ""
-                                    : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                    : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null
+                                cell.Value = _DataFormatOpt.Suffix == null
                                     ? ""
-                                    : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                    : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 // Unlike prefix and suffix, these are converted without a null
@@ -953,6 +953,9 @@ namespace IDManager.View.ConfigTable.VS120
                 case ConfigItem_E.RS232_DataBits:
                     _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(c.SelectedIndex + 1);
                     break;
+                case ConfigItem_E.RS232_StopBits:
+                    _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(c.SelectedIndex + 1);
+                    break;
                 case ConfigItem_E.RS232_Enable:
                     // Boolean options are true only for index 1, the second entry of the
                     // enable/disable list.
@@ -1317,12 +1320,12 @@ namespace IDManager.View.ConfigTable.VS120
                 group = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 item1.SubItems.Add(group);
                 group.SubItems = new List<ConfigItem>();
-                group.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method",
+                group.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method",
                     new string[] { "Not used", "TCP", "UDP" }, 0));
                 group.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 ConfigItem group2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                group.SubItems = new List<ConfigItem> { group2 };
+                group.SubItems = new List<ConfigItem> { group.SubItems[0], group2 };
                 group2.SubItems = new List<ConfigItem>();
                 group2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 group2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1531,12 +1534,12 @@ namespace IDManager.View.ConfigTable.VS120
                 group = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 item1.SubItems.Add(group);
                 group.SubItems = new List<ConfigItem>();
-                group.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式",
+                group.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式",
                     new string[] { "禁用", "TCP", "UDP" }, 0));
                 group.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 ConfigItem group2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                group.SubItems = new List<ConfigItem> { group2 };
+                group.SubItems = new List<ConfigItem> { group.SubItems[0], group2 };
                 group2.SubItems = new List<ConfigItem>();
                 group2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 group2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
