@@ -360,10 +360,10 @@ namespace IDManager.View.ConfigTable.VS200
                                 cbc.Value = cbc.Items[(int)_FieldbusOpt.FieldbusType - 1];
                                 break;
                             case ConfigItem_E.Data_Prefix:
-                                cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 cell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -813,6 +813,9 @@ namespace IDManager.View.ConfigTable.VS200
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Comm.DataBits_E)(ctl.SelectedIndex + 1);
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Comm.StopBits_E)(ctl.SelectedIndex + 1);
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         // On/off combos store true only for index 1. Any other index stores false.
                         _SerialPortOpt.IsEnable = (ctl.SelectedIndex == 1);
@@ -1136,10 +1139,10 @@ namespace IDManager.View.ConfigTable.VS200
                 item1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 item.SubItems.Add(item1);
                 item1.SubItems = new List<ConfigItem>();
-                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
+                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
                 item1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
                 ConfigItem item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                item1.SubItems = new List<ConfigItem>() { item2 };
+                item1.SubItems = new List<ConfigItem>() { item1.SubItems[0], item2 };
                 item2.SubItems = new List<ConfigItem>();
                 item2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1164,8 +1167,8 @@ namespace IDManager.View.ConfigTable.VS200
                 item.SubItems = new List<ConfigItem>();
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
 
@@ -1301,10 +1304,10 @@ namespace IDManager.View.ConfigTable.VS200
                 item1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 item.SubItems.Add(item1);
                 item1.SubItems = new List<ConfigItem>();
-                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
+                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
                 item1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
                 ConfigItem item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                item1.SubItems = new List<ConfigItem>() { item2 };
+                item1.SubItems = new List<ConfigItem>() { item1.SubItems[0], item2 };
                 item2.SubItems = new List<ConfigItem>();
                 item2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
@@ -1329,8 +1332,8 @@ namespace IDManager.View.ConfigTable.VS200
                 item.SubItems = new List<ConfigItem>();
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
 
