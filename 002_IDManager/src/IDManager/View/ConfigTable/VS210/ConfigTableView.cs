@@ -373,10 +373,10 @@ namespace IDManager.View.ConfigTable.VS210
                             case ConfigItem_E.Data_Prefix:
                                 // Byte-string settings are shown as hex text. A null header shows
                                 // as an empty cell instead of throwing.
-                                cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 cell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -769,8 +769,9 @@ namespace IDManager.View.ConfigTable.VS210
             var textBox = sender as TextBox;
             if (textBox == null) return;
             var configItem = CurrentCell.Tag as ConfigItem;
+            if (configItem == null) return;
             string inputValue = textBox.Text.Trim();
-            // configItem is dereferenced here before the null check in the log line below.
+            // configItem is known to be non-null from here on.
             switch (configItem.Range.ValueType)
             {
                 // Hex and IPv4 cells take no typed characters. They are edited only through the
@@ -844,6 +845,9 @@ namespace IDManager.View.ConfigTable.VS210
                             break;
                         case ConfigItem_E.RS232_Parity:
                             _SerialPortOpt.Parity = (Ixtelin.Reader.Serial.Parity_E)(comboBox.SelectedIndex + 1);
+                            break;
+                        case ConfigItem_E.RS232_StopBits:
+                            _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(comboBox.SelectedIndex + 1);
                             break;
                         case ConfigItem_E.RS232_DataBits:
                             _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(comboBox.SelectedIndex + 1);
