@@ -350,10 +350,10 @@ namespace IDManager.View.ConfigTable.VS600 {
                             case ConfigItem_E.Data_Prefix:
                                 // A null byte field is shown as an empty string. Other byte fields
                                 // are shown as hex text with BinaryConverter.
-                                dataGridviewCell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                dataGridviewCell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                dataGridviewCell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                dataGridviewCell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 dataGridviewCell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -767,6 +767,9 @@ namespace IDManager.View.ConfigTable.VS600 {
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(combo.SelectedIndex + 1); ;
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(combo.SelectedIndex + 1);
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         _SerialPortOpt.IsEnable = combo.SelectedIndex == 1;
                         break;
@@ -1104,8 +1107,8 @@ namespace IDManager.View.ConfigTable.VS600 {
                 item1.SubItems = new List<ConfigItem>();
                 item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 item1.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 item1.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
 
@@ -1261,8 +1264,8 @@ namespace IDManager.View.ConfigTable.VS600 {
                 item1.SubItems = new List<ConfigItem>();
                 item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                 item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                item1.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 item1.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 item1.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
 
