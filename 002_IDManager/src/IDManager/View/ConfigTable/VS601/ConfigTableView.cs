@@ -297,12 +297,12 @@ namespace IDManager.View.ConfigTable.VS601
                                 break;
                             // 数据格式
                             case ConfigItem_E.Data_Prefix:
-                                // Byte options are shown as hex text. A null Header shows as an
+                                // Byte options are shown as hex text. A null Prefix shows as an
                                 // empty string instead of throwing.
-                                cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 cell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -792,7 +792,7 @@ namespace IDManager.View.ConfigTable.VS601
             DataGridViewComboBoxEditingControl comboBox = sender as DataGridViewComboBoxEditingControl;
             ZTools.Logger.Debug("Row:" + CurrentCell.RowIndex.ToString() + " Col:" + CurrentCell.ColumnIndex.ToString() + " Selected Index:" + comboBox.SelectedIndex.ToString());
             DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cell == null || !(cell.Tag is ConfigItem))
+            if (cell == null || !(cell.Tag is ConfigItem) || _GlobalOpt == null)
                 return;
             ConfigItem item = cell.Tag as ConfigItem;
             ZTools.Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());
@@ -1112,11 +1112,11 @@ namespace IDManager.View.ConfigTable.VS601
                 var gClientSettings = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 item.SubItems.Add(gClientSettings);
                 gClientSettings.SubItems = new List<ConfigItem>();
-                gClientSettings.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new[] { "Not used", "TCP", "UDP" }));
+                gClientSettings.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new[] { "Not used", "TCP", "UDP" }));
                 gClientSettings.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 var gTCP = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                gClientSettings.SubItems = new List<ConfigItem> { gTCP };
+                gClientSettings.SubItems = new List<ConfigItem> { gClientSettings.SubItems[0], gTCP };
                 gTCP.SubItems = new List<ConfigItem>();
                 gTCP.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 gTCP.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1142,8 +1142,8 @@ namespace IDManager.View.ConfigTable.VS601
                 item.SubItems = new System.Collections.Generic.List<ConfigItem>();
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
 
@@ -1273,11 +1273,11 @@ namespace IDManager.View.ConfigTable.VS601
                 ConfigItem gClientSettings = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 item.SubItems.Add(gClientSettings);
                 gClientSettings.SubItems = new List<ConfigItem>();
-                gClientSettings.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new[] { "禁用", "TCP", "UDP" }));
+                gClientSettings.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new[] { "禁用", "TCP", "UDP" }));
                 gClientSettings.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 ConfigItem gTCP = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                gClientSettings.SubItems = new List<ConfigItem> { gTCP };
+                gClientSettings.SubItems = new List<ConfigItem> { gClientSettings.SubItems[0], gTCP };
                 gTCP.SubItems = new List<ConfigItem>();
                 gTCP.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 gTCP.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
@@ -1305,8 +1305,8 @@ namespace IDManager.View.ConfigTable.VS601
                 item.SubItems = new System.Collections.Generic.List<ConfigItem>();
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                 item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
 
