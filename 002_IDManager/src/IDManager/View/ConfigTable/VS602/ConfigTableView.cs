@@ -768,6 +768,9 @@ namespace IDManager.View.ConfigTable.VS602
                     case ConfigItem_E.RS232_DataBits:
                         { _SerialPortOpt.DataBits = (DataBits_E)(c.SelectedIndex + 1); }
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        { _SerialPortOpt.StopBits = (StopBits_E)(c.SelectedIndex + 1); }
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         { _SerialPortOpt.IsEnable = (c.SelectedIndex == 1); }
                         break;
@@ -1103,11 +1106,11 @@ namespace IDManager.View.ConfigTable.VS602
                 ConfigItem clientGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 nwkGroup.SubItems.Add(clientGroup);
                 clientGroup.SubItems = new List<ConfigItem>();
-                clientGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
+                clientGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
                 clientGroup.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 ConfigItem tcpGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                clientGroup.SubItems = new List<ConfigItem> { tcpGroup };
+                clientGroup.SubItems = new List<ConfigItem> { clientGroup.SubItems[0], tcpGroup };
                 tcpGroup.SubItems = new List<ConfigItem>();
                 tcpGroup.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 tcpGroup.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1227,11 +1230,11 @@ namespace IDManager.View.ConfigTable.VS602
                 ConfigItem clientGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 nwkGroup.SubItems.Add(clientGroup);
                 clientGroup.SubItems = new List<ConfigItem>();
-                clientGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
+                clientGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
                 clientGroup.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 ConfigItem tcpGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                clientGroup.SubItems = new List<ConfigItem> { tcpGroup };
+                clientGroup.SubItems = new List<ConfigItem> { clientGroup.SubItems[0], tcpGroup };
                 tcpGroup.SubItems = new List<ConfigItem>();
                 tcpGroup.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 tcpGroup.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
