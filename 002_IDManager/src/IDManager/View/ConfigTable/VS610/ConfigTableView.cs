@@ -29,16 +29,16 @@ namespace IDManager.View.ConfigTable.VS610
         /* 数据 */
         private void UpdateReaderData()
         {
-            // The GlobalOpt sections are read with a mix of null-conditional and direct access, so
-            // a missing Ethernet section throws at the direct lines.
+            // The GlobalOpt sections are read with a mix of null-conditional and direct access. The
+            // Ethernet sections use null-conditional access, so a missing one leaves those fields null.
             _GlobalOpt = _ReaderHolder.GlobalOpt();
             Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
             _DataFormatOpt = _ReaderHolder.Reader?.NormalConfig()?.FormatOpt?.DataFormat;
@@ -415,12 +415,12 @@ namespace IDManager.View.ConfigTable.VS610
 
                             case ConfigItem_E.Data_Prefix:
 
-                                gridViewCell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                gridViewCell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                 break;
 
                             case ConfigItem_E.Data_Suffix:
 
-                                gridViewCell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                gridViewCell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                 break;
 
                             case ConfigItem_E.Data_Separator:
@@ -1036,6 +1036,10 @@ namespace IDManager.View.ConfigTable.VS610
                         _SerialPortOpt.Parity = (Ixtelin.Reader.Serial.Parity_E)(combobox.SelectedIndex + 1);
                         break;
 
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(combobox.SelectedIndex + 1);
+                        break;
+
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(combobox.SelectedIndex + 1);
                         break;
@@ -1470,8 +1474,8 @@ namespace IDManager.View.ConfigTable.VS610
                     item.SubItems = new List<ConfigItem>();
                     item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                     item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                     item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                     item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
                 }
@@ -1698,8 +1702,8 @@ namespace IDManager.View.ConfigTable.VS610
                     item.SubItems = new List<ConfigItem>();
                     item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                     item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                    item.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                     item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                     item.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
                 }
