@@ -340,13 +340,13 @@ namespace IDManager.View.ConfigTable.VS620
                                 comboBtn.Value = comboBtn.Items[(int)_FieldbusOpt.FieldbusType - 1];
                                 break;
                             case ConfigItem_E.Data_Prefix:
-                                // Header and Terminaor are read from the serial options. A null
+                                // Prefix and Suffix are read from the data format options. A null
                                 // value shows as an empty string and is not passed to the hex
                                 // converter.
-                                cell.Value = _SerialPortOpt.Header==null?"": CommonUtility.BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray( ));
+                                cell.Value = _DataFormatOpt.Prefix==null?"": CommonUtility.BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray( ));
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                cell.Value = _SerialPortOpt.Terminaor == null?"": CommonUtility.BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray( ));
+                                cell.Value = _DataFormatOpt.Suffix == null?"": CommonUtility.BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray( ));
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 cell.Value = CommonUtility.BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray( ));
@@ -759,15 +759,15 @@ namespace IDManager.View.ConfigTable.VS620
                     }
                     else if(char.IsDigit(e.KeyChar))
                     {
-                        // This checks the text as it would be after the key, but appends at the
-                        // end regardless of caret or selection. For example, with a maximum of
-                        // 255, typing "6" after "25" gives 256, which is blocked. Int32.Parse
-                        // throws once the text exceeds Int32 range.
-                        s += e.KeyChar.ToString( );
+                        // This checks the text as it would be after the key, replacing any
+                        // selection at the caret. For example, with a maximum of 255, typing "6"
+                        // after "25" gives 256, which is blocked. Text too long to parse is
+                        // blocked as well.
+                        s = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.SelectionStart, e.KeyChar.ToString( )).Trim( );
                         if (s.Length > 0)
                         {
-                            int value = Int32.Parse(s);
-                            if (value > item.Range.Maximum)
+                            long value;
+                            if (!long.TryParse(s, out value) || value > item.Range.Maximum)
                             {
                                 e.Handled = true;
                             }
@@ -1080,9 +1080,7 @@ namespace IDManager.View.ConfigTable.VS620
                         {
                             case ConfigItem_E.Data_Prefix:
                                 // Prefix and Suffix are written into the data format options,
-                                // while OnLoadSucc reads the serial port Header and Terminaor.
-                                // After a reload, the displayed value comes from the serial
-                                // options.
+                                // which OnLoadSucc also reads.
                                 _DataFormatOpt.Prefix = hex;
                                 break;
                             case ConfigItem_E.Data_Suffix:
@@ -1193,11 +1191,11 @@ namespace IDManager.View.ConfigTable.VS620
                 RootGroup.SubItems = new List<ConfigItem>( );
                 RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                // This row, labelled "Partition mark", is bound to Data_InnerSeparator, which maps
-                // to InterDelimiter. The row below carries the opposite pairing. The bytes follow
+                // This row, labelled "Partition mark", is bound to Data_Separator, which maps
+                // to PartitionMark. The row below is bound to Data_InnerSeparator. The bytes follow
                 // the item id, not the label.
-                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 RootGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 RootGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
                 #endregion
@@ -1364,8 +1362,8 @@ namespace IDManager.View.ConfigTable.VS620
                 RootGroup.SubItems = new List<ConfigItem>( );
                 RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                 RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                RootGroup.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 RootGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 RootGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
                 #endregion
