@@ -348,12 +348,12 @@ namespace IDManager.View.ConfigTable.VS630
                                     break;
                                 // Format
                                 case ConfigItem_E.Data_Prefix:
-                                    // A null header or terminator shows as an empty string instead
+                                    // A null prefix or suffix shows as an empty string instead
                                     // of throwing.
-                                    cell.Value = _SerialPortOpt.Header == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray());
+                                    cell.Value = _DataFormatOpt.Prefix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray());
                                     break;
                                 case ConfigItem_E.Data_Suffix:
-                                    cell.Value = _SerialPortOpt.Terminaor == null ? "" : BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray());
+                                    cell.Value = _DataFormatOpt.Suffix == null ? "" : BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray());
                                     break;
                                 case ConfigItem_E.Data_Separator:
                                     cell.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -814,6 +814,9 @@ namespace IDManager.View.ConfigTable.VS630
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (DataBits_E)combo.SelectedIndex + 1;
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (StopBits_E)combo.SelectedIndex + 1;
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         // Two-entry Enable/Disable combos map row 1 to true and row 0 to false,
                         // matching the load code that shows true as row 1.
@@ -1182,8 +1185,8 @@ namespace IDManager.View.ConfigTable.VS630
                 // maximum caps the byte count in DlgInputHexString.
                 grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 grpFmt.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 grpFmt.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
             }
@@ -1394,8 +1397,8 @@ namespace IDManager.View.ConfigTable.VS630
                     grpFmt.SubItems = new List<ConfigItem>();
                     grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                     grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                    grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                    grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                    grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                    grpFmt.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                     grpFmt.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                     grpFmt.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
                 }
