@@ -344,12 +344,12 @@ namespace IDManager.View.ConfigTable.VS640
                                 break;
 
                             case ConfigItem_E.Data_Prefix:
-                                // Byte fields are shown as hex text. A missing header or
-                                // terminator is shown as an empty string, not as an error.
-                                i.Value = _SerialPortOpt.Header != null ? BinaryConverter.BinaryToHexString(_SerialPortOpt.Header.ToByteArray()) : "";
+                                // Byte fields are shown as hex text. A missing prefix or
+                                // suffix is shown as an empty string, not as an error.
+                                i.Value = _DataFormatOpt.Prefix != null ? BinaryConverter.BinaryToHexString(_DataFormatOpt.Prefix.ToByteArray()) : "";
                                 break;
                             case ConfigItem_E.Data_Suffix:
-                                i.Value = _SerialPortOpt.Terminaor != null ? BinaryConverter.BinaryToHexString(_SerialPortOpt.Terminaor.ToByteArray()) : "";
+                                i.Value = _DataFormatOpt.Suffix != null ? BinaryConverter.BinaryToHexString(_DataFormatOpt.Suffix.ToByteArray()) : "";
                                 break;
                             case ConfigItem_E.Data_Separator:
                                 i.Value = BinaryConverter.BinaryToHexString(_DataFormatOpt.PartitionMark.ToByteArray());
@@ -825,6 +825,9 @@ namespace IDManager.View.ConfigTable.VS640
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(comboBox.SelectedIndex + 1);
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(comboBox.SelectedIndex + 1);
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         // For two-state combos only item 1 means true, and every other index
                         // stores false.
@@ -1176,11 +1179,11 @@ namespace IDManager.View.ConfigTable.VS640
                 item1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 parent.SubItems.Add(item1);
                 item1.SubItems = new List<ConfigItem>();
-                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method",
+                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method",
                     new string[] { "Not used", "TCP", "UDP" }));
                 item1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
                 item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                item1.SubItems = new List<ConfigItem> { item2 };
+                item1.SubItems = new List<ConfigItem> { item1.SubItems[0], item2 };
                 item2.SubItems = new List<ConfigItem>();
                 item2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1217,8 +1220,8 @@ namespace IDManager.View.ConfigTable.VS640
                 // to 64 bytes for the prefix and 1 byte for separators.
                 parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "Prefix", 0, 64));
                 parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
-                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 parent.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 
                 parent.SubItems.Add(ConfigItemHelper.EnableDisable(
@@ -1394,11 +1397,11 @@ namespace IDManager.View.ConfigTable.VS640
                 item1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 parent.SubItems.Add(item1);
                 item1.SubItems = new List<ConfigItem>();
-                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式",
+                item1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式",
                     new string[] { "禁用", "TCP", "UDP" }));
                 item1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
                 item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                item1.SubItems = new List<ConfigItem> { item2 };
+                item1.SubItems = new List<ConfigItem> { item1.SubItems[0], item2 };
                 item2.SubItems = new List<ConfigItem>();
                 item2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
@@ -1432,8 +1435,8 @@ namespace IDManager.View.ConfigTable.VS640
                 parent.SubItems = new List<ConfigItem>();
                 parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Prefix, "报头", 0, 64));
                 parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "报尾", 0, 64));
-                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
-                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "分隔符", 0, 1));
+                parent.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 parent.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 parent.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "附加校验和"));
 
