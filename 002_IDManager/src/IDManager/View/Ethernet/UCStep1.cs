@@ -26,8 +26,8 @@ namespace IDManager.View.Ethernet
                 }
                 else
                 {
-                    _radioIO.Checked = (!value);
-                    _radioTimingON.Checked = value;
+                    _radioIO.Checked = value;
+                    _radioTimingON.Checked = (!value);
                 }
             }
         }
