@@ -206,6 +206,8 @@ namespace IDManager.View.Ethernet.VS602
         private void btnWizard_Click(object sender, EventArgs e)
         {
             var opt = GlobalOpt();
+            if (opt == null || opt.EthernetOpt == null)
+                return;
 
             // Defaults are added only when no client options exist, and the server options are
             // replaced at the same time. They go into the live options, so they remain even if the
