@@ -207,6 +207,8 @@ namespace IDManager.View.Ethernet.VS610
         {
             UploadEthernetHandler?.Invoke(true);
             var opt = GlobalOpt();
+            if (opt == null || opt.EthernetOpt == null)
+                return;
 
             // Defaults are added only when no client options exist, and the server options are
             // replaced at the same time. They go into the live options, so they remain even if the
