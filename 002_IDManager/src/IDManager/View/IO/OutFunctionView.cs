@@ -144,7 +144,14 @@ namespace IDManager.View.IO
         public bool ExLight
         {
             get => _isLightCheck;
-            set => _isLightCheck = value;
+            set
+            {
+                _updating = true;
+                _isLightCheck = value;
+                _checkBoxExtLight.Checked = value;
+                UpdateGroupEnabled();
+                _updating = false;
+            }
         }
 
 
@@ -580,8 +587,8 @@ namespace IDManager.View.IO
                 _updating = true;
                 UpdateGroupEnabled();
                 _updating = false;
-                // ExLight follows the box only through this handler. Assigning ExLight does not
-                // tick the box.
+                // ExLight follows the box through this handler. Assigning ExLight also sets the
+                // box.
                 _isLightCheck = _checkBoxExtLight.Checked;
                 OnValueChanged();
             }
