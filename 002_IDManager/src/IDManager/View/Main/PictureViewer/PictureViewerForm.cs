@@ -467,7 +467,11 @@ namespace IDManager.View.Main.PictureViewer
           using (MemoryStream ms = new MemoryStream(e.FileContent))
           {
             Logger.Debug("FileContent");
-            Image image = Image.FromStream(ms);
+            Image image;
+            using (Image streamImage = Image.FromStream(ms))
+            {
+              image = new Bitmap(streamImage);
+            }
             SetPictureBoxImage(_pictureBoxCapture, image);
             SetDisplayImage(ref _disp1Image, _pictureBoxDisp1, _pictureBoxCapture, _checkBoxInfoDisp1.Checked);
             SetFrameBorderColorPictureBox(_pictureBoxCapture, 
@@ -741,8 +745,8 @@ namespace IDManager.View.Main.PictureViewer
     #endregion
 
     /// <summary>
-    /// Returns null for a missing path or a load failure. The stream is closed on return, so the
-    /// image may depend on a closed stream for later decoding.
+    /// Returns null for a missing path or a load failure. The stream is closed on return; the
+    /// returned image is a copy that does not depend on it.
     /// </summary>
     private static Image CreateImage(string filePath)
     {
@@ -755,7 +759,10 @@ namespace IDManager.View.Main.PictureViewer
           using (FileStream fs = new FileStream(filePath, FileMode.Open,
               FileAccess.Read))
           {
-            image = Image.FromStream(fs);
+            using (Image streamImage = Image.FromStream(fs))
+            {
+              image = new Bitmap(streamImage);
+            }
 
             return image;
           }
@@ -1143,6 +1150,7 @@ namespace IDManager.View.Main.PictureViewer
           _mouseDownPos = Point.Empty;
           _dragPictureBox = (FrameBorderPictureBox)pictureBox;
           pictureBox.DoDragDrop(pictureBox.Image, DragDropEffects.All);
+          _dragPictureBox = null;
         }
       }
     }
@@ -1186,7 +1194,7 @@ namespace IDManager.View.Main.PictureViewer
     #region DisplayDragDrop20120208
     private void DisplayDragDrop(object sender, DragEventArgs e)
     {
-      if (e.Data.GetDataPresent(DataFormats.Bitmap))
+      if (e.Data.GetDataPresent(DataFormats.Bitmap) && _dragPictureBox != null)
       {
         var pictureBox = (PictureBox)sender;
         if (_pictureBoxDisp1.Equals(pictureBox))
@@ -1297,6 +1305,7 @@ namespace IDManager.View.Main.PictureViewer
       foreach (var file in tempFiles)
       {
         if (_bgWorkerReader.CancellationPending) break;
+        if (n >= _latestPictureControlGroups.Length) break;
 
         // _CurrentFileName is shared with Events_ReceiveFile: while it is non-empty, received
         // image files are written to the temp folder instead of being shown as a capture.
@@ -1330,7 +1339,7 @@ namespace IDManager.View.Main.PictureViewer
           n++;
 
           // The progress value is integer division, so it stays 0 until 16 files arrive (16/16 =
-          // 1); ElementAt(n - 1) throws once more than 16 files arrive, because there are only 16
+          // 1); the loop stops once 16 files have arrived, because there are only 16
           // slots.
           _bgWorkerReader.ReportProgress(n / _latestPictureControlGroups.Count(),
             new PictureUpdateInfo
@@ -1394,15 +1403,15 @@ namespace IDManager.View.Main.PictureViewer
     #region _bgWorker_RunWorkerCompleted
     private void _bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      // Controls are re-enabled only when DoWork ended without an exception.
+      // Controls are re-enabled whether or not DoWork ended with an exception.
       if (e.Error == null)
       {
         if (e.Cancelled)
         {
           ShowErrorMessage(_updateErrorMessage);
         }
-        EnableControlsUpdating(true);
       }
+      EnableControlsUpdating(true);
     }
     #endregion
 
