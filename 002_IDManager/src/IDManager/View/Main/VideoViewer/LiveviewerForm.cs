@@ -139,7 +139,7 @@ namespace IDManager.View.Main.VideoViewer
         {
             // The sender and DeviceInfoEventArgs parameters are not used in this method.
             ZTools.SynchronizeInvoke.InvokeIfRequired(ucLiveViewer1, c => c.Clear());
-            ucliveViewThumbnail1.ClearImage();
+            ZTools.SynchronizeInvoke.InvokeIfRequired(ucliveViewThumbnail1, c => c.ClearImage());
         }
 
         private void _btnTrigger_Click(object sender, EventArgs e)
