@@ -180,8 +180,8 @@ namespace IDManager.View.Operation
             //Verify Opt
             this._VerfyOpt = this.Reader?.NormalConfig()?.VerifyOpt;
             // Everything below needs the data-format options; without them the checkboxes and
-            // separator boxes keep their designer defaults. The verify options are read first but
-            // are not checked for null here, and UpdateControls dereferences them.
+            // separator boxes keep their designer defaults. The verify options are read first and
+            // may be null; UpdateControls then leaves the verification checkboxes as they are.
             if (this._DataFormatOpt == null) return;
 
             this._cbUseScript.Checked = this._DataFormatOpt.BUseScrpit.Value;
@@ -225,6 +225,7 @@ namespace IDManager.View.Operation
         /// </summary>
         private void UpdateControls()
         {
+            if (this._VerfyOpt == null) return;
             this._cbAddStableScore.Enabled = this._VerfyOpt.BEnableMatchLevel.Value;
             this._cbAddISO15415Score.Enabled = this._VerfyOpt.Ver15415.Verify.Enable.Value;
             this._cbAdd29158Score.Enabled = this._VerfyOpt.Ver29158.Verify.Enable.Value;
@@ -458,6 +459,8 @@ namespace IDManager.View.Operation
             // Verification items appear in the preview only when both the verification and the
             // checkbox are on. This mirrors UpdateControls, so a checkbox that is checked but
             // disabled adds nothing.
+            if (this._VerfyOpt != null)
+            {
             if(this._VerfyOpt.BEnableMatchLevel.Value && this._cbAddStableScore.Checked)
             {
                 format.Append(CreateAddInfoString(this._cbAddStableScore.Text));
@@ -490,6 +493,7 @@ namespace IDManager.View.Operation
             if (this._VerfyOpt.Ver16022.Verify.Enable.Value && this._cbAddIsoIec16022Score.Checked)
             {
                 format.Append(CreateAddInfoString(this._cbAddIsoIec16022Score.Text));
+            }
             }
 
             if (this._cbAddFileName.Checked)
@@ -598,6 +602,7 @@ namespace IDManager.View.Operation
         /// </summary>
         private void RaiseDelemiterEvent()
         {
+            if (this._DataFormatOpt?.InterDelimiter == null) return;
             if (ValidateInput(this._tbHostDelimiterHex, false, true) &&
                 !BinaryConverter.BinaryToHexString(this._DataFormatOpt.InterDelimiter.ToByteArray()).Equals(_tbHostDelimiterHex.Text))
             {
@@ -666,9 +671,9 @@ namespace IDManager.View.Operation
         /// </summary>
         private void _btnEditJS_Click(object sender, EventArgs e)
         {
-            using (var frmJS = new View.Javascript.FrmJavascript(View.Javascript.FrmJavascript.JSFileType.JsDataFormat, _DataFormatOpt.Script?.ToStringUtf8()))
+            using (var frmJS = new View.Javascript.FrmJavascript(View.Javascript.FrmJavascript.JSFileType.JsDataFormat, _DataFormatOpt?.Script?.ToStringUtf8()))
             {
-                if (frmJS.ShowDialog() == DialogResult.OK)
+                if (frmJS.ShowDialog() == DialogResult.OK && _DataFormatOpt != null)
                 {
                     _DataFormatOpt.Script = ByteString.CopyFromUtf8(frmJS.Script);
                 }
