@@ -128,9 +128,10 @@ namespace IDManager.View.Operation
                 // 检测触发方式
                 _rbTriggerLevel.Checked = _TriggerOpt.TrigSignalOpt.TrigSignalE == TrigSignalOpt.Types.TrigSignal_E.TrigSignalLevel;
                 _rbTriggerOneshot.Checked = _TriggerOpt.TrigSignalOpt.TrigSignalE == TrigSignalOpt.Types.TrigSignal_E.Dge;
-                // This uses SignalEdgeDurations.Value without a null check, unlike ReReadDelay and
+                // This checks SignalEdgeDurations for null before reading its value, like ReReadDelay and
                 // BurstInterval above.
-                _numericTextBoxOneshotTime.Value = _TriggerOpt.TrigSignalOpt.SignalEdgeDurations.Value;
+                if (_TriggerOpt.TrigSignalOpt.SignalEdgeDurations != null)
+                    _numericTextBoxOneshotTime.Value = _TriggerOpt.TrigSignalOpt.SignalEdgeDurations.Value;
 
                 // 触发命令
                 _tbTriggerOnHex.Text = BinaryConverter.BinaryToHexString(_TriggerOpt.TrigCommand.ToByteArray());
@@ -280,7 +281,8 @@ namespace IDManager.View.Operation
             // The stored message is replaced only when the hex text is valid and differs from what
             // is already stored; re-entering the same bytes leaves the message and the change
             // report untouched. Here the hex check is ASCII-only, unlike the trigger commands.
-            if (ValidateInput(_tbErrorHex, false, true, true)
+            if (_TriggerOpt != null
+                 && ValidateInput(_tbErrorHex, false, true, true)
                  && !BinaryConverter.BinaryToHexString(_TriggerOpt.ErrReadMsg.ToByteArray()).Equals(_tbErrorHex.Text))
             {
                 _TriggerOpt.ErrReadMsg = ByteString.CopyFrom(BinaryConverter.HexStringToBinary(_tbErrorHex.Text));
