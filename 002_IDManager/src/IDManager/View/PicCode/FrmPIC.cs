@@ -208,18 +208,20 @@ namespace IDManager.View.PicCode
             {
                 return;
             }
-            txtFilePath.Text = zDataGridView1.CurrentRow.Cells["Name"].Value.ToString();
-            if (!File.Exists(txtFilePath.Text))
+            _IsFolder = false;
+            var fileName = zDataGridView1.CurrentRow.Cells["Name"].Value.ToString();
+            string filePath = Path.Combine(txtFilePath.Text, fileName);
+            if (!File.Exists(filePath))
             {
                 MessageBox.Show("图片不存在");
                 return;
             }
-            Bitmap pic = new Bitmap(txtFilePath.Text);
+            Bitmap pic = new Bitmap(filePath);
             var width = pic.Size.Width;
             var height = pic.Size.Height;
             ucLiveViewer1.SensorSize = new Size(width, height);
             // A failed send only warns. The image is still shown and a history row is still added.
-            bool issuccess = CoreUIManager.Instance.SendImageTO(txtFilePath.Text);
+            bool issuccess = CoreUIManager.Instance.SendImageTO(filePath);
             if (!issuccess)
             {
                 MessageBox.Show("图片可能被占用.");
@@ -230,7 +232,7 @@ namespace IDManager.View.PicCode
             }
             else
                 ucLiveViewer1.SetImage(pic);
-            SendCommand(txtFilePath.Text);
+            SendCommand(fileName);
         }
         /// <summary>
         /// Adds a history row with an empty result that Events_ReceiveCodes fills in later.
@@ -516,11 +518,11 @@ namespace IDManager.View.PicCode
                             data[0] = file;
                         }
                         Logger.Debug(file);
-                        bool issuccess = CoreUIManager.Instance.SendImageTO(file);
-                        _Index++;
-                        // Cleared after sending, so the wait loop for the next file holds until
+                        // Cleared before sending, so the wait loop for the next file holds until
                         // this image's result arrives.
                         _isFinish = false;
+                        bool issuccess = CoreUIManager.Instance.SendImageTO(file);
+                        _Index++;
                         Logger.Debug("cnt/count" + (++cnt).ToString() + "/" + readableFiles.Count.ToString());
                         _imgRevResponse.WaitOne();
                         // Integer percent, e.g. 3 of 8 files gives 3*100/8 = 37.
@@ -549,6 +551,12 @@ namespace IDManager.View.PicCode
 
         private void _btnSendRoi_Click(object sender, EventArgs e)
         {
+            if (FileName == null)
+            {
+                MessageBox.Show("图片不存在");
+                return;
+            }
+            _IsFolder = false;
             var fileName = Path.GetFileName(FileName);
             // Sends the file from the last double-click, limited to the regions drawn now.
             bool issuccess = CoreUIManager.Instance.SendImageTO(FileName, rois);
