@@ -176,18 +176,19 @@ namespace IDManager.View.PicCode
         {
             if (zDataGridView1.CurrentRow == null)
                 return;
-            txtFilePath.Text = zDataGridView1.CurrentRow.Cells["Name"].Value.ToString();
-            if (!File.Exists(txtFilePath.Text))
+            string name = zDataGridView1.CurrentRow.Cells["Name"].Value.ToString();
+            string fullPath = txtFilePath.Text + "\\" + name;
+            if (!File.Exists(fullPath))
             {
                 MessageBox.Show("图片不存在");
                 return;
             }
             
-            Bitmap pic = new Bitmap(txtFilePath.Text);
+            Bitmap pic = new Bitmap(fullPath);
             int width = pic.Size.Width;
             int height = pic.Size.Height;
             this.ucLiveViewer1.SensorSize = new Size(width, height);
-            bool r = CoreUIManager.Instance.SendImageTO(txtFilePath.Text);
+            bool r = CoreUIManager.Instance.SendImageTO(fullPath);
             if (!r)
                 MessageBox.Show("图片可能被占用.");
             if (this.ucLiveViewer1.InvokeRequired)
@@ -195,7 +196,7 @@ namespace IDManager.View.PicCode
                     this.ucLiveViewer1.SetImage(pic);
                 }));
             else this.ucLiveViewer1.SetImage(pic);
-            SendCommand(txtFilePath.Text);
+            SendCommand(name);
 
         }
 
@@ -415,9 +416,10 @@ namespace IDManager.View.PicCode
                         File.AppendAllText(path, "\r\n文件名：" + file + "\r\n");
                     }
                     Logger.Debug(file, 449, "_btnSendFile_Click");
+                    _isFinish = false;
+                    _imgRevResponse.Reset();
                     bool r = CoreUIManager.Instance.SendImageTO(file);
                     _Index++;
-                    _isFinish = false;
                     Logger.Debug("cnt/count" + (++cnt).ToString() + "/" + files.Length.ToString(), 456, "_btnSendFile_Click");
                     Console.WriteLine(file);
                     // Blocks until the ReceiveCodes handler has written this image's result and
