@@ -392,6 +392,7 @@ namespace IDManager.View.Reading.DPM
                     // Copying into a new Bitmap gives the viewer an image that does not depend on
                     // the object returned by the helper.
                     image = new Bitmap(imgOrg);
+                    imgOrg.Dispose();
                     break;
                 default:
                     image = null;
