@@ -290,6 +290,10 @@ namespace IDManager.View.Reading.Depth
                 ReadDepth = far - near;
                 Near = near;
                 Far = far;
+                _dataGridView.Rows[0].Cells[1].Value = string.Format(CultureInfo.CurrentCulture, "{0}mm", nowFocus);
+                _dataGridView.Rows[1].Cells[1].Value = string.Format(CultureInfo.CurrentCulture, "{0}mm", ReadDepth);
+                _dataGridView.Rows[2].Cells[1].Value = string.Format(CultureInfo.CurrentCulture, "{0}mm", near);
+                _dataGridView.Rows[3].Cells[1].Value = string.Format(CultureInfo.CurrentCulture, "{0}mm", far);
                 _dataGridView.Visible = isSuccessCompleted;
             }
         }
