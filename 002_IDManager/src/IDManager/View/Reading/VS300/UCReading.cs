@@ -536,6 +536,7 @@ namespace IDManager.View.Reading.VS300
                     // Copying into a new Bitmap gives the viewer an image with the same pixel size
                     // as the decoded JPEG.
                     bitmap = new Bitmap(image);
+                    image.Dispose();
                     break;
                 default:
                     // Any imgType other than BMP or JPG leaves bitmap null. The SensorSize line
