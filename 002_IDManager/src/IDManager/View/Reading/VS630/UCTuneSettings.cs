@@ -102,7 +102,9 @@ namespace IDManager.View.Reading.VS630
         /// </summary>
         public override TuneOpt UpdateTuneOpt()
         {
-            _TuneOpt.ExposureUpLimit = int.Parse(this.txtExpUpLimit.Text);
+            int expUpLimit;
+            if (int.TryParse(this.txtExpUpLimit.Text, out expUpLimit))
+                _TuneOpt.ExposureUpLimit = expUpLimit;
             // The combo index is the enum value minus one, so index 0 stores DecoderType 1; item
             // order must match the enum.
             _TuneOpt.DecoderType = (DecoderType_E)(cbxBrighnessMode.SelectedIndex + 1);
