@@ -47,6 +47,8 @@ namespace IDManager.View.Reading.VS95
                 if (box.Bank != null)
                 {
                     BankChannelOpt(box.Bank.Id.Value);
+                    if (!openBankList.Contains(box.Bank.Id.Value))
+                        openBankList.Add(box.Bank.Id.Value);
                 }
 
                 foreach (var code in box.Codes)
