@@ -404,7 +404,7 @@ namespace IDManager.View.Reading.VS95
                 // 触发模式下
                 if (radioBtnTrigger.Checked && btnMonitor.BackColor == System.Drawing.Color.LightBlue)
                 {
-                    ucLiveViewer1.SetImage(args.Image);
+                    ucLiveViewer1.InvokeIfRequired(c => c.SetImage(args.Image));
                 }
                 // 监控/读码率测试 界面显示图片
 
