@@ -363,6 +363,7 @@ namespace IDManager.View
             if (idx != -1)
             {
                 mRecords.RemoveAt(idx);
+                if (vers != null && idx < vers.Count) vers.RemoveAt(idx);
                 var rowidx = GetDeviceRowIndex(sn);
                 lock (_lockObj)
                 {
@@ -438,11 +439,11 @@ namespace IDManager.View
                         {
                             lock (_lockObj)
                             {
-                                uiDataGridView1.Rows.Add();
-                                uiDataGridView1.Rows[0].Cells[0].Value = deviceRecord.SerialNum;
-                                uiDataGridView1.Rows[0].Cells[1].Value = (deviceRecord.Connected ? Properties.Resources.connected : Properties.Resources.disconnected);
-                                uiDataGridView1.Rows[0].Cells[2].Value = Properties.Resources.vs600;
-                                uiDataGridView1.Rows[0].Cells[3].Value = deviceRecord.ToString();
+                                int row = uiDataGridView1.Rows.Add();
+                                uiDataGridView1.Rows[row].Cells[0].Value = deviceRecord.SerialNum;
+                                uiDataGridView1.Rows[row].Cells[1].Value = (deviceRecord.Connected ? Properties.Resources.connected : Properties.Resources.disconnected);
+                                uiDataGridView1.Rows[row].Cells[2].Value = Properties.Resources.vs600;
+                                uiDataGridView1.Rows[row].Cells[3].Value = deviceRecord.ToString();
                             }
                         }
                         break;
@@ -679,9 +680,9 @@ namespace IDManager.View
                             {
                                 DeviceRecord rec = new DeviceRecord();
                                 rec.ConnectType = ConnType_E.USB;
-                                // Every Com record uses the first selected entry as its serial
+                                // Each Com record uses its own selected entry as its serial
                                 // number.
-                                rec.SerialNum = Sel.SelectedDevices[0];
+                                rec.SerialNum = dev;
                                 rec.UsbType = USBType_E.Com;
                                 rec.Connected = false;
                                 
