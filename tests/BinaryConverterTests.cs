@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using IDManager.CommonUtility;
 using Xunit;
 
@@ -20,6 +21,22 @@ namespace IDManager.Tests
         {
             Assert.Equal(new byte[] { 0x0A, 0xBC }, BinaryConverter.HexStringToBinary("ABC"));
             Assert.Equal(new byte[] { 0x00, 0x41 }, BinaryConverter.HexStringToBinary("zz41"));
+        }
+
+        [Fact]
+        public void EditingTheTextKeepsTheHexOfAHighByteShownAsADot()
+        {
+            var converter = new BinaryConverter();
+            using (var hex = new TextBox { Text = "41A042" })
+            using (var ascii = new TextBox())
+            {
+                converter.HexToAsciiControl(hex, ascii);
+                // The user types C over the last character.
+                ascii.Text = ascii.Text.Substring(0, 2) + "C";
+                ascii.SelectionStart = 3;
+                converter.AsciiToHexControl(hex, ascii);
+                Assert.Equal("41A043", hex.Text);
+            }
         }
     }
 }
