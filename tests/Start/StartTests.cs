@@ -64,6 +64,15 @@ namespace IDManager.Tests.Start
         }
 
         [Fact]
+        public void StartRestoresTheSaveImageChoiceFromTheAdaptorFile()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(ConfigFile));
+            File.WriteAllText(ConfigFile, "{\"Network Adaptor IP\":\"127.0.0.1\",\"Save Image To Local PC\":true}");
+            Program.Start();
+            Assert.True(AppConfig.Instance.SaveImg2PC);
+        }
+
+        [Fact]
         public void MainWindowShowsWithItsMenusAndTheDeviceList()
         {
             Program.Start();
