@@ -63,6 +63,13 @@ namespace IDManager.Tests.Dal
         }
 
         [Fact]
+        public void DiscoveryFindsReadersThatAnswerLate()
+        {
+            _peer.DiscoveryDelayMs = 500;
+            Discover();
+        }
+
+        [Fact]
         public void DiscoveryFillsTheDeviceRecords()
         {
             Discover();

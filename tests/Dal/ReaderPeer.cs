@@ -42,6 +42,8 @@ namespace IDManager.Tests.Dal
         public readonly List<SendFile> Packages = new List<SendFile>();
         public readonly List<string> Lines = new List<string>(), TextProbes = new List<string>();
         public Func<string, string[]> TextReply = line => new[] { line };
+        /// <summary>How long the discovery answers wait before they go out.</summary>
+        public int DiscoveryDelayMs;
 
         private readonly List<IDisposable> _open = new List<IDisposable>();
         private readonly List<TcpListener> _listeners = new List<TcpListener>();
@@ -236,7 +238,9 @@ namespace IDManager.Tests.Dal
                     try { data = udp.Receive(ref from); }
                     catch (Exception) { return; }
                     byte[] reply = answer(from, data);
-                    if (reply != null) udp.Send(reply, reply.Length, from);
+                    if (reply == null) continue;
+                    Thread.Sleep(DiscoveryDelayMs);
+                    udp.Send(reply, reply.Length, from);
                 }
             });
         }
