@@ -321,12 +321,12 @@ namespace IDManager.DAL.Protocol.Base
         }
 
         /// <summary>
-        /// The debug line reads Banks[0].CodeOpt.Codes, so normalOpt must hold at least one bank
-        /// with CodeOpt set. An empty bank list throws before any command is built.
+        /// The debug line logs the code count of the first bank only when a bank exists.
         /// </summary>
         public static Command SaveConfig(NormalConfigOpt normalOpt, GlobalOpt global)
         {
-            Logger.Debug("Save =========>Code Count:" + normalOpt.BankOpt.Banks[0].CodeOpt.Codes.Count.ToString());
+            if (normalOpt.BankOpt?.Banks.Count > 0 && normalOpt.BankOpt.Banks[0].CodeOpt != null)
+                Logger.Debug("Save =========>Code Count:" + normalOpt.BankOpt.Banks[0].CodeOpt.Codes.Count.ToString());
             return new Command(false)
             {
                 CmdType = CommandType.SetConfig,
