@@ -832,7 +832,7 @@ namespace IDManager.View.Bank.VS110
             if (opt.MultiCodeOpt != null)
             {
                 _numEditCodeCnt.Value = (decimal)opt.MultiCodeOpt.CodeCnt;
-                _chkBoxEnableLess.Checked = (bool)opt.MultiCodeOpt.BSupportLessCodes;
+                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var item in opt.Banks)

@@ -643,7 +643,7 @@ namespace IDManager.View.Bank.VS111
                 // Setting Value raises ValueChanged, so the constructor lambda and
                 // _numEditCodeCnt_ValueChanged also run during load. _isNoise does not gate them.
                 _numEditCodeCnt.Value = banksOption.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = banksOption.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = banksOption.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
 
             

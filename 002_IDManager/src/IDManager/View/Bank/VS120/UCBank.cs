@@ -674,7 +674,7 @@ namespace IDManager.View.Bank.VS120
             {
                 // Setting Value here runs the ValueChanged handler above.
                 _numEditCodeCnt.Value = (decimal)bank.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = (bool)bank.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = bank.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var b in bank.Banks)

@@ -716,7 +716,7 @@ namespace IDManager.View.Bank.VS200
                 // the changing configuration and report a change.
                 _numEditCodeCnt.Value = (int)bankOpt.MultiCodeOpt.CodeCnt;
                 _CodeCount = (int)_numEditCodeCnt.Value;
-                _chkBoxEnableLess.Checked = (bool)bankOpt.MultiCodeOpt.BSupportLessCodes;
+                _chkBoxEnableLess.Checked = bankOpt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
 
             }
 

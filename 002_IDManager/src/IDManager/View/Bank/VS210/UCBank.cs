@@ -700,7 +700,7 @@ namespace IDManager.View.Bank.VS210
             if (opt.MultiCodeOpt != null)
             {
                 _numEditCodeCnt.Value = opt.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
 

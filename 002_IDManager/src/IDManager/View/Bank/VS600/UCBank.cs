@@ -710,10 +710,9 @@ namespace IDManager.View.Bank.VS600
             _isNoise = true;
             if (bankOpt.MultiCodeOpt != null)
             {
-                // These ".Value" reads assume both fields are set whenever MultiCodeOpt is
-                // present.
+                // This ".Value" read assumes CodeCnt is set whenever MultiCodeOpt is present.
                 _numEditCodeCnt.Value = bankOpt.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = bankOpt.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = bankOpt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
 

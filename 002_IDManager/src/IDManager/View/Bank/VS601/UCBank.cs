@@ -654,7 +654,7 @@ namespace IDManager.View.Bank.VS601
                 // Setting these controls fires their changed handlers, which write the same values
                 // back and request an upload.
                 _numEditCodeCnt.Value = opt.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var bank in opt.Banks)

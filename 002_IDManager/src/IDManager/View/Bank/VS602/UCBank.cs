@@ -647,7 +647,7 @@ namespace IDManager.View.Bank.VS602
                 // Setting Value raises ValueChanged, which writes the same count back into
                 // MultiCodeOpt and calls UploadBankHandler.
                 _numEditCodeCnt.Value = (decimal)bankOpt.MultiCodeOpt.CodeCnt;
-                _chkBoxEnableLess.Checked = (bool)bankOpt.MultiCodeOpt.BSupportLessCodes;
+                _chkBoxEnableLess.Checked = bankOpt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var bank in bankOpt.Banks)

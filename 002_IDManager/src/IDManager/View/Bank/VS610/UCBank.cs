@@ -630,7 +630,7 @@ namespace IDManager.View.Bank.VS610
                 // configuration and raises UploadBankHandler.
                 _numEditCodeCnt.Value = (int)baopt.MultiCodeOpt.CodeCnt;
                 _CodeCount = (int)_numEditCodeCnt.Value;
-                _chkBoxEnableLess.Checked = (bool)baopt.MultiCodeOpt.BSupportLessCodes;
+                _chkBoxEnableLess.Checked = baopt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             foreach (var bopt in baopt.Banks)
             {

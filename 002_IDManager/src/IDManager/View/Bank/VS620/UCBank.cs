@@ -684,7 +684,7 @@ namespace IDManager.View.Bank.VS620
                 // Setting these raises their change handlers, which write the same values back and
                 // invoke UploadBankHandler.
                 _numEditCodeCnt.Value = (int)bankOpt.MultiCodeOpt.CodeCnt;
-                _chkBoxEnableLess.Checked = (bool)bankOpt.MultiCodeOpt.BSupportLessCodes;
+                _chkBoxEnableLess.Checked = bankOpt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var bank in bankOpt.Banks)

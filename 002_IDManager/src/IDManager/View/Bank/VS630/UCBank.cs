@@ -666,7 +666,7 @@ namespace IDManager.View.Bank.VS630
             if (opt.MultiCodeOpt != null)
             {
                 _numEditCodeCnt.Value = (decimal)opt.MultiCodeOpt.CodeCnt;
-                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             // Rows are filled by advancing row in ItemIndex_E order, so every item must advance

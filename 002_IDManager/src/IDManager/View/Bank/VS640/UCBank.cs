@@ -652,11 +652,10 @@ namespace IDManager.View.Bank.VS640
             _isNoise = true;
             if (opt.MultiCodeOpt != null)
             {
-                // CodeCnt and BSupportLessCodes must hold values, because .Value on an empty
-                // nullable throws. Setting the box raises ValueChanged, which writes the count
-                // back and flags an upload.
+                // CodeCnt must hold a value, because .Value on an empty nullable throws. Setting
+                // the box raises ValueChanged, which writes the count back and flags an upload.
                 _numEditCodeCnt.Value = opt.MultiCodeOpt.CodeCnt.Value;
-                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.Value;
+                _chkBoxEnableLess.Checked = opt.MultiCodeOpt.BSupportLessCodes.GetValueOrDefault();
             }
             _CodeCount = (int)_numEditCodeCnt.Value;
             foreach (var channel in opt.Banks)
