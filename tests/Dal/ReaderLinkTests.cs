@@ -105,6 +105,48 @@ namespace IDManager.Tests.Dal
             Assert.Equal("RENAMED", Core.DeviceManager.CurrentConfig(_peer.Sn).GlobalCfg.DeviceName.ToStringUtf8());
         }
 
+        // A reader with no bank set up sends an empty bank list; it loads, and goes back.
+        [Fact]
+        public void AConfigWithNoBankLoadsAndIsSentBack()
+        {
+            _peer.Config.NormalConfigOpt.BankOpt.Banks.Clear();
+            Discover();
+            Reader reader = Core.ReaderOfSerialNum(_peer.Sn);
+            var loaded = new AutoResetEvent(false);
+            var saved = new AutoResetEvent(false);
+            reader.Events.LoadConfigSucc += (s, e) => loaded.Set();
+            reader.Events.RecieveSetConfigResponse += (s, e) => saved.Set();
+
+            Assert.True(Off(() => Core.Connect(DeviceConnections.ConnType_E.Ethernet, _peer.Sn, "")));
+            Assert.True(loaded.WaitOne(5000));
+            var changing = Core.DeviceManager.ChangingConfig(_peer.Sn);
+            changing.GlobalCfg.DeviceName = ByteString.CopyFromUtf8("RENAMED");
+            Core.ExecCommand(CommandBank.SaveConfig(changing.NormalCfg, changing.GlobalCfg));
+            Assert.True(saved.WaitOne(5000));
+            Assert.Equal("RENAMED", _peer.Config.GlobalOpt.DeviceName.ToStringUtf8());
+        }
+
+        // A found text reader has no device info: its save fails, and the file saved before stays.
+        [Fact]
+        public void SavingFailsWithoutDeviceInfoAndKeepsTheFileThere()
+        {
+            Discover();
+            string file = Path.Combine(Path.GetTempPath(), "idm-" + Guid.NewGuid().ToString("N") + ".idmcfg");
+            byte[] before = new Ixtelin.Reader.ConfigFileOpt { ProtocolVersion = 1, GlobalOpt = _peer.Config.GlobalOpt }.ToByteArray();
+            try
+            {
+                File.WriteAllBytes(file, before);
+                Core.DeviceSN = _peer.Mac;
+                Assert.True(Core.SaveConfig(3, file, out string msg));
+                Assert.Equal("保存文件失败", msg);
+                Assert.Equal(before, File.ReadAllBytes(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void TextReaderRepliesAreCutIntoLines()
         {
