@@ -54,6 +54,26 @@ namespace IDManager.Tests.Bank
             }
         }
 
+        // A minus sign typed first into the code count box, on the way to a number.
+        [Fact]
+        public void BankCodeCountTakesALoneMinusSign()
+        {
+            using (var standIn = new StandInTabs("VS640", 46))
+            using (var form = new Form())
+            {
+                var bank = new View.Bank.VS640.UCBank { Dock = DockStyle.Fill };
+                form.Controls.Add(bank);
+                bank.Initialize(standIn.Reader);
+                form.Show();
+                bank.OnLoadSucc();
+
+                var count = (TextBox)bank.Controls.Find("_numEditCodeCnt", true)[0];
+                int before = standIn.Reader.BankOpt().MultiCodeOpt.CodeCnt.Value;
+                count.Text = "-";
+                Assert.Equal(before, standIn.Reader.BankOpt().MultiCodeOpt.CodeCnt);
+            }
+        }
+
         [Fact]
         public void ZZExperimentKeyboardCombo()
         {
