@@ -659,6 +659,7 @@ namespace IDManager.View.Bank.VS110
                 if ((CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
                 {
                     dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                    e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
                     // The edit is committed before the bank is written, so the combo selection is
                     // final when it is read below.
                     dataGridViewBank.EndEdit();
