@@ -942,8 +942,10 @@ namespace IDManager.View.Bank.VS110
             Logger.Debug(_numEditCodeCnt.Text);
             // Convert.ToInt32 throws FormatException on empty text, so a cleared box is skipped
             // until a digit is typed.
-            if (_numEditCodeCnt.Text == "") return;
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            int cnt;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
+                || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum) return;
+            _numEditCodeCnt.Value = cnt;
         }
 
         private void _numEditCodeCnt_ValueChanged(object sender, EventArgs e)

@@ -772,11 +772,13 @@ namespace IDManager.View.Bank.VS630
         {
             Logger.Debug(_numEditCodeCnt.Text);
             // Empty text is skipped so that clearing the box does not throw in Convert.ToInt32.
-            if (_numEditCodeCnt.Text == "")
+            int cnt;
+            if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
+                || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum)
             {
                 return;
             }
-            _numEditCodeCnt.Value = Convert.ToInt32(_numEditCodeCnt.Text);
+            _numEditCodeCnt.Value = cnt;
         }
         #endregion
 
