@@ -437,7 +437,7 @@ namespace IDManager.View.Bank.VS110
             dataGridViewBank.CellEndEdit += new DataGridViewCellEventHandler(DataGridViewBank_CellEndEdit);
 
             //can update text cell
-            dataGridViewBank.CellValidating += (sender, e) => { UpdateTextCellValue(e.RowIndex, e.ColumnIndex); };
+            dataGridViewBank.CellValidating += (sender, e) => { if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode) UpdateTextCellValue(e.RowIndex, e.ColumnIndex); };
                 
 
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);

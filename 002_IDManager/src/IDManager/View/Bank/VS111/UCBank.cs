@@ -316,7 +316,8 @@ namespace IDManager.View.Bank.VS111
             // current cell value, so running it twice stores the same result.
             this.dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + this.dataGridViewBank.Rows.Count);
 

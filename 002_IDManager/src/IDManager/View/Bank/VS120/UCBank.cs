@@ -361,7 +361,8 @@ namespace IDManager.View.Bank.VS120
             dataGridViewBank.CellValidating += (sender, e) =>
             {
                 Logger.Debug("CellValidating");
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);
             dataGridViewBank.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;

@@ -363,7 +363,8 @@ namespace IDManager.View.Bank.VS600
             // CellEndEdit being reached first.
             dataGridViewBank.CellValidating += (sender, e) => 
             {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count);
             // Editing starts only on a keystroke or F2, so a plain click selects a cell without

@@ -303,7 +303,8 @@ namespace IDManager.View.Bank.VS610
             // Runs whenever the current cell is about to change, edited or not, so the pending
             // configuration is rewritten with that cell's current value.
             dataGridViewBank.CellValidating += (sender, e) => {
-                UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
+                    UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
             Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
             dataGridViewBank.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
