@@ -435,6 +435,7 @@ namespace IDManager.View.Bank.VS110
             // Text cells are pushed to the configuration both on validation and at end of edit.
             // Repeating the call writes the same values.
             dataGridViewBank.CellEndEdit += new DataGridViewCellEventHandler(DataGridViewBank_CellEndEdit);
+            dataGridViewBank.CellLeave += new DataGridViewCellEventHandler(DataGridViewBank_CellLeave);
 
             //can update text cell
             dataGridViewBank.CellValidating += (sender, e) => { if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode) UpdateTextCellValue(e.RowIndex, e.ColumnIndex); };

@@ -312,6 +312,7 @@ namespace IDManager.View.Bank.VS111
             this.dataGridViewBank.CellBeginEdit += new DataGridViewCellCancelEventHandler(DataGridViewBank_CellBeginEdit);
             this.dataGridViewBank.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(DataGridViewBank_EditingControlShowing);
             this.dataGridViewBank.CellEndEdit += new DataGridViewCellEventHandler(DataGridViewBank_CellEndEdit);
+            this.dataGridViewBank.CellLeave += new DataGridViewCellEventHandler(DataGridViewBank_CellLeave);
             // Validation and end of edit both call UpdateTextCellValue. Each call only assigns the
             // current cell value, so running it twice stores the same result.
             this.dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>

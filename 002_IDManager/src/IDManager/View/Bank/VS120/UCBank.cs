@@ -356,6 +356,7 @@ namespace IDManager.View.Bank.VS120
             dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             // Text and numeric cells are written to the config here and again in CellEndEdit.
             // Writing the same value twice leaves the config unchanged.
             dataGridViewBank.CellValidating += (sender, e) =>

@@ -354,6 +354,7 @@ namespace IDManager.View.Bank.VS200
             this.dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             this.dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             this.dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            this.dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             // Numeric and ROI values are written here and again in CellEndEdit. Both calls write
             // the same values.
             this.dataGridViewBank.CellValidating += (sender, e) =>

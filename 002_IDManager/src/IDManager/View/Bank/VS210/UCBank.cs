@@ -392,6 +392,7 @@ namespace IDManager.View.Bank.VS210
             ((DataGridView)dataGridViewBank).CellBeginEdit += DataGridViewBank_CellBeginEdit;
             ((DataGridView)dataGridViewBank).EditingControlShowing += DataGridViewBank_EditingControlShowing;
             ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
+            ((DataGridView)dataGridViewBank).CellLeave += DataGridViewBank_CellLeave;
             ((DataGridView)dataGridViewBank).CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
                 // This runs whenever a cell is about to lose focus, writing numeric values, and ROI

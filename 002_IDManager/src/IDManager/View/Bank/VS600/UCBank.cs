@@ -359,6 +359,7 @@ namespace IDManager.View.Bank.VS600
             dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             // Writing during validation stores a typed value even when editing ends without
             // CellEndEdit being reached first.
             dataGridViewBank.CellValidating += (sender, e) => 

@@ -320,6 +320,7 @@ namespace IDManager.View.Bank.VS601
             ((DataGridView)dataGridViewBank).CellBeginEdit += DataGridViewBank_CellBeginEdit;
             ((DataGridView)dataGridViewBank).EditingControlShowing += DataGridViewBank_EditingControlShowing;
             ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
+            ((DataGridView)dataGridViewBank).CellLeave += DataGridViewBank_CellLeave;
             ((DataGridView)dataGridViewBank).CellValidating += (s, e) =>
             {
                 if (e.RowIndex != (int)ItemIndex_E.ROI || ((DataGridView)dataGridViewBank).IsCurrentCellInEditMode)

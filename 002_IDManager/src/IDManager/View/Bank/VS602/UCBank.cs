@@ -326,6 +326,7 @@ namespace IDManager.View.Bank.VS602
             dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
             dataGridViewBank.CellValidating += (sender, e) =>
             {
                 if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)

@@ -300,6 +300,7 @@ namespace IDManager.View.Bank.VS610
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CausesValidation = false;
             dataGridViewBank.CellEndEdit += new DataGridViewCellEventHandler(DataGridViewBank_CellEndEdit);
+            dataGridViewBank.CellLeave += new DataGridViewCellEventHandler(DataGridViewBank_CellLeave);
             // Runs whenever the current cell is about to change, edited or not, so the pending
             // configuration is rewritten with that cell's current value.
             dataGridViewBank.CellValidating += (sender, e) => {

@@ -334,6 +334,7 @@ namespace IDManager.View.Bank.VS640
             dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
             dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
             dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
 
             // Validation also writes numeric and ROI values, so an edit reaches the configuration
             // even when CellEndEdit is not the path taken.
