@@ -657,7 +657,8 @@ namespace IDManager.View.Bank.VS110
             {
                 // The cast requires Tag to hold a CellStatus_E. Any other non-null Tag on a grid
                 // cell would throw InvalidCastException here.
-                if ((CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+                if ((CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                    && !(_currentComboBox != null && _currentComboBox.DroppedDown))
                 {
                     dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                     e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);

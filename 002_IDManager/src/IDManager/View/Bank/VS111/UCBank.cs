@@ -501,7 +501,8 @@ namespace IDManager.View.Bank.VS111
         private void DataGridViewBank_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null
-                && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+                && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);

@@ -510,7 +510,8 @@ namespace IDManager.View.Bank.VS120
         {
             // Combo edits are written only when CellBeginEdit marked the current cell. Any other
             // leave returns without touching the config.
-            if (dataGridViewBank.CurrentCell == null || dataGridViewBank.CurrentCell.Tag == null || (CellStatus_E)dataGridViewBank.CurrentCell.Tag != CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell == null || dataGridViewBank.CurrentCell.Tag == null || (CellStatus_E)dataGridViewBank.CurrentCell.Tag != CellStatus_E.BeginEdit
+                || (_currentComboBox != null && _currentComboBox.DroppedDown))
                 return;
             // The tag is reset before EndEdit, so an event raised during EndEdit that reaches this
             // handler returns at the check above instead of writing twice.

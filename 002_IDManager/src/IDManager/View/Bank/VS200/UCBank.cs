@@ -550,7 +550,8 @@ namespace IDManager.View.Bank.VS200
         private void DataGridViewBank_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null &&
-                (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+                (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit &&
+                !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 // The tag is reset before EndEdit. Later mouse-leave calls on this cell then do
                 // nothing until CellBeginEdit marks it again.

@@ -565,7 +565,7 @@ namespace IDManager.View.Bank.VS210
             // must not be applied again on a later leave.
             if (((DataGridView)dataGridViewBank).CurrentCell != null && ((DataGridView)dataGridViewBank).CurrentCell.Tag != null &&
                 (CellStatus_E)((DataGridView)dataGridViewBank).CurrentCell.Tag == CellStatus_E.BeginEdit
-                )
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 //cell leave时，格式状态idle
                 ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.Idle;

@@ -553,7 +553,8 @@ namespace IDManager.View.Bank.VS600
         {
             // Combo edits are only written here when CellBeginEdit has tagged the cell. The tag is
             // reset first so a second leave does not write again.
-            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 // EndEdit finishes the edit before _currentComboBox.SelectedIndex is read below.

@@ -514,7 +514,8 @@ namespace IDManager.View.Bank.VS602
             // The Tag is set to BeginEdit in DataGridViewBank_CellBeginEdit and reset before
             // EndEdit. A second call for the same edit then finds Idle and writes nothing.
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null &&
-                (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+                (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit &&
+                !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);

@@ -492,7 +492,8 @@ namespace IDManager.View.Bank.VS610
         {
             // The tag is set to BeginEdit in CellBeginEdit and reset here before EndEdit, so combo
             // values are written once per edit. A cell that was never edited is skipped.
-            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);

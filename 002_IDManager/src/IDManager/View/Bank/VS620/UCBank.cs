@@ -552,7 +552,8 @@ namespace IDManager.View.Bank.VS620
         {
             // The Tag is null on cells that were never edited. Only a cell marked BeginEdit is
             // written back, and it is reset to Idle first so the write happens once.
-            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 dataGridViewBank.EndEdit();

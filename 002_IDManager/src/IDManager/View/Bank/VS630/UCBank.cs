@@ -523,7 +523,8 @@ namespace IDManager.View.Bank.VS630
             // Acts only between CellBeginEdit, which tags the current cell BeginEdit, and the
             // first mouse-leave after it. The tag is cleared before EndEdit so the combo value is
             // written once per edit.
-            if (dataGridViewBank.CurrentCell == null || dataGridViewBank.CurrentCell.Tag == null || (CellStatus_E)dataGridViewBank.CurrentCell.Tag != CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell == null || dataGridViewBank.CurrentCell.Tag == null || (CellStatus_E)dataGridViewBank.CurrentCell.Tag != CellStatus_E.BeginEdit
+                || (_currentComboBox != null && _currentComboBox.DroppedDown))
                 return;
             dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
             e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);

@@ -518,7 +518,8 @@ namespace IDManager.View.Bank.VS640
         {
             // Combo selections are written only if CellBeginEdit tagged the cell. The tag is reset
             // before EndEdit, so the write happens once per edit.
-            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit)
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
+                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
                 int curCol = dataGridViewBank.CurrentCell.ColumnIndex;
