@@ -74,8 +74,9 @@ namespace IDManager.Tests.Bank
             }
         }
 
+        // A combo picked by keyboard alone (F2, then an arrow key), then Tab to the next cell.
         [Fact]
-        public void ZZExperimentKeyboardCombo()
+        public void BankComboPickedByKeyboardReachesTheStandInAfterSend()
         {
             using (var standIn = new StandInTabs("VS620", 47))
             using (var form = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, Size = new Size(640, 480) })
@@ -85,22 +86,21 @@ namespace IDManager.Tests.Bank
                 bank.Initialize(standIn.Reader);
                 form.Show();
                 bank.OnLoadSucc();
+
                 var grid = (DataGridView)bank.Controls.Find("dataGridViewBank", true)[0];
-                var log = "/tmp/h3dbg.txt";
-                System.IO.File.AppendAllText(log, "enable before " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + "\n");
+                const int enableRow = 0, bank1 = 2;
+                bool enabled = standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable.Value;
                 grid.Focus();
-                grid.CurrentCell = grid[2, 0];
-                Pump();
+                grid.CurrentCell = grid[bank1, enableRow];
                 grid.BeginEdit(true);
                 Pump();
-                var cb = (ComboBox)grid.EditingControl;
-                System.IO.File.AppendAllText(log, "sel " + cb.SelectedIndex + " dd " + cb.DroppedDown + "\n");
-                cb.SelectedIndex = 1 - cb.SelectedIndex;
+                var combo = (ComboBox)grid.EditingControl;
+                combo.SelectedIndex = enabled ? 0 : 1;
                 Pump();
-                System.IO.File.AppendAllText(log, "after pick " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + " tag " + grid[2,0].Tag + "\n");
-                grid.CurrentCell = grid[2, 2];
+                grid.CurrentCell = grid[bank1 + 1, enableRow];
                 Pump();
-                System.IO.File.AppendAllText(log, "after move " + standIn.Reader.BankOpt().Banks[0].CommonOpt.Enable + " bank2 " + standIn.Reader.BankOpt().Banks[1].CommonOpt.Enable + " editing " + grid.IsCurrentCellInEditMode + "\n");
+
+                Assert.Equal(!enabled, standIn.SendAndReload().NormalCfg.BankOpt.Banks[0].CommonOpt.Enable);
             }
         }
 
