@@ -127,7 +127,7 @@ namespace IDManager.View.Ethernet.VS110
 			this._ctlEtherSubnet.ReadOnly = false;
 			this._ctlEtherSubnet.Size = new System.Drawing.Size(168, 26);
 			this._ctlEtherSubnet.TabIndex = 2;
-			this._ctlEtherSubnet.ValueChanged += new System.EventHandler(this._etherGateway_ValueChanged);
+			this._ctlEtherSubnet.ValueChanged += new System.EventHandler(this._ctlEtherSubnet_ValueChanged);
 			this._ctlEtherSubnet.IPAddressValidating += new System.EventHandler<System.ComponentModel.CancelEventArgs>(this._ctlEtherGateway_IPAddressValidating);
 			// 
 			// UCEthernet

@@ -146,6 +146,7 @@ namespace IDManager.View.Ethernet.VS111
 		{
 			var opt = EthernetOpt();
 			if (null != opt) opt.Submask = _ctlEtherSubnet.IPAddress.ToString();
+			OnValueChanged();
 		}
 
 		private void _ctlEtherSubnet_Validating(object sender, CancelEventArgs e)
