@@ -151,6 +151,8 @@ namespace IDManager.View.Ethernet.VS600
             var ethernetOpt = EthernetOpt();
             if (ethernetOpt != null)
                 ethernetOpt.Submask = _ctlEtherSubnet.IPAddress.ToString();
+
+            OnValueChanged();
         }
 
         private void _ctlEtherSubnet_Validating(object sender, CancelEventArgs e)
