@@ -183,6 +183,7 @@ namespace IDManager.View.Ethernet.VS110
 		{
 			UploadEthernetHandler?.Invoke(true);
 			var opt = GlobalOpt();
+			if (null == opt || null == opt.EthernetOpt) return;
 			// Defaults are written only when no client options exist, and the server options are
 			// replaced in the same step.
 			if (opt.EthernetOpt.EthernetClientOpt == null)

@@ -287,9 +287,9 @@ namespace IDManager.View.Ethernet.VS120
             // This fires before the dialog opens, whatever the dialog result turns out to be.
             UploadEthernetHandler?.Invoke(true);
             var data = GlobalOpt();
-            // GlobalOpt() and its EthernetOpt must be non-null here. Defaults are seeded only when
-            // no client options exist yet, so existing client settings are kept, and the server
-            // options are replaced only in that same case.
+            if (data == null || data.EthernetOpt == null) return;
+            // Defaults are seeded only when no client options exist yet, so existing client
+            // settings are kept, and the server options are replaced only in that same case.
             if (data.EthernetOpt.EthernetClientOpt == null)
             {
                 data.EthernetOpt.EthernetClientOpt = new Ixtelin.Reader.Net.EthernetClientOpt();

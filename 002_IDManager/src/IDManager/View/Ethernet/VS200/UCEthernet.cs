@@ -180,8 +180,10 @@ namespace IDManager.View.Ethernet.VS200
             UploadEthernetHandler?.Invoke(true);
 
             var dataOld = GlobalOpt();
+            if (dataOld == null || dataOld.EthernetOpt == null)
+                return;
             // Client and server defaults are seeded together, and only when no client settings
-            // exist. GlobalOpt() and its EthernetOpt must be non-null.
+            // exist.
             if (dataOld.EthernetOpt.EthernetClientOpt == null)
             {
                 dataOld.EthernetOpt.EthernetClientOpt = new EthernetClientOpt

@@ -191,8 +191,9 @@ namespace IDManager.View.Ethernet.VS601
 
         private void btnWizard_Click(object sender, EventArgs e)
         {
-            // gl and gl.EthernetOpt are used without a check, so settings must already be loaded.
             var gl = GlobalOpt();
+            if (gl == null || gl.EthernetOpt == null)
+                return;
 
             // Defaults are filled only when no client settings exist: one enabled client, one
             // disabled client, and a server on port 10003 that replaces any existing server

@@ -180,6 +180,8 @@ namespace IDManager.View.Ethernet.VS630
         {
             //打开向导窗体
             var globalOpt = GlobalOpt();
+            if (globalOpt == null || globalOpt.EthernetOpt == null)
+                return;
 
             // 兼容wizerd代码对modbus设备扩展的处理
             if (globalOpt.EthernetOpt.EthernetClientOpt == null)

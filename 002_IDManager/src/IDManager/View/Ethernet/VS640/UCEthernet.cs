@@ -178,8 +178,9 @@ namespace IDManager.View.Ethernet.VS640
         private void btnWizard_Click(object sender, EventArgs e)
         {
             var dataOld = GlobalOpt();
-            // Defaults for both links are seeded only when no client settings exist. GlobalOpt()
-            // and its EthernetOpt must be non-null.
+            if (dataOld == null || dataOld.EthernetOpt == null)
+                return;
+            // Defaults for both links are seeded only when no client settings exist.
             if (dataOld.EthernetOpt.EthernetClientOpt == null)
             {
                 dataOld.EthernetOpt.EthernetClientOpt = new EthernetClientOpt
