@@ -246,6 +246,7 @@ namespace IDManager.View.IO
                 _outFunctionView1.OutputFunc = (uint)_OutputChannel1.Funcs.Value;
                 _outFunctionView2.OutputFunc = (uint)_OutputChannel2.Funcs.Value;
                 _outFunctionView3.OutputFunc = (uint)_OutputChannel3.Funcs.Value;
+                if (_OutputChannel3.EnableExtLight != null) _outFunctionView3.ExLight = _OutputChannel3.EnableExtLight.Value;
 
 
                 // A null busy flag leaves both radio buttons as they were.
