@@ -204,6 +204,39 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void PictureViewerFillsItsSixteenSlotsFromALongerListAndIsReadyAgain()
+        {
+            var reader = NewReader();
+            var list = new GetFileListResp();
+            for (int i = 1; i <= 17; i++)
+                list.Files.Add(ImageFile(i.ToString("000") + "_S_03.bmp", Bmp()).FileInfo);
+            var context = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                using (var form = new PictureViewerForm(reader))
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
+                    form.Show();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new TestThreadContext());
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(form, "_bgWorkerReader");
+                    // The list is answered until a picture is asked for, then each picture asked for.
+                    bool listed = false;
+                    Assert.True(Pump(() => listed && !worker.IsBusy, () =>
+                    {
+                        string asked = Field<string>(form, "_CurrentFileName");
+                        if (!string.IsNullOrEmpty(asked)) { listed = true; reader.Events.HandleReceiveFile(this, ImageFile(asked, Bmp())); }
+                        else if (!listed) reader.Events.HandleGetFileListResponse(this, list);
+                    }, 20000), "the update did not end");
+                    Assert.True(Pump(() => Field<Button>(form, "_btnRefresh").Enabled), "the update left its buttons off");
+                    Assert.True(Field<Button>(form, "_buttonCapture").Enabled);
+                    Assert.NotNull(Field<PictureBox>(form, "_pictureBoxLatest16").Image);
+                    form.Close();
+                }
+            }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
+        [Fact]
         public void PictureViewerComparesATakenPictureAndSavesItToAFile()
         {
             var reader = NewReader();
