@@ -142,6 +142,32 @@ namespace IDManager.Tests.Panels
             Assert.Equal(Ixtelin.Reader.Net.Fbus.FieldbusOpt.Types.FieldbusType_E.FbusModbus, global.EthernetOpt.FieldbusOpt.FieldbusType);
         }
 
+        [Fact]
+        public void EthernetTabVS120_KeepsAnEditedSubnetMask()
+        {
+            var reader = NewReader(DeviceType_E.DtypeVs120);
+            var tab = new View.Ethernet.VS120.UCEthernet();
+            tab.Initialize(reader);
+            tab.OnLoadSucc();
+            Find<Control>(tab, "_ctlEtherSubnet").Controls.OfType<TextBox>().Last().Text = "0";
+            Assert.Equal("127.0.0.0", reader.GlobalOpt().EthernetOpt.LocalNwkOpt.Submask);
+            Assert.Equal("127.0.0.1", reader.GlobalOpt().EthernetOpt.LocalNwkOpt.Gateway);
+        }
+
+        [Fact]
+        public void IOTab_ShowsTheStoredExternalLightOfOut3()
+        {
+            var reader = NewReader(DeviceType_E.DtypeVs600, (n, g) =>
+            {
+                n.OutputOpt.OutputOpt.Channels[2].Funcs = 0;
+                n.OutputOpt.OutputOpt.Channels[2].EnableExtLight = true;
+            });
+            var tab = new View.IO.UCIOSetting();
+            tab.Initialize(reader);
+            tab.OnLoadSucc();
+            Assert.True(Find<CheckBox>(Find<Control>(tab, "_outFunctionView3"), "_checkBoxExtLight").Checked);
+        }
+
         // The Reading tab of a connected reader, shown in a window so its buttons can be pressed.
         static UCReadingBase OpenReading(UCReadingBase panel, Reader reader, Form host)
         {
