@@ -521,6 +521,7 @@ namespace IDManager.View.PicCode
                         // Cleared before sending, so the wait loop for the next file holds until
                         // this image's result arrives.
                         _isFinish = false;
+                        _imgRevResponse.Reset();
                         bool issuccess = CoreUIManager.Instance.SendImageTO(file);
                         _Index++;
                         Logger.Debug("cnt/count" + (++cnt).ToString() + "/" + readableFiles.Count.ToString());
