@@ -176,6 +176,7 @@ namespace IDManager.View.PicCode
         {
             if (zDataGridView1.CurrentRow == null)
                 return;
+            _IsFolder = false;
             string name = zDataGridView1.CurrentRow.Cells["Name"].Value.ToString();
             string fullPath = txtFilePath.Text + "\\" + name;
             if (!File.Exists(fullPath))
@@ -440,6 +441,12 @@ namespace IDManager.View.PicCode
         //发送带ROI的图片
         private void _btnSendRoi_Click(object sender, EventArgs e)
         {
+            if (FileName == null)
+            {
+                MessageBox.Show("图片不存在");
+                return;
+            }
+            _IsFolder = false;
             string fileName = Path.GetFileName(FileName);
             // This sends the image from the last double-click together with the current regions.
             bool r = CoreUIManager.Instance.SendImageTO(FileName, rois);
