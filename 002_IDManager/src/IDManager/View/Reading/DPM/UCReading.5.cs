@@ -255,9 +255,9 @@ namespace IDManager.View.Reading.DPM
                     case "_radSerial":
                         {
                             // The serial panel's visibility follows this radio on both check and
-                            // uncheck, because this case has no early return.
+                            // uncheck, because this case returns only after updating the panel.
                             panel9.Visible = _radSerial.Checked;
-                            break;
+                            return;
                         }
                     default:
                         break;
