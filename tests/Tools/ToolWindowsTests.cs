@@ -350,6 +350,44 @@ namespace IDManager.Tests.Tools
         }
 
         [Fact]
+        public void PicCodeSendsThePictureSelectedInTheChosenFolder()
+        {
+            var reader = NewReader();
+            string dir = Path.Combine(Path.GetTempPath(), "idm-pic-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "img1.bmp"), Bmp());
+            // A warning box (the picture not found, or not sent to an unlinked reader) is closed.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => !(f is FrmPIC) && f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+            try
+            {
+                using (var form = new FrmPIC(reader))
+                {
+                    form.Show();
+                    Field<TextBox>(form, "txtFilePath").Text = dir;
+                    var list = Field<DataGridView>(form, "zDataGridView1");
+                    list.Rows.Add(1, "img1.bmp");
+                    list.CurrentCell = list.Rows[0].Cells[1];
+                    Field<Button>(form, "btnSend").PerformClick();
+                    var history = Field<DataGridView>(form, "_datagridCmdHistory");
+                    Assert.Equal(1, history.Rows.Count);
+                    Assert.Equal("img1.bmp", history.Rows[0].Cells[1].Value);
+                    Assert.Equal(dir, Field<TextBox>(form, "txtFilePath").Text);
+                    form.Close();
+                    // The unlinked reader never answers; the next transfer waits for this one to give up.
+                    var transfer = Field<object>(Field<ConnectionManager>(CoreUIManager.Instance, "_ConnectionManager"), "_FileTransfer");
+                    Assert.True(Start.ReaderJobsTests.Until(() => Field<int>(transfer, "_busy") == 0));
+                }
+            }
+            finally
+            {
+                closer.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void ToolWindowsKeepTheirButtonsInsideTheWindow()
         {
             // Anchored controls keep their distances to the window size they were added at.
