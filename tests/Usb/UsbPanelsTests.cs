@@ -221,6 +221,44 @@ namespace IDManager.Tests.Usb
         }
 
         [Fact]
+        public void Vs300SerialRadioKeepsTheUsbModeAndLink()
+        {
+            FrmUSB dlg = RegisterHandheld("VS300", out int port);
+            using (var form = new Form())
+            {
+                var panel = new View.Reading.VS300.UCReading(dlg.UsbType);
+                panel.Initialize(null);
+                form.Controls.Add(panel);
+                // A mode-switch question, should one come, is confirmed.
+                int asked = 0;
+                var confirm = new System.Windows.Forms.Timer { Interval = 200 };
+                confirm.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList().ForEach(f =>
+                {
+                    asked++;
+                    f.DialogResult = DialogResult.OK;
+                });
+                try
+                {
+                    form.Show();
+                    Assert.True(Until(() => (bool)panel.GetType().GetField("isAdd", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel)), "finished");
+                    confirm.Start();
+                    Find<RadioButton>(panel, "_radSerial").Checked = true;
+                    Until(() => false, 600);
+                    Assert.Equal(0, asked);
+                    Assert.Equal("881001124", AskHid(port, "881001?."));
+                    Assert.True(Core.WriteHidData(CommandBank.HidVersion()), "still linked");
+                }
+                finally
+                {
+                    confirm.Dispose();
+                    DisconnectHandheld(dlg.MyHid.serial);
+                    View.Reading.VS300.UCReading._ChangedParam.Clear();
+                    dlg.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void DpmRegistersOverUsbAndSetsItsRedLightExposure()
         {
             FrmUSB dlg = RegisterHandheld("DPM", out int port);
