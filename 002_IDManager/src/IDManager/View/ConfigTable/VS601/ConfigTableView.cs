@@ -809,6 +809,9 @@ namespace IDManager.View.ConfigTable.VS601
                 case ConfigItem_E.RS232_DataBits:
                     _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(comboBox.SelectedIndex + 1);
                     break;
+                case ConfigItem_E.RS232_StopBits:
+                    _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(comboBox.SelectedIndex + 1);
+                    break;
                 case ConfigItem_E.RS232_Enable:
                     _SerialPortOpt.IsEnable = comboBox.SelectedIndex == 1;
                     break;
