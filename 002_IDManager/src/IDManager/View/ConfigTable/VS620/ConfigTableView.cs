@@ -821,6 +821,9 @@ namespace IDManager.View.ConfigTable.VS620
                     case ConfigItem_E.RS232_DataBits:
                         _SerialPortOpt.DataBits = (Ixtelin.Reader.Serial.DataBits_E)(combo.SelectedIndex + 1);
                         break;
+                    case ConfigItem_E.RS232_StopBits:
+                        _SerialPortOpt.StopBits = (Ixtelin.Reader.Serial.StopBits_E)(combo.SelectedIndex + 1);
+                        break;
                     case ConfigItem_E.RS232_Enable:
                         _SerialPortOpt.IsEnable = (combo.SelectedIndex==1);
                         break;
