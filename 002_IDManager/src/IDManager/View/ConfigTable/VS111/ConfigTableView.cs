@@ -1528,17 +1528,15 @@ namespace IDManager.View.ConfigTable.VS111
                 groupSubItem = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 groupItem.SubItems.Add(groupSubItem);
                 groupSubItem.SubItems = new List<ConfigItem>();
-                // The client group reuses the server item IDs for its mode and port rows. Those
-                // rows therefore load from and write to the server options. This list is replaced
-                // two lines below when TCP settings become the group's only child.
-                groupSubItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
+                // The port row reuses the server item ID. The list is rebuilt two lines below
+                // with only the mode row and the TCP settings.
+                groupSubItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
                 groupSubItem.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 var subGrpSub = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
 
-                // Assigning a new list drops the two rows added just above, so the client group
-                // shows only its TCP and UDP subgroups.
-                groupSubItem.SubItems = new List<ConfigItem>() { subGrpSub };
+                // Assigning a new list keeps the mode row and drops the port row added above.
+                groupSubItem.SubItems = new List<ConfigItem>() { groupSubItem.SubItems[0], subGrpSub };
                 subGrpSub.SubItems = new List<ConfigItem>();
                 subGrpSub.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 subGrpSub.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1726,11 +1724,11 @@ namespace IDManager.View.ConfigTable.VS111
                 groupSubItem = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 groupItem.SubItems.Add(groupSubItem);
                 groupSubItem.SubItems = new List<ConfigItem>();
-                groupSubItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
+                groupSubItem.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
                 groupSubItem.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 var subGrpSub = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                groupSubItem.SubItems = new List<ConfigItem>() { subGrpSub };
+                groupSubItem.SubItems = new List<ConfigItem>() { groupSubItem.SubItems[0], subGrpSub };
                 subGrpSub.SubItems = new List<ConfigItem>();
                 subGrpSub.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 subGrpSub.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
