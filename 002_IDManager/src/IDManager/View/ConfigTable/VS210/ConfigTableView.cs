@@ -1202,15 +1202,13 @@ namespace IDManager.View.ConfigTable.VS210
                 var nwkClient = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 nwk.SubItems.Add(nwkClient);
                 nwkClient.SubItems = new List<ConfigItem>();
-                // This client mode row is replaced by the assignment a few lines below and never
-                // reaches the grid.
-                nwkClient.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
+                nwkClient.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
                 nwkClient.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 var TCP = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                // This assignment replaces the list filled above, so the client group shows only
-                // the TCP and UDP subgroups.
-                nwkClient.SubItems = new List<ConfigItem>() { TCP };
+                // This assignment keeps the mode row and drops the port row, whose id is the
+                // server's.
+                nwkClient.SubItems = new List<ConfigItem>() { nwkClient.SubItems[0], TCP };
                 TCP.SubItems = new List<ConfigItem>();
                 TCP.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 TCP.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1392,11 +1390,11 @@ namespace IDManager.View.ConfigTable.VS210
                 var nwkClient = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 nwk.SubItems.Add(nwkClient);
                 nwkClient.SubItems = new List<ConfigItem>();
-                nwkClient.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
+                nwkClient.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
                 nwkClient.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 var TCP = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                nwkClient.SubItems = new List<ConfigItem>() { TCP };
+                nwkClient.SubItems = new List<ConfigItem>() { nwkClient.SubItems[0], TCP };
                 TCP.SubItems = new List<ConfigItem>();
                 TCP.SubItems.Add(ConfigItemHelper.CreateIPCtrl(
                     ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
