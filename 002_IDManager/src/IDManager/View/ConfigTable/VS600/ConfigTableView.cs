@@ -1077,12 +1077,12 @@ namespace IDManager.View.ConfigTable.VS600 {
                 item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 item1.SubItems.Add(item2);
                 item2.SubItems = new List<ConfigItem>();
-                // This client group reuses the server mode and port item types.
-                item2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
+                // The port row reuses the server port item type and is dropped below.
+                item2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
 
                 item3 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                item2.SubItems = new List<ConfigItem>() { item3 };
+                item2.SubItems = new List<ConfigItem>() { item2.SubItems[0], item3 };
                 item3.SubItems = new List<ConfigItem>();
                 item3.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 item3.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1235,11 +1235,11 @@ namespace IDManager.View.ConfigTable.VS600 {
                 item2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 item1.SubItems.Add(item2);
                 item2.SubItems = new List<ConfigItem>();
-                item2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
+                item2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
                 item2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
 
                 item3 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                item2.SubItems = new List<ConfigItem>() { item3 };
+                item2.SubItems = new List<ConfigItem>() { item2.SubItems[0], item3 };
                 item3.SubItems = new List<ConfigItem>();
                 item3.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 item3.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
