@@ -1429,14 +1429,13 @@ namespace IDManager.View.ConfigTable.VS610
                         var sub2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                         item.SubItems.Add(sub2);
                         sub2.SubItems = new List<ConfigItem>();
-                        sub2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
+                        sub2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }));
                         sub2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
                         {
                             var subSub0 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                            // This line replaces the list built just above, so the client rows
-                            // added before it are not in the tree. Only the TCP and UDP groups
-                            // remain under the client group.
-                            sub2.SubItems = new List<ConfigItem>() { subSub0 };
+                            // This line keeps the mode row and drops the port row added above,
+                            // whose id is the server's.
+                            sub2.SubItems = new List<ConfigItem>() { sub2.SubItems[0], subSub0 };
                             subSub0.SubItems = new List<ConfigItem>();
                             subSub0.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                             subSub0.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1656,14 +1655,13 @@ namespace IDManager.View.ConfigTable.VS610
                         var sub2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                         item.SubItems.Add(sub2);
                         sub2.SubItems = new List<ConfigItem>();
-                        sub2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
+                        sub2.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }));
                         sub2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
                         {
                             var subSub0 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                            // This line replaces the list built just above, so the client rows
-                            // added before it are not in the tree. Only the TCP and UDP groups
-                            // remain under the client group.
-                            sub2.SubItems = new List<ConfigItem>() { subSub0 };
+                            // This line keeps the mode row and drops the port row added above,
+                            // whose id is the server's.
+                            sub2.SubItems = new List<ConfigItem>() { sub2.SubItems[0], subSub0 };
                             subSub0.SubItems = new List<ConfigItem>();
                             subSub0.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                             subSub0.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
