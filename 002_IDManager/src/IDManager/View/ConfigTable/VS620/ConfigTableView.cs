@@ -1162,12 +1162,12 @@ namespace IDManager.View.ConfigTable.VS620
                 Group1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 RootGroup.SubItems.Add(Group1); // 几层分组
                 Group1.SubItems = new List<ConfigItem>( );
-                // The client "Communication method" and "Port" rows use the server item ids. The
-                // next line replaces this SubItems list, so these two rows never appear.
-                Group1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" },0));
+                // The client "Port" row uses the server item id. The next line replaces this
+                // SubItems list, keeping only the "Communication method" row.
+                Group1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" },0));
                 Group1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort,"Port"));
                 Group2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                Group1.SubItems = new List<ConfigItem>( ) { Group2 }; // 几层分组
+                Group1.SubItems = new List<ConfigItem>( ) { Group1.SubItems[0], Group2 }; // 几层分组
                 Group2.SubItems = new List<ConfigItem>( );
                 Group2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 Group2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1335,10 +1335,10 @@ namespace IDManager.View.ConfigTable.VS620
                 Group1 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                 RootGroup.SubItems.Add(Group1); // 几层分组
                 Group1.SubItems = new List<ConfigItem>( );
-                Group1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
+                Group1.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
                 Group1.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
                 Group2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                Group1.SubItems = new List<ConfigItem>( ) { Group2 }; // 几层分组
+                Group1.SubItems = new List<ConfigItem>( ) { Group1.SubItems[0], Group2 }; // 几层分组
                 Group2.SubItems = new List<ConfigItem>( );
                 Group2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                 Group2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
