@@ -1147,11 +1147,11 @@ namespace IDManager.View.ConfigTable.VS630
                 subOpt = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "Ethernet data(client)");
                 grpNwk.SubItems.Add(subOpt);
                 subOpt.SubItems = new List<ConfigItem>();
-                subOpt.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
+                subOpt.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "Communication method", new string[] { "Not used", "TCP", "UDP" }, 0));
                 subOpt.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "Port"));
                 // TCP Client settings
                 subOpt2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP settings");
-                subOpt.SubItems = new List<ConfigItem>() { subOpt2 };
+                subOpt.SubItems = new List<ConfigItem>() { subOpt.SubItems[0], subOpt2 };
                 subOpt2.SubItems = new List<ConfigItem>();
                 subOpt2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP address（Connection1）"));
                 subOpt2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "Port（Connection1）"));
@@ -1361,11 +1361,11 @@ namespace IDManager.View.ConfigTable.VS630
                     subOpt = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Client, "数据Client");
                     grpNwk.SubItems.Add(subOpt);
                     subOpt.SubItems = new List<ConfigItem>();
-                    subOpt.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkSvr_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
+                    subOpt.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.NwkClient_Mode, "通信方式", new string[] { "禁用", "TCP", "UDP" }, 0));
                     subOpt.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkSvr_TCPPort, "TCP端口号"));
                     // TCP Client settings
                     subOpt2 = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP3_TCP, "TCP设置");
-                    subOpt.SubItems = new List<ConfigItem>() { subOpt2 };
+                    subOpt.SubItems = new List<ConfigItem>() { subOpt.SubItems[0], subOpt2 };
                     subOpt2.SubItems = new List<ConfigItem>();
                     subOpt2.SubItems.Add(ConfigItemHelper.CreateIPCtrl(ConfigItem_E.NwkClient_TCPIP1, "IP地址（连接1）"));
                     subOpt2.SubItems.Add(ConfigItemHelper.CreatePortCtrl(ConfigItem_E.NwkClient_TCPPort1, "端口号（连接1）"));
