@@ -1238,8 +1238,8 @@ namespace IDManager.View.ConfigTable.VS210
                 format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Suffix, "Suffix", 0, 64));
                 // Each separator is limited to one byte, and the prefix and suffix to 64 bytes.
                 // These limits are passed on to the hex dialog.
-                format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Partition mark", 0, 1));
-                format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Inter-delimiter", 0, 1));
+                format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_Separator, "Partition mark", 0, 1));
+                format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(ConfigItem_E.Data_InnerSeparator, "Inter-delimiter", 0, 1));
                 format.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendLen, "Append Data Size"));
                 format.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Data_AppendChecksum, "Append Checksum"));
 
@@ -1434,9 +1434,9 @@ namespace IDManager.View.ConfigTable.VS210
                 format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(
                     ConfigItem_E.Data_Suffix, "报尾", 0, 64));
                 format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(
-                    ConfigItem_E.Data_InnerSeparator, "分隔符", 0, 1));
+                    ConfigItem_E.Data_Separator, "分隔符", 0, 1));
                 format.SubItems.Add(ConfigItemHelper.CreateHexCtrl(
-                    ConfigItem_E.Data_Separator, "内部分隔符", 0, 1));
+                    ConfigItem_E.Data_InnerSeparator, "内部分隔符", 0, 1));
                 format.SubItems.Add(ConfigItemHelper.EnableDisable(
                     ConfigItem_E.Data_AppendLen, "附加数据长度"));
                 format.SubItems.Add(ConfigItemHelper.EnableDisable(
