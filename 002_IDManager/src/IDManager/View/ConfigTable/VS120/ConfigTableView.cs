@@ -51,15 +51,14 @@ namespace IDManager.View.ConfigTable.VS120
             // next line with a null reference.
             System.Diagnostics.Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
-            // The Ethernet branch is read with null-conditional access here, but the FTP and
-            // grouping lines below dereference EthernetOpt directly. Those lines still need a
-            // non-null EthernetOpt.
+            // The Ethernet branch is read with null-conditional access, so a missing one leaves
+            // these fields null.
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
 
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
 
             // settings
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
