@@ -48,8 +48,8 @@ namespace IDManager.View.ConfigTable.VS200
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
 
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
