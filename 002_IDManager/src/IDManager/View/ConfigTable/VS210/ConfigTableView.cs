@@ -51,8 +51,8 @@ namespace IDManager.View.ConfigTable.VS210
             this._TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             this._EthernetClient = this._GlobalOpt.EthernetOpt?.EthernetClientOpt;
             this._FieldbusOpt = this._GlobalOpt.EthernetOpt?.FieldbusOpt;
-            this._FtpOutputOpt = this._GlobalOpt.EthernetOpt.FtpOutputOpt;
-            this._GroupingOpt = this._GlobalOpt.EthernetOpt.GroupingOpt;
+            this._FtpOutputOpt = this._GlobalOpt.EthernetOpt?.FtpOutputOpt;
+            this._GroupingOpt = this._GlobalOpt.EthernetOpt?.GroupingOpt;
             this._MiscOpt = this._ReaderHolder.Reader.NormalConfig().MiscOpt;
             this._ImageSavingOpt = this._ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
             this._DataFormatOpt = this._ReaderHolder.Reader?.NormalConfig()?.FormatOpt?.DataFormat;
