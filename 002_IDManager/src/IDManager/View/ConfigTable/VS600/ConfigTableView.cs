@@ -24,7 +24,7 @@ namespace IDManager.View.ConfigTable.VS600 {
             _GlobalOpt = _ReaderHolder.GlobalOpt();
             Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
             // The verify, image-saving and data-format options are read with null-conditional
             // access, so a reader without these sections leaves the field null instead of
             // throwing.
@@ -32,7 +32,7 @@ namespace IDManager.View.ConfigTable.VS600 {
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
             _DataFormatOpt = _ReaderHolder.Reader?.NormalConfig()?.FormatOpt?.DataFormat;
