@@ -159,12 +159,12 @@ namespace IDManager.View.ConfigTable.VS602
             Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
 
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
             _VerifyOpt = _ReaderHolder.Reader?.NormalConfig()?.VerifyOpt;
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
 
             var normalConfig = _ReaderHolder.Reader?.NormalConfig();
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
