@@ -51,12 +51,12 @@ namespace IDManager.View.ConfigTable.VS630
             _GlobalOpt = _ReaderHolder.GlobalOpt();
             System.Diagnostics.Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
             _VerifyOpt = _ReaderHolder.Reader?.NormalConfig()?.VerifyOpt;
             _TcpServerOpt = _GlobalOpt.EthernetOpt?.EthernetServerOpt?.TcpServerOpt;
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
             _DataFormatOpt = _ReaderHolder.Reader?.NormalConfig()?.FormatOpt?.DataFormat;
