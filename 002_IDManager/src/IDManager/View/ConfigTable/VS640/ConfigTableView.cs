@@ -44,7 +44,7 @@ namespace IDManager.View.ConfigTable.VS640
             Debug.Assert(_GlobalOpt != null, "GlobalOpt is null");
 
             _SerialPortOpt = _GlobalOpt.SerialPortOpt.SerialPortOpt;
-            _GroupingOpt = _GlobalOpt.EthernetOpt.GroupingOpt;
+            _GroupingOpt = _GlobalOpt.EthernetOpt?.GroupingOpt;
            
             _VerifyOpt = _ReaderHolder.Reader?.NormalConfig()?.VerifyOpt;
 
@@ -52,7 +52,7 @@ namespace IDManager.View.ConfigTable.VS640
             _EthernetClient = _GlobalOpt.EthernetOpt?.EthernetClientOpt;
             _FieldbusOpt = _GlobalOpt.EthernetOpt?.FieldbusOpt;
 
-            _FtpOutputOpt = _GlobalOpt.EthernetOpt.FtpOutputOpt;
+            _FtpOutputOpt = _GlobalOpt.EthernetOpt?.FtpOutputOpt;
 
             _MiscOpt = _ReaderHolder.Reader.NormalConfig().MiscOpt;
             _ImageSavingOpt = _ReaderHolder.Reader?.NormalConfig()?.ImageOpt?.ImageSavingOpt;
