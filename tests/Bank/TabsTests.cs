@@ -131,5 +131,33 @@ namespace IDManager.Tests.Bank
                 Assert.Equal(old + 1, standIn.SendAndReload().GlobalCfg.EthernetOpt.EthernetServerOpt.TcpServerOpt.Port);
             }
         }
+
+        [Fact]
+        public void TableStopBitsAndClientModeReachTheStandInAfterSend()
+        {
+            using (var standIn = new StandInTabs("VS630", 45))
+            using (var form = new Form())
+            {
+                var table = new View.ConfigTable.VS630.ConfigTableView { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                table.SetReader(standIn.Reader);
+                form.Show();
+                table.OnLoadSucc();
+
+                // Stop bits "2", and client communication method "TCP": the second entry of each.
+                foreach (var id in new[] { ConfigItem_E.RS232_StopBits, ConfigItem_E.NwkClient_Mode })
+                {
+                    table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1])
+                        .Single(c => (c.Tag as ConfigItem)?.ConfigItem_E == id);
+                    table.BeginEdit(true);
+                    ((ComboBox)table.EditingControl).SelectedIndex = 1;
+                    table.EndEdit();
+                }
+
+                var global = standIn.SendAndReload().GlobalCfg;
+                Assert.Equal(Ixtelin.Reader.Serial.StopBits_E.StopBits2, global.SerialPortOpt.SerialPortOpt.StopBits);
+                Assert.True(global.EthernetOpt.EthernetClientOpt.TcpClients[0].Enabled == true);
+            }
+        }
     }
 }
