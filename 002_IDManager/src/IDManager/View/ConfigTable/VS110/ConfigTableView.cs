@@ -852,12 +852,12 @@ namespace IDManager.View.ConfigTable.VS110
                     {
                         // The text that would result from this key is tested against the maximum.
                         // For example, with a maximum of 255, "25" followed by '6' gives 256 and
-                        // the key is swallowed.
+                        // the key is swallowed, as is text too long to parse.
                         after = tb1.Text.Remove(tb1.SelectionStart, tb1.SelectionLength).Insert(tb1.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (after.Length > 0)
                         {
-                            int value = int.Parse(after);
-                            if (value > item.Range.Maximum)
+                            long value;
+                            if (!long.TryParse(after, out value) || value > item.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

@@ -1027,14 +1027,14 @@ namespace IDManager.View.ConfigTable.VS111
                     else if (char.IsDigit(e.KeyChar))
                     {
                         //Check Max Value
-                        txt += e.KeyChar.ToString();
+                        txt = text.Text.Remove(text.SelectionStart, text.SelectionLength).Insert(text.SelectionStart, e.KeyChar.ToString()).Trim();
                         // This predicts the text after the key press and rejects it if it would
                         // exceed the range maximum. For example, with maximum 255, "25" followed
                         // by '6' gives 256 and the key is swallowed. Control keys skip this check.
                         if (txt.Length > 0)
                         {
-                            int temp = Int32.Parse(txt);
-                            if (temp > configItem.Range.Maximum)
+                            long temp;
+                            if (!long.TryParse(txt, out temp) || temp > configItem.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

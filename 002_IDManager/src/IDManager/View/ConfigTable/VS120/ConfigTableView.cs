@@ -891,14 +891,14 @@ namespace IDManager.View.ConfigTable.VS120
 					}
 					else if (char.IsDigit(e.KeyChar))
 					{
-						// The check appends the new digit to the current text. For example, with
+						// The check puts the new digit in place of any selection. For example, with
 						// maximum 255, current text "25" and key '6', the result is 256 and the
 						// key is dropped. Control keys such as Backspace always pass through.
-						currVal += e.KeyChar.ToString();
+						currVal = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.SelectionStart, e.KeyChar.ToString()).Trim();
 						if (currVal.Length > 0)
 						{
-							int vv = int.Parse(currVal);
-							if (vv > item.Range.Maximum)
+							long vv;
+							if (!long.TryParse(currVal, out vv) || vv > item.Range.Maximum)
 							{
 								e.Handled = true;
 							}

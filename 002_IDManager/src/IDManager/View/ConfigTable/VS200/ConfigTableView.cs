@@ -755,7 +755,7 @@ namespace IDManager.View.ConfigTable.VS200
 
                 case ValueType_E.Int:
                     // Only digits and control keys such as Backspace pass through. A digit is
-                    // rejected if the text with the digit added at the end would exceed
+                    // rejected if the text with the digit in place of any selection would exceed
                     // Range.Maximum. For example, with a maximum of 255, "25" followed by '6'
                     // gives 256 and the key is dropped.
                     if(!Char.IsControl(e.KeyChar) &&  !Char.IsDigit(e.KeyChar))
@@ -764,11 +764,11 @@ namespace IDManager.View.ConfigTable.VS200
                     }
                     else if(Char.IsDigit(e.KeyChar))
                     {
-                        strValue = strValue + e.KeyChar.ToString();
+                        strValue = ctl.Text.Remove(ctl.SelectionStart, ctl.SelectionLength).Insert(ctl.SelectionStart, e.KeyChar.ToString()).Trim();
                         if(strValue.Length > 0)
                         {
-                            int iValue = int.Parse(strValue);
-                            if(iValue > item.Range.Maximum)
+                            long iValue;
+                            if(!long.TryParse(strValue, out iValue) || iValue > item.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

@@ -789,17 +789,17 @@ namespace IDManager.View.ConfigTable.VS210
                     }
                     else if (char.IsDigit(e.KeyChar))
                     {
-                        // The check adds the new digit to the end of the current text and ignores
-                        // where the caret is. For example, with Maximum 255 and text "25", typing
+                        // The check puts the new digit in place of any selection at the caret. For
+                        // example, with Maximum 255 and text "25", typing
                         // "6" gives "256" and is blocked, while typing "5" gives "255" and is
                         // allowed.
-                        inputValue += e.KeyChar.ToString();
+                        inputValue = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (inputValue.Length > 0)
                         {
-                            // The text holds only digits at this point. A value longer than int
-                            // allows would make int.Parse throw.
-                            int count = int.Parse(inputValue);
-                            if (count > configItem.Range.Maximum)
+                            // The text holds only digits at this point. A value too long to parse
+                            // is blocked as well.
+                            long count;
+                            if (!long.TryParse(inputValue, out count) || count > configItem.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

@@ -715,18 +715,18 @@ namespace IDManager.View.ConfigTable.VS600 {
                 case ZTools.UI.DataGrid.ValueType_E.ezHex:
                     e.Handled = true;
                     break;
-                // Allows only digits and control keys such as Backspace. The key is added to the
-                // end of the trimmed text, whatever the caret position. For example, with a
-                // maximum of 255, text "25" plus '6' gives 256, which is rejected.
+                // Allows only digits and control keys such as Backspace. The key replaces any
+                // selection at the caret. For example, with a maximum of 255, text "25" plus '6'
+                // gives 256, which is rejected.
                 case ZTools.UI.DataGrid.ValueType_E.ezInt:
                     if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
                     {
                         e.Handled = true;
                     } else if (Char.IsDigit(e.KeyChar)) {
-                        text += e.KeyChar.ToString();
+                        text = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (text.Length > 0){
-                            var val = int.Parse(text);
-                            if (val > item.Range.Maximum) {
+                            long val;
+                            if (!long.TryParse(text, out val) || val > item.Range.Maximum) {
                                 e.Handled = true;
                             }
                         }          

@@ -761,11 +761,12 @@ namespace IDManager.View.ConfigTable.VS601
                     }
                     else if (char.IsDigit(e.KeyChar))
                     {
-                        // The candidate is the trimmed text with the key appended at the end,
+                        // The candidate is the text with the key in place of any selection,
                         // compared against Range.Maximum. For example, with a maximum of 255, "25"
                         // followed by '6' gives 256, which is rejected.
-                        text += e.KeyChar.ToString();
-                        if (text.Length > 0 && int.Parse(text) > item.Range.Maximum)
+                        text = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString()).Trim();
+                        long value;
+                        if (text.Length > 0 && (!long.TryParse(text, out value) || value > item.Range.Maximum))
                         {
                             e.Handled = true;
                         }

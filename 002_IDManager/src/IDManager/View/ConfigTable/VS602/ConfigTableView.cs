@@ -725,11 +725,11 @@ namespace IDManager.View.ConfigTable.VS602
                     else if (char.IsDigit(e.KeyChar))
                     {
                         //检测输入的数是否超出范围
-                        t += e.KeyChar.ToString();
+                        t = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (t.Length > 0)
                         {
-                            var val = int.Parse(t);
-                            if (val > ConfigItem.Range.Maximum)
+                            long val;
+                            if (!long.TryParse(t, out val) || val > ConfigItem.Range.Maximum)
                                 e.Handled = true;
                         }
                     }

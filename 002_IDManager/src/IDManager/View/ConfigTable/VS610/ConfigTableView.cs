@@ -977,13 +977,13 @@ namespace IDManager.View.ConfigTable.VS610
                     {
                         // The text with the new digit added is checked against the maximum before
                         // the key is accepted. For example, with maximum 255, "25" then '6' gives
-                        // 256 and the key is dropped. Text that is selected and about to be
-                        // replaced is still counted.
-                        str += e.KeyChar.ToString();
+                        // 256 and the key is dropped. Text that is selected is replaced by the
+                        // key.
+                        str = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (str.Length > 0)
                         {
-                            int value = Int32.Parse(str);
-                            if (value > cfg.Range.Maximum)
+                            long value;
+                            if (!long.TryParse(str, out value) || value > cfg.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

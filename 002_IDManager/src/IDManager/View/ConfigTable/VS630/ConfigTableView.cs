@@ -746,7 +746,7 @@ namespace IDManager.View.ConfigTable.VS630
                     break;
                 case ValueType.INTEGER:
                     // Control characters such as backspace pass through. A digit is rejected when
-                    // appending it would exceed the maximum. Example: with maximum 255 and "25"
+                    // typing it would exceed the maximum. Example: with maximum 255 and "25"
                     // typed, "6" is blocked because 256 > 255.
                     if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
                     {
@@ -754,13 +754,12 @@ namespace IDManager.View.ConfigTable.VS630
                     }
                     else if (Char.IsDigit(e.KeyChar))
                     {
-                        // The check assumes the key is appended at the end of the current text, so
-                        // it does not account for the caret position or a selection.
-                        strval += e.KeyChar.ToString();
+                        // The key replaces any selection at the caret.
+                        strval = txt.Text.Remove(txt.SelectionStart, txt.SelectionLength).Insert(txt.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (strval.Length > 0)
                         {
-                            int v = int.Parse(strval);
-                            if (v > item.Range.Maximum)
+                            long v;
+                            if (!long.TryParse(strval, out v) || v > item.Range.Maximum)
                             {
                                 e.Handled = true;
                             }

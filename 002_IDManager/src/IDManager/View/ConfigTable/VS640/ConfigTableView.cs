@@ -771,11 +771,11 @@ namespace IDManager.View.ConfigTable.VS640
                     else if (char.IsDigit(e.KeyChar))
                     {
                         //限制最大数字
-                        value += e.KeyChar.ToString();
+                        value = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.KeyChar.ToString()).Trim();
                         if (value.Length > 0)
                         {
-                            int valueInt = int.Parse(value);
-                            if (valueInt > item.Range.Maximum)
+                            long valueInt;
+                            if (!long.TryParse(value, out valueInt) || valueInt > item.Range.Maximum)
                             {
                                 e.Handled = true;
                             }
