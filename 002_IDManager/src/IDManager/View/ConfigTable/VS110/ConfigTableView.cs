@@ -833,6 +833,7 @@ namespace IDManager.View.ConfigTable.VS110
             if (tb1 == null ) return;
 
             ConfigItem item = CurrentCell.Tag as ConfigItem;
+            if (item == null) return;
             String after = tb1.Text.Trim();
             switch (item.Range.ValueType)
             {

@@ -1008,10 +1008,12 @@ namespace IDManager.View.ConfigTable.VS111
             if (text == null)
                 return;
             var configItem = CurrentCell.Tag as ConfigItem;
+            if (configItem == null)
+                return;
             string txt = text.Text.Trim();
 
             // Hex and IP cells accept no typed keys. They can be changed only through the cell
-            // button dialogs. If the current cell has no ConfigItem or range, this line throws.
+            // button dialogs.
             switch (configItem.Range.ValueType)
             {
                 case ValueType.Hex:

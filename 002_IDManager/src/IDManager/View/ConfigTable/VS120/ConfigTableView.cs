@@ -874,6 +874,7 @@ namespace IDManager.View.ConfigTable.VS120
 			if (tb == null) return;
 
 			ConfigItem item = CurrentCell.Tag as ConfigItem;
+			if (item == null) return;
 			string currVal = tb.Text.Trim();
 
 			switch (item.Range.ValueType)

@@ -742,6 +742,8 @@ namespace IDManager.View.ConfigTable.VS200
             if (ctl == null)
                 return;
             ConfigItem item = this.CurrentCell.Tag as ConfigItem;
+            if (item == null)
+                return;
             string strValue = ctl.Text.Trim();
 
             switch(item.Range.ValueType)

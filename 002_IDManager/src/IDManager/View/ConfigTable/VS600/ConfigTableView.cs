@@ -705,6 +705,9 @@ namespace IDManager.View.ConfigTable.VS600 {
                 return;
             }
             ConfigItem item = CurrentCell.Tag as ConfigItem;
+            if (item == null) {
+                return;
+            }
             string text = tb.Text.Trim();
 
             //限制输入数字或者Backspace键

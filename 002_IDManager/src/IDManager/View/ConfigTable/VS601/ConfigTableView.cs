@@ -745,6 +745,7 @@ namespace IDManager.View.ConfigTable.VS601
             TextBox textBox = sender as TextBox;
             if (textBox == null) return;
             ConfigItem item = CurrentCell.Tag as ConfigItem;
+            if (item == null) return;
             string text = textBox.Text.Trim();
             // Ip and Hex values cannot be typed; they are changed through the cell button dialogs.
             switch (item.Range.ValueType)

@@ -709,6 +709,7 @@ namespace IDManager.View.ConfigTable.VS602
             if (textBox == null) return;
 
             var ConfigItem = CurrentCell.Tag as ConfigItem;
+            if (ConfigItem == null) return;
             var t = textBox.Text.Trim();
             switch (ConfigItem.Range.ValueType)
             {

@@ -956,6 +956,8 @@ namespace IDManager.View.ConfigTable.VS610
                 return;
 
             var cfg = this.CurrentCell.Tag as ConfigItem;
+            if (cfg == null)
+                return;
 
             string str = tb.Text.Trim();
             switch (cfg.Range.ValueType)

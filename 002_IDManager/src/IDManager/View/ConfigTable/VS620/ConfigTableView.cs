@@ -740,9 +740,9 @@ namespace IDManager.View.ConfigTable.VS620
             TextBox tb = sender as TextBox;
             if (tb == null)
                 return;
-            // A column-1 text editor is assumed to sit on a row tagged with a ConfigItem. Without
-            // that tag, item.Range throws.
             var item = base.CurrentCell.Tag as ConfigItem;
+            if (item == null)
+                return;
             string s = tb.Text.Trim( );
 
 

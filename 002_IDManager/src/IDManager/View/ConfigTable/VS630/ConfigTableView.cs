@@ -733,6 +733,7 @@ namespace IDManager.View.ConfigTable.VS630
             var txt = sender as TextBox;
             if (txt == null) return;
             var item = CurrentCell.Tag as ConfigItem;
+            if (item == null) return;
             var strval = txt.Text.Trim();
             // Keys are filtered by the item's value type. HEX and IP address cells reject all
             // typing because they are edited through the cell button dialogs.

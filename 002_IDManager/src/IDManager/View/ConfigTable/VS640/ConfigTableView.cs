@@ -753,6 +753,7 @@ namespace IDManager.View.ConfigTable.VS640
             TextBox textBox = sender as TextBox;
             if (textBox == null) return;
             ConfigItem item = CurrentCell.Tag as ConfigItem;
+            if (item == null) return;
             string value = textBox.Text.Trim();
 
             switch (item.Range.ValueType)
