@@ -1073,7 +1073,7 @@ namespace IDManager.View.ConfigTable.VS111
             // The model is updated only when the current cell is a combo cell tagged with a
             // ConfigItem. Items with no case in the switch are ignored.
             var cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cell != null && cell.Tag is ConfigItem)
+            if (cell != null && cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem configItem = cell.Tag as ConfigItem;
                 Logger.Debug("Name:" + configItem.Name + ":" + configItem.ConfigItem_E.ToString());

@@ -935,7 +935,7 @@ namespace IDManager.View.ConfigTable.VS120
 			Logger.Debug("Row:" + CurrentCell.RowIndex.ToString() + " Col:" + CurrentCell.ColumnIndex.ToString()
 			             + " Selected Index:" + c.SelectedIndex.ToString());
 			DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cell == null || !(cell.Tag is ConfigItem)) return;
+            if (cell == null || !(cell.Tag is ConfigItem) || _GlobalOpt == null) return;
 
             ConfigItem item = cell.Tag as ConfigItem;
 			Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());

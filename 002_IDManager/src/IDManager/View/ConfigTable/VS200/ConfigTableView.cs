@@ -798,7 +798,7 @@ namespace IDManager.View.ConfigTable.VS200
             ZTools.Logger.Debug("Row:"+CurrentCell.RowIndex.ToString()+" Col:"+CurrentCell.ColumnIndex.ToString()+" Selected Index:"+ctl.SelectedIndex.ToString());
 
             DataGridViewComboBoxCell curComboCell = this.CurrentCell as DataGridViewComboBoxCell;
-            if (curComboCell!= null && curComboCell.Tag is ConfigItem)
+            if (curComboCell!= null && curComboCell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem item = curComboCell.Tag as ConfigItem;
                 ZTools.Logger.Debug("Name:"+item.Name + ":" + item.ConfigItem_E.ToString());

@@ -831,7 +831,7 @@ namespace IDManager.View.ConfigTable.VS210
             if (CurrentCell is DataGridViewComboBoxCell)
             {
                 DataGridViewComboBoxCell comboCell = CurrentCell as DataGridViewComboBoxCell;
-                if (comboCell.Tag is ConfigItem)
+                if (comboCell.Tag is ConfigItem && _GlobalOpt != null)
                 {
                     ConfigItem item = comboCell.Tag as ConfigItem;
                     Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());

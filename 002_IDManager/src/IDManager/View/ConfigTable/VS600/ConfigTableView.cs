@@ -756,7 +756,7 @@ namespace IDManager.View.ConfigTable.VS600 {
             var combo = sender as DataGridViewComboBoxEditingControl;
             ZTools.Logger.Debug("Row:" + CurrentCell.RowIndex.ToString() + " Col:" + CurrentCell.ColumnIndex.ToString() + " Selected Index:" + combo.SelectedIndex.ToString());
             if (CurrentCell is DataGridViewComboBoxCell cbbCell
-                && cbbCell.Tag is ConfigItem item) {
+                && cbbCell.Tag is ConfigItem item && _GlobalOpt != null) {
                 ZTools.Logger.Debug("Name:" + item.Name+":"+ item.ConfigItem_E.ToString());
                 switch (item.ConfigItem_E) {
                     case ConfigItem_E.RS232_Baud:

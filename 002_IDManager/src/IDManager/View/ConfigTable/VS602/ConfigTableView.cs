@@ -754,7 +754,7 @@ namespace IDManager.View.ConfigTable.VS602
                 $" Selected Index:{c.SelectedIndex.ToString()}");
 
             DataGridViewComboBoxCell cmb_cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cmb_cell != null && cmb_cell.Tag is ConfigItem)
+            if (cmb_cell != null && cmb_cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem configItem = cmb_cell.Tag as ConfigItem;
                 ZTools.Logger.Debug($"Name:{configItem.Name}:{configItem.ConfigItem_E.ToString()}");

@@ -1020,7 +1020,7 @@ namespace IDManager.View.ConfigTable.VS610
             var currentcell = this.CurrentCellAddress;
             var combobox = sender as DataGridViewComboBoxEditingControl;
             Logger.Debug("Row:" + this.CurrentCell.RowIndex + " Col:" + this.CurrentCell.ColumnIndex +" Selected Index:" + combobox.SelectedIndex);
-            if(this.CurrentCell is DataGridViewComboBoxCell cell && cell.Tag is ConfigItem)
+            if(this.CurrentCell is DataGridViewComboBoxCell cell && cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem item = cell.Tag as ConfigItem;
                 Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());

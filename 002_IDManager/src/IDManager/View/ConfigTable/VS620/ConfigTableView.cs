@@ -805,7 +805,7 @@ namespace IDManager.View.ConfigTable.VS620
             var col = CurrentCell as DataGridViewComboBoxCell;
             if (col == null) return;
 
-            if(this.CurrentCell.Tag is ConfigItem )
+            if(this.CurrentCell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 var item= this.CurrentCell.Tag as ConfigItem;
                 ZTools.Logger.Debug("Name:"+item.Name+":"+item.ConfigItem_E.ToString());

@@ -794,7 +794,7 @@ namespace IDManager.View.ConfigTable.VS630
             var currentcell = CurrentCellAddress;
             var combo = sender as DataGridViewComboBoxEditingControl;
             ZTools.Logger.Debug("Row:" + CurrentCell.RowIndex.ToString() + " Col:" + CurrentCell.ColumnIndex.ToString() + " Selected Index:" + combo.SelectedIndex.ToString());
-            if (CurrentCell is DataGridViewComboBoxCell cell && cell.Tag is ConfigItem)
+            if (CurrentCell is DataGridViewComboBoxCell cell && cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem item = cell.Tag as ConfigItem;
                 ZTools.Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());

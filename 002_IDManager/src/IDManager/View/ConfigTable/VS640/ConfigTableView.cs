@@ -808,7 +808,7 @@ namespace IDManager.View.ConfigTable.VS640
             DataGridViewComboBoxEditingControl comboBox = sender as DataGridViewComboBoxEditingControl;
             Logger.Debug("Row:" + CurrentCell.RowIndex + " Col:" + CurrentCell.ColumnIndex + " Selected Index:" + comboBox.SelectedIndex);
             DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
-            if (cell != null && cell.Tag is ConfigItem)
+            if (cell != null && cell.Tag is ConfigItem && _GlobalOpt != null)
             {
                 ConfigItem item = cell.Tag as ConfigItem;
                 Logger.Debug("Name:" + item.Name + ":" + item.ConfigItem_E.ToString());
