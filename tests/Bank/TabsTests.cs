@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using IDManager.View.ConfigTable;
 using Xunit;
@@ -157,6 +159,41 @@ namespace IDManager.Tests.Bank
                 var global = standIn.SendAndReload().GlobalCfg;
                 Assert.Equal(Ixtelin.Reader.Serial.StopBits_E.StopBits2, global.SerialPortOpt.SerialPortOpt.StopBits);
                 Assert.True(global.EthernetOpt.EthernetClientOpt.TcpClients[0].Enabled == true);
+            }
+        }
+
+        [Fact]
+        public void TablePortCellTakesADigitTypedOverTheSelectionAndRefusesOneMoreOnLongText()
+        {
+            using (var standIn = new StandInTabs("VS630", 48))
+            using (var form = new Form())
+            {
+                var table = new View.ConfigTable.VS630.ConfigTableView { Dock = DockStyle.Fill };
+                form.Controls.Add(table);
+                table.SetReader(standIn.Reader);
+                form.Show();
+                table.OnLoadSucc();
+
+                table.CurrentCell = table.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1])
+                    .Single(c => (c.Tag as ConfigItem)?.ConfigItem_E == ConfigItem_E.NwkSvr_TCPPort);
+                table.BeginEdit(true);
+                var box = (TextBox)table.EditingControl;
+                // One key typed into the editor: true when the key is refused.
+                Func<char, bool> refused = key =>
+                {
+                    var e = new KeyPressEventArgs(key);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+                    return e.Handled;
+                };
+                // "9000" selected whole, then "7" typed over it: port 7.
+                box.Text = "9000";
+                box.SelectAll();
+                Assert.False(refused('7'));
+                // A pasted number too long for an int: one more digit at its end is refused.
+                box.Text = "9999999999";
+                box.Select(box.Text.Length, 0);
+                Assert.True(refused('1'));
+                table.CancelEdit();
             }
         }
     }
