@@ -112,15 +112,14 @@ namespace IDManager.DAL
         public class DisconnectEventArgs : EventArgs
         {
             /// <summary>
-            /// Despite its name, this field is true when the device connected and false when it
-            /// disconnected, as the parameter doc of DisconnectEvent states.
+            /// True when the device connected and false when it disconnected.
             /// </summary>
-            public bool IsDisconnect = false;
+            public bool IsConnected = false;
             public string Sn = "";
             public DisconnectEventArgs(string sn, bool conn)
             {
                 Sn = sn;
-                IsDisconnect = conn;
+                IsConnected = conn;
             }
         }
         /// <summary>

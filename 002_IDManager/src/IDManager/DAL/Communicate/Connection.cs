@@ -183,7 +183,7 @@ namespace IDManager.DAL.Communicate
             if (parse)
                 RecevieData(data);
             else
-                Post(() => _Events.HandleCommandReceived(this, SerialNumber, Encoding.UTF8.GetString(data)));
+                Post(() => _Events.HandleDataReceived(this, SerialNumber, Encoding.UTF8.GetString(data)));
         }
 
         private void Post(Action action)

@@ -83,19 +83,15 @@ namespace IDManager.DAL.Communicate
 
             CommandReceived?.Invoke(sender, new CommandEventArgs(sn, commands));
         }
-        /// <summary>
-        /// Despite the name, this overload raises DataReceived, not CommandReceived.
-        /// </summary>
-        internal void HandleCommandReceived(object sender, DataEventArgs  e)
+        internal void HandleDataReceived(object sender, DataEventArgs  e)
         {
 
             DataReceived?.Invoke(sender, e);
         }
         /// <summary>
-        /// Wraps a plain string reply as DataEventArgs and raises DataReceived, not
-        /// CommandReceived.
+        /// Wraps a plain string reply as DataEventArgs and raises DataReceived.
         /// </summary>
-        internal void HandleCommandReceived(object sender, string sn, string commands)
+        internal void HandleDataReceived(object sender, string sn, string commands)
         {
            
             DataReceived?.Invoke(sender, new DataEventArgs(sn, commands));

@@ -277,7 +277,7 @@ namespace IDManager.DAL.Communicate
 
         private void Events_DataReceived(object sender, DataEventArgs e)
         {
-            _Events.HandleCommandReceived(this, e);
+            _Events.HandleDataReceived(this, e);
         }
 
         private void DeviceChangeHandler(object sender, EventArrivedEventArgs e)

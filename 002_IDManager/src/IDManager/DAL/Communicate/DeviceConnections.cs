@@ -191,17 +191,16 @@ namespace IDManager.DAL.Communicate
                             TCPConnection imgConn = new TCPConnection(sn, ip, Constants.TCP_IMG_PORT);
                             imgConn.ThreadName = "Image Channel";
                             cmdConn.Events.DeviceDisconnected += this.Events_DeviceDisconnected;
-                            // Despite its variable name this channel is stored as ReportChannel1
-                            // and delivers raw data rather than parsed commands.
-                            TCPConnection cmdConn1 = new TCPConnection(sn, ip, Constants.TCP_PORT);
-                            cmdConn1.ThreadName = "Report Channel1";
+                            // Stored as ReportChannel1; delivers raw data rather than parsed commands.
+                            TCPConnection dataConn = new TCPConnection(sn, ip, Constants.TCP_PORT);
+                            dataConn.ThreadName = "Report Channel1";
                             this._connStatue_E = ConnStatue_E.Connected;
                             lock (this._lock)
                             {
                                 this._connections.Add(ConnectonChannel_E.CommandChannel, cmdConn);
                                 this._connections.Add(ConnectonChannel_E.ImageChannel, imgConn);
                                 this._connections.Add(ConnectonChannel_E.ReportChannel, rptConn);
-                                this._connections.Add(ConnectonChannel_E.ReportChannel1, cmdConn1);
+                                this._connections.Add(ConnectonChannel_E.ReportChannel1, dataConn);
                                 this._connections[ConnectonChannel_E.CommandChannel].Events.CommandReceived += this.Events_CommandReceived;
                                 this._connections[ConnectonChannel_E.ReportChannel].Events.CommandReceived += this.Events_CommandReceived;
                                 // Raw data from ReportChannel1 is passed on as a command event
@@ -246,7 +245,7 @@ namespace IDManager.DAL.Communicate
         }
         private void Events_DataReceived(object sender, DataEventArgs e)
         {
-            this._Events.HandleCommandReceived(this, e);
+            this._Events.HandleDataReceived(this, e);
         }
 
         /// <summary>
