@@ -332,13 +332,13 @@ namespace IDManager.View.Ethernet
                     {
                         if (config.EthernetOpt.FieldbusOpt.ModbusOpt != null)
                         {
-                            var mosbusOpt = config.EthernetOpt.FieldbusOpt.ModbusOpt;
-                            mosbusOpt.IsMaster = _radioModbusMaster.Checked;
+                            var modbusOpt = config.EthernetOpt.FieldbusOpt.ModbusOpt;
+                            modbusOpt.IsMaster = _radioModbusMaster.Checked;
                             // The master address and the slave port and offset are all stored
                             // whichever mode is chosen.
-                            mosbusOpt.MasterOpt.SlaveIPAddress = _ipAddrSlaveModbus.IPAddress.ToString();
-                            mosbusOpt.SlaveOpt.Port = (uint)_numTxtPortModbus.Value;
-                            mosbusOpt.SlaveOpt.Offset = (int)_numTxtOffserModbus.Value;
+                            modbusOpt.MasterOpt.SlaveIPAddress = _ipAddrSlaveModbus.IPAddress.ToString();
+                            modbusOpt.SlaveOpt.Port = (uint)_numTxtPortModbus.Value;
+                            modbusOpt.SlaveOpt.Offset = (int)_numTxtOffserModbus.Value;
 
                         }
                     }

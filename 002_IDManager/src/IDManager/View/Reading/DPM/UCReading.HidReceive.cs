@@ -678,7 +678,7 @@ namespace IDManager.View.Reading.DPM
         /// <summary>
         /// 禁用鼠标滚轮
         /// </summary>
-        private void Num_DiscountAmount_MouseWheel(object sender, MouseEventArgs e)
+        private void NumericBox_DisableMouseWheel(object sender, MouseEventArgs e)
         {
             // Only HandledMouseEventArgs can stop the wheel from changing the value. Other
             // argument types are let through.

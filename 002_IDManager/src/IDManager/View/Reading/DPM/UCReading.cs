@@ -208,8 +208,8 @@ namespace IDManager.View.Reading.DPM
             panel5.Size = new Size(287, 439);
 
             checkBox1.Checked = false;
-            _numDropExposure.MouseWheel += Num_DiscountAmount_MouseWheel;
-            _numDropGain.MouseWheel += Num_DiscountAmount_MouseWheel;
+            _numDropExposure.MouseWheel += NumericBox_DisableMouseWheel;
+            _numDropGain.MouseWheel += NumericBox_DisableMouseWheel;
             // Gain is limited to whole steps from 1 to 8, and exposure to 200 through 13800.
             // Values outside these ranges are clamped by the NumericUpDown rather than sent on.
             _numDropGain.Increment = 1;
@@ -217,15 +217,15 @@ namespace IDManager.View.Reading.DPM
             _numDropGain.Maximum = 8;
             _numDropExposure.Minimum = 200;
             _numDropExposure.Maximum = 13800;
-            GainMin.MouseWheel += Num_DiscountAmount_MouseWheel;
-            GainMax.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMinWhite.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMinRed.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMinBlue.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMaxWhite.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMaxRed.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMaxBlue.MouseWheel += Num_DiscountAmount_MouseWheel;
-            TargetValue.MouseWheel += Num_DiscountAmount_MouseWheel;
+            GainMin.MouseWheel += NumericBox_DisableMouseWheel;
+            GainMax.MouseWheel += NumericBox_DisableMouseWheel;
+            expMinWhite.MouseWheel += NumericBox_DisableMouseWheel;
+            expMinRed.MouseWheel += NumericBox_DisableMouseWheel;
+            expMinBlue.MouseWheel += NumericBox_DisableMouseWheel;
+            expMaxWhite.MouseWheel += NumericBox_DisableMouseWheel;
+            expMaxRed.MouseWheel += NumericBox_DisableMouseWheel;
+            expMaxBlue.MouseWheel += NumericBox_DisableMouseWheel;
+            TargetValue.MouseWheel += NumericBox_DisableMouseWheel;
             // The three style flags together give double-buffered painting and cut flicker while
             // live images keep redrawing.
             SetStyle(ControlStyles.UserPaint, true);

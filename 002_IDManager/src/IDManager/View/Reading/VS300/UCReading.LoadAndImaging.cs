@@ -82,7 +82,7 @@ namespace IDManager.View.Reading.VS300
     }
 
 
-    private void Num_DiscountAmount_MouseWheel(object sender, MouseEventArgs e)
+    private void NumericBox_DisableMouseWheel(object sender, MouseEventArgs e)
     {
       // Marks the wheel event as handled so the wheel does not change the numeric box value. This
       // avoids sending a device command on each scroll.

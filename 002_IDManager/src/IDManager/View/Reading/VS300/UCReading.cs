@@ -271,8 +271,8 @@ namespace IDManager.View.Reading.VS300
             checkBox1.Checked = false;
             // The same wheel handler is attached to every numeric input that adjusts exposure or
             // gain.
-            _numDropExposure.MouseWheel += Num_DiscountAmount_MouseWheel;
-            _numDropGain.MouseWheel += Num_DiscountAmount_MouseWheel;
+            _numDropExposure.MouseWheel += NumericBox_DisableMouseWheel;
+            _numDropGain.MouseWheel += NumericBox_DisableMouseWheel;
 
             _numDropGain.Increment = 1;
             // Manual gain is limited to 1..8 in steps of 1. Manual exposure is limited to
@@ -283,11 +283,11 @@ namespace IDManager.View.Reading.VS300
             _numDropExposure.Minimum = 200;
             _numDropExposure.Maximum = 13800;
 
-            GainMin.MouseWheel += Num_DiscountAmount_MouseWheel;
-            GainMax.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMin.MouseWheel += Num_DiscountAmount_MouseWheel;
-            expMax.MouseWheel += Num_DiscountAmount_MouseWheel;
-            TargetValue.MouseWheel += Num_DiscountAmount_MouseWheel;
+            GainMin.MouseWheel += NumericBox_DisableMouseWheel;
+            GainMax.MouseWheel += NumericBox_DisableMouseWheel;
+            expMin.MouseWheel += NumericBox_DisableMouseWheel;
+            expMax.MouseWheel += NumericBox_DisableMouseWheel;
+            TargetValue.MouseWheel += NumericBox_DisableMouseWheel;
 
             // Together, UserPaint, AllPaintingInWmPaint and DoubleBuffer make the control paint to
             // an off-screen buffer, which reduces flicker when the live image refreshes.

@@ -36,8 +36,8 @@ namespace IDManager.View.Reading.VS95
             checkBox1.Checked = false;
 
             // 设置曝光、Gain数字框鼠标滚轮操作无效
-            _numDropExposure.MouseWheel += Num_DiscountAmount_MouseWheel;
-            _numDropGain.MouseWheel += Num_DiscountAmount_MouseWheel;
+            _numDropExposure.MouseWheel += NumericBox_DisableMouseWheel;
+            _numDropGain.MouseWheel += NumericBox_DisableMouseWheel;
 
 
             // Together with AllPaintingInWmPaint and DoubleBuffer this paints in one pass
@@ -143,7 +143,7 @@ namespace IDManager.View.Reading.VS95
             tabControl1.Controls.Remove(tabPage3);
         }
 
-        private void Num_DiscountAmount_MouseWheel(object sender, MouseEventArgs e)
+        private void NumericBox_DisableMouseWheel(object sender, MouseEventArgs e)
         {
             // 数字框鼠标滚轮操作无效
             if (e is HandledMouseEventArgs eArg)
