@@ -113,7 +113,7 @@ namespace IDManager.View.Reading.DPM
                     {
                         string light = Regex.Match(recFeedback, @"\d+").Value.Replace("898005", "");
                         // Any value other than "0" turns the light on, so "2" also counts as on.
-                        _chkSwiLed.Checked = light != 0.ToString();
+                        _chkSwiLed.Checked = light != "0";
                         if (isAdd)
                         {
                             _ChangedParam["898005"] = light;
@@ -121,129 +121,129 @@ namespace IDManager.View.Reading.DPM
                     }
                     else if (recFeedback.Contains("898002"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("898002", "");
-                        _chkSwiAimer.Checked = htmc != 0.ToString();
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("898002", "");
+                        _chkSwiAimer.Checked = value != "0";
                         if (isAdd)
                         {
-                            _ChangedParam["898002"] = htmc;
+                            _ChangedParam["898002"] = value;
                         }
                     }
                     else if (recFeedback.Contains("883004"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("883004", "");
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("883004", "");
                         // "8" selects the first image type, and any other value selects the
                         // second.
-                        _cusImgType.SelectedIndex = htmc == "8" ? 0 : 1;
+                        _cusImgType.SelectedIndex = value == "8" ? 0 : 1;
                     }
                     else if (recFeedback.IndexOf("imgfmt", StringComparison.OrdinalIgnoreCase) >= 0)
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("imgfmt", "");
-                        _cusImgType.SelectedIndex = htmc == "8" ? 0 : 1;
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("imgfmt", "");
+                        _cusImgType.SelectedIndex = value == "8" ? 0 : 1;
                     }
                     else if (recFeedback.Contains("892001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("892001", "");
-                        _chkReadErr.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("892001", "");
+                        _chkReadErr.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["892001"] = htmc;
+                            _ChangedParam["892001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("892004"))
                     {
                         // The value is taken as text rather than digits, so letters in the error
                         // output survive. Only the code, 0x06 and '.' are removed.
-                        string htmc = recFeedback.Replace("892004", "").Replace("\x06", "").Replace(".", "");
-                        _tbErrorAscii.Text = htmc;
+                        string value = recFeedback.Replace("892004", "").Replace("\x06", "").Replace(".", "");
+                        _tbErrorAscii.Text = value;
                         // The hex box is refilled from the ASCII text just set, so the two boxes
                         // always show the same value.
                         _tbErrorHex.Text = BinaryConverter.AsciiToHex(_tbErrorAscii.Text);
                         if (isAdd)
                         {
-                            _ChangedParam["892004"] = htmc;
+                            _ChangedParam["892004"] = value;
                         }
                     }
                     else if (recFeedback.Contains("901001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("901001", "");
-                        _chk39.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("901001", "");
+                        _chk39.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["901001"] = htmc;
+                            _ChangedParam["901001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("909001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("909001", "");
-                        _chk128.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("909001", "");
+                        _chk128.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["909001"] = htmc;
+                            _ChangedParam["909001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("902002"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("902002", "");
-                        _chk2of5.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("902002", "");
+                        _chk2of5.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["902002"] = htmc;
+                            _ChangedParam["902002"] = value;
                         }
                     }
                     else if (recFeedback.Contains("904002"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("904002", "");
-                        _chk93.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("904002", "");
+                        _chk93.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["904002"] = htmc;
+                            _ChangedParam["904002"] = value;
                         }
                     }
                     else if (recFeedback.Contains("930001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("930001", "");
-                        _chkDm.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("930001", "");
+                        _chkDm.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["930001"] = htmc;
+                            _ChangedParam["930001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("928001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("928001", "");
-                        _chkQr.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("928001", "");
+                        _chkQr.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["928001"] = htmc;
+                            _ChangedParam["928001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("924001"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("924001", "");
-                        _chkPdf.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("924001", "");
+                        _chkPdf.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["924001"] = htmc;
+                            _ChangedParam["924001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("UPAENA") || recFeedback.Contains("912003"))
                     {
                         if (recFeedback.Contains("UPAENA"))
                         {
-                            string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("UPAENA", "");
-                            _chkUPC.Checked = htmc == "1";
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("UPAENA", "");
+                            _chkUPC.Checked = value == "1";
                             if (isAdd)
                             {
-                                _ChangedParam["UPAENA"] = htmc;
+                                _ChangedParam["UPAENA"] = value;
                             }
                         }
                         else
                         {
-                            string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("912003", "");
-                            _chkUPC.Checked = htmc == "1";
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("912003", "");
+                            _chkUPC.Checked = value == "1";
                             if (isAdd)
                             {
-                                _ChangedParam["912003"] = htmc;
+                                _ChangedParam["912003"] = value;
                             }
                         }
                     }
@@ -253,20 +253,20 @@ namespace IDManager.View.Reading.DPM
                         {
                             // The code is removed before the digits are matched, unlike the other
                             // branches. The digit run found is then the value, not the code.
-                            string htmc = Regex.Match(recFeedback.Replace("E13ENA", ""), @"\d+").Value;
-                            _chkEan.Checked = htmc == "1";
+                            string value = Regex.Match(recFeedback.Replace("E13ENA", ""), @"\d+").Value;
+                            _chkEan.Checked = value == "1";
                             if (isAdd)
                             {
-                                _ChangedParam["E13ENA"] = htmc;
+                                _ChangedParam["E13ENA"] = value;
                             }
                         }
                         else
                         {
-                            string htmc = Regex.Match(recFeedback.Replace("915001", ""), @"\d+").Value;
-                            _chkEan.Checked = htmc == "1";
+                            string value = Regex.Match(recFeedback.Replace("915001", ""), @"\d+").Value;
+                            _chkEan.Checked = value == "1";
                             if (isAdd)
                             {
-                                _ChangedParam["915001"] = htmc;
+                                _ChangedParam["915001"] = value;
                             }
                         }
                     }
@@ -275,8 +275,8 @@ namespace IDManager.View.Reading.DPM
                     {
                         // "124" means USB keyboard and "130" means USB COM. Every other value,
                         // including an empty one, selects serial.
-                        string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("881001", "");
-                        switch (btjk)
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("881001", "");
+                        switch (value)
                         {
                             case "124":
                                 _radUsbKeyboard.Checked = true;
@@ -297,19 +297,19 @@ namespace IDManager.View.Reading.DPM
                     }
                     else if (recFeedback.Contains("831003"))
                     {
-                        string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("831003", "");
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("831003", "");
                         // The value is 5 higher than the list index, so "5" selects the first baud
                         // rate. A value below 5 gives a negative index and throws.
-                        _cusBaudRate.SelectedIndex = Convert.ToInt32(btjk) - 5;
+                        _cusBaudRate.SelectedIndex = Convert.ToInt32(value) - 5;
                     }
                     else if (recFeedback.Contains("831006"))
                     {
-                        string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("831006", "");
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("831006", "");
                         // One number encodes data bits, stop bits and parity together. Values 0–2,
                         // 3–5 and 6–8 use parity index 0, 2 and 1. Within each group of three, the
                         // stop and data bits cycle. Any value outside 0–8 leaves the three lists
                         // unchanged.
-                        switch (btjk)
+                        switch (value)
                         {
                             case "0":
                                 _cusDataBit.SelectedIndex = 0;
@@ -360,45 +360,45 @@ namespace IDManager.View.Reading.DPM
                     }
                     else if (recFeedback.Contains("861001"))
                     {
-                        string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("861001", "");
-                        _numNoReadTime.Value = Convert.ToInt32(btjk);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("861001", "");
+                        _numNoReadTime.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["861001"] = btjk;
+                            _ChangedParam["861001"] = value;
                         }
                     }
                     else if (recFeedback.Contains("BEPLVL"))
                     {
-                        string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("BEPLVL", "");
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("BEPLVL", "");
                         // This branch and the ones like it skip the control when no digits were
                         // found, but the empty value is still saved.
-                        if (btjk != "")
-                            _cusBuzzer.SelectedIndex = Convert.ToInt32(btjk);
+                        if (value != "")
+                            _cusBuzzer.SelectedIndex = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["BEPLVL"] = btjk;
+                            _ChangedParam["BEPLVL"] = value;
                         }
                     }
                     else if (recFeedback.Contains("DMOTOR") || recFeedback.Contains("841041"))
                     {
                         if (recFeedback.Contains("DMOTOR"))
                         {
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("DMOTOR", "");
-                            if (btjk != "")
-                                _cusMada.SelectedIndex = btjk == "2" ? 0 : 1;
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("DMOTOR", "");
+                            if (value != "")
+                                _cusMada.SelectedIndex = value == "2" ? 0 : 1;
                             if (isAdd)
                             {
-                                _ChangedParam["DMOTOR"] = btjk;
+                                _ChangedParam["DMOTOR"] = value;
                             }
                         }
                         else
                         {
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("841041", "");
-                            if (btjk != "")
-                                _cusMada.SelectedIndex = btjk == "2" ? 0 : 1;
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("841041", "");
+                            if (value != "")
+                                _cusMada.SelectedIndex = value == "2" ? 0 : 1;
                             if (isAdd)
                             {
-                                _ChangedParam["841041"] = btjk;
+                                _ChangedParam["841041"] = value;
                             }
                         }
 
@@ -407,22 +407,22 @@ namespace IDManager.View.Reading.DPM
                     {
                         if (recFeedback.Contains("BPLEDR"))
                         {
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("BPLEDR", "");
-                            if (btjk != "")
-                                _cusLight1.SelectedIndex = Convert.ToInt32(btjk);
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("BPLEDR", "");
+                            if (value != "")
+                                _cusLight1.SelectedIndex = Convert.ToInt32(value);
                             if (isAdd)
                             {
-                                _ChangedParam["BPLEDR"] = btjk;
+                                _ChangedParam["BPLEDR"] = value;
                             }
                         }
                         else
                         {
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("841030", "");
-                            if (btjk != "")
-                                _cusLight1.SelectedIndex = Convert.ToInt32(btjk);
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("841030", "");
+                            if (value != "")
+                                _cusLight1.SelectedIndex = Convert.ToInt32(value);
                             if (isAdd)
                             {
-                                _ChangedParam["841030"] = btjk;
+                                _ChangedParam["841030"] = value;
                             }
                         }
 
@@ -431,21 +431,21 @@ namespace IDManager.View.Reading.DPM
                     {
                         if (recFeedback.Contains("DECTMX"))
                         {
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("DECTMX", "");
-                            _numDecodeTime.Value = Convert.ToInt32(btjk);
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("DECTMX", "");
+                            _numDecodeTime.Value = Convert.ToInt32(value);
                             if (isAdd)
                             {
-                                _ChangedParam["DECTMX"] = btjk;
+                                _ChangedParam["DECTMX"] = value;
                             }
                         }
                         else
                         {
 
-                            string btjk = Regex.Match(recFeedback, @"\d+").Value.Replace("896004", "");
-                            _numDecodeTime.Value = Convert.ToInt32(btjk);
+                            string value = Regex.Match(recFeedback, @"\d+").Value.Replace("896004", "");
+                            _numDecodeTime.Value = Convert.ToInt32(value);
                             if (isAdd)
                             {
-                                _ChangedParam["896004"] = btjk;
+                                _ChangedParam["896004"] = value;
                             }
                         }
 
@@ -465,110 +465,110 @@ namespace IDManager.View.Reading.DPM
                     }
                     else if (recFeedback.Contains("807017"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807017", "");
-                        _numDropExposure.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807017", "");
+                        _numDropExposure.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807017"] = htmc;
+                            _ChangedParam["807017"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807018"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807018", "");
-                        _numDropGain.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807018", "");
+                        _numDropGain.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807018"] = htmc;
+                            _ChangedParam["807018"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807051"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807051", "");
-                        if (htmc != "")
-                            expMinWhite.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807051", "");
+                        if (value != "")
+                            expMinWhite.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807051"] = htmc;
+                            _ChangedParam["807051"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807052"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807052", "");
-                        if (htmc != "")
-                            expMinRed.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807052", "");
+                        if (value != "")
+                            expMinRed.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807052"] = htmc;
+                            _ChangedParam["807052"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807053"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807053", "");
-                        if (htmc != "")
-                            expMinBlue.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807053", "");
+                        if (value != "")
+                            expMinBlue.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807053"] = htmc;
+                            _ChangedParam["807053"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807041"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807041", "");
-                        if (htmc != "")
-                            expMaxWhite.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807041", "");
+                        if (value != "")
+                            expMaxWhite.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807041"] = htmc;
+                            _ChangedParam["807041"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807042"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807042", "");
-                        if (htmc != "")
-                            expMaxRed.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807042", "");
+                        if (value != "")
+                            expMaxRed.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807042"] = htmc;
+                            _ChangedParam["807042"] = value;
                         }
                     }
                     else if (recFeedback.Contains("807043"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("807043", "");
-                        if (htmc != "")
-                            expMaxBlue.Value = Convert.ToInt32(htmc);
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("807043", "");
+                        if (value != "")
+                            expMaxBlue.Value = Convert.ToInt32(value);
                         if (isAdd)
                         {
-                            _ChangedParam["807043"] = htmc;
+                            _ChangedParam["807043"] = value;
                         }
                     }
                     else if (recFeedback.Contains("898021"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("898021", "");
-                        if (htmc != "")
-                            _chkWhite.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("898021", "");
+                        if (value != "")
+                            _chkWhite.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["898021"] = htmc;
+                            _ChangedParam["898021"] = value;
                         }
                     }
                     else if (recFeedback.Contains("898022"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("898022", "");
-                        if (htmc != "")
-                            _chkRed.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("898022", "");
+                        if (value != "")
+                            _chkRed.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["898022"] = htmc;
+                            _ChangedParam["898022"] = value;
                         }
                     }
                     else if (recFeedback.Contains("898023"))
                     {
-                        string htmc = Regex.Match(recFeedback, @"\d+").Value.Replace("898023", "");
-                        if (htmc != "")
-                            _chkBlue.Checked = htmc == "1";
+                        string value = Regex.Match(recFeedback, @"\d+").Value.Replace("898023", "");
+                        if (value != "")
+                            _chkBlue.Checked = value == "1";
                         if (isAdd)
                         {
-                            _ChangedParam["898023"] = htmc;
+                            _ChangedParam["898023"] = value;
                         }
                     }
                 }
@@ -624,12 +624,12 @@ namespace IDManager.View.Reading.DPM
         /// <returns></returns>
         public static string GetMilliTimeStamp()
         {
-            DateTime timeSpan = DateTime.Now;
+            DateTime now = DateTime.Now;
             // The fields are joined without padding, so the length varies. For 3 Jan 4:05:06.007
             // the result is "3145067". Different times can give the same string.
             string milliTimeStamp = string.Format("{0}{1}{2}{3}{4}{5}",
-                timeSpan.Month, timeSpan.Day, timeSpan.Hour,
-                timeSpan.Minute, timeSpan.Second, timeSpan.Millisecond);
+                now.Month, now.Day, now.Hour,
+                now.Minute, now.Second, now.Millisecond);
             return milliTimeStamp;
         }
 
