@@ -20,7 +20,7 @@ namespace ZTools
 
         /// <summary>
         /// Every IPv4 address of every adaptor, the loopback adaptor (127.0.0.1, 255.0.0.0)
-        /// included, so the program can talk to a stand-in on this machine.
+        /// included, so a reader on this machine can be reached.
         /// </summary>
         public static List<AdaptorInfo> GetAdaptorInfos()
         {
