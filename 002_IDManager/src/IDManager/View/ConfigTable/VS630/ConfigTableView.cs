@@ -1258,30 +1258,30 @@ namespace IDManager.View.ConfigTable.VS630
             _ConfigItems.Add(grpIO);
             {
                 grpIO.SubItems = new List<ConfigItem>();
-                ConfigItem onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Input terminal");
-                grpIO.SubItems.Add(onetime);
-                onetime.SubItems = new List<ConfigItem>();
+                ConfigItem ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Input terminal");
+                grpIO.SubItems.Add(ioGroup);
+                ioGroup.SubItems = new List<ConfigItem>();
                 {
-                    onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Polarity, "Polarity", new string[] { "Norm.open", "Norm.closed" }, 0));
+                    ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Polarity, "Polarity", new string[] { "Norm.open", "Norm.closed" }, 0));
                     // These strings are parsed as milliseconds when selected, so each entry must
                     // be a plain number.
-                    onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Duration, "Duration (ms)", new string[] { "1", "2", "10" }, 0));
+                    ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Duration, "Duration (ms)", new string[] { "1", "2", "10" }, 0));
                 }
                 var input_strs = new string[] { "Disable", "Trigger" };
-                onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Input Function");
-                grpIO.SubItems.Add(onetime);
-                onetime.SubItems = new List<ConfigItem>();
+                ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Input Function");
+                grpIO.SubItems.Add(ioGroup);
+                ioGroup.SubItems = new List<ConfigItem>();
                 {
-                    onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_Function, "Function", input_strs, 0));
-                    onetime.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Input_Ch1_StartupEnable, "Power-on trigger"));
-                    onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_TestMode, "Test Mode", new string[] { "Readrate test", "Tact test" }, 0));
+                    ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_Function, "Function", input_strs, 0));
+                    ioGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Input_Ch1_StartupEnable, "Power-on trigger"));
+                    ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_TestMode, "Test Mode", new string[] { "Readrate test", "Tact test" }, 0));
                 }
-                onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Output terminal");
-                grpIO.SubItems.Add(onetime);
-                onetime.SubItems = new List<ConfigItem>();
+                ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "Output terminal");
+                grpIO.SubItems.Add(ioGroup);
+                ioGroup.SubItems = new List<ConfigItem>();
                 {
-                    onetime.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Output_TrgBusyEnable, "TRG BUSY at Power-On"));
-                    onetime.SubItems.Add(ConfigItemHelper.CreateIntCtrl(ConfigItem_E.Output_Duration, "Duration (ms)", 1, 5000));
+                    ioGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Output_TrgBusyEnable, "TRG BUSY at Power-On"));
+                    ioGroup.SubItems.Add(ConfigItemHelper.CreateIntCtrl(ConfigItem_E.Output_Duration, "Duration (ms)", 1, 5000));
                 }
             }
             // save image
@@ -1467,28 +1467,28 @@ namespace IDManager.View.ConfigTable.VS630
                 _ConfigItems.Add(grpIO);
                 {
                     grpIO.SubItems = new List<ConfigItem>();
-                    ConfigItem onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输入端子通用");
-                    grpIO.SubItems.Add(onetime);
-                    onetime.SubItems = new List<ConfigItem>();
+                    ConfigItem ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输入端子通用");
+                    grpIO.SubItems.Add(ioGroup);
+                    ioGroup.SubItems = new List<ConfigItem>();
                     {
-                        onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Polarity, "极性", new string[] { "常开", "常闭" }, 0));
-                        onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Duration, "持续时间 ms", new string[] { "1", "2", "10" }, 0));
+                        ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Polarity, "极性", new string[] { "常开", "常闭" }, 0));
+                        ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Duration, "持续时间 ms", new string[] { "1", "2", "10" }, 0));
                     }
                     var input_strs = new string[] { Resources.CFG_DISABLE, Resources.INTERM_TIMING };
-                    onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输入端子");
-                    grpIO.SubItems.Add(onetime);
-                    onetime.SubItems = new List<ConfigItem>();
+                    ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输入端子");
+                    grpIO.SubItems.Add(ioGroup);
+                    ioGroup.SubItems = new List<ConfigItem>();
                     {
-                        onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_Function, "功能", input_strs, 0));
-                        onetime.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Input_Ch1_StartupEnable, "启动时状态"));
-                        onetime.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_TestMode, "测试模式", new string[] { "读取率测试", "节拍测试" }, 0));
+                        ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_Function, "功能", input_strs, 0));
+                        ioGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Input_Ch1_StartupEnable, "启动时状态"));
+                        ioGroup.SubItems.Add(ConfigItemHelper.ComboBoxList(ConfigItem_E.Input_Ch1_TestMode, "测试模式", new string[] { "读取率测试", "节拍测试" }, 0));
                     }
-                    onetime = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输出端子");
-                    grpIO.SubItems.Add(onetime);
-                    onetime.SubItems = new List<ConfigItem>();
+                    ioGroup = ConfigItemHelper.CreateGroupItem(ConfigItem_E.GRP2_Input, "输出端子");
+                    grpIO.SubItems.Add(ioGroup);
+                    ioGroup.SubItems = new List<ConfigItem>();
                     {
-                        onetime.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Output_TrgBusyEnable, "上电时TRG BUSY"));
-                        onetime.SubItems.Add(ConfigItemHelper.CreateIntCtrl(ConfigItem_E.Output_Duration, "持续时间 ms", 1, 5000));
+                        ioGroup.SubItems.Add(ConfigItemHelper.EnableDisable(ConfigItem_E.Output_TrgBusyEnable, "上电时TRG BUSY"));
+                        ioGroup.SubItems.Add(ConfigItemHelper.CreateIntCtrl(ConfigItem_E.Output_Duration, "持续时间 ms", 1, 5000));
                     }
                 }
                 // save image
