@@ -223,7 +223,7 @@ namespace IDManager.DAL
             _ConnectionManager.Events.FoundDevice += (object sender, FindDeviceEventArgs args) =>
             {
                 _coreUIEvents.HandleFoundDevice(this, args);
-                if (args.DeviceResps != null || args.DeviceResps1 != null)
+                if (args.DeviceResps != null || args.TextDeviceResps != null)
                 {
                     if (args.DeviceResps != null)
                     {
@@ -245,10 +245,10 @@ namespace IDManager.DAL
                             }
                         }
                     }
-                    if (args.DeviceResps1 != null)
+                    if (args.TextDeviceResps != null)
                     {
                         _Readers2.Clear();
-                        foreach (string ap in args.DeviceResps1)
+                        foreach (string ap in args.TextDeviceResps)
                         {
                             if (ap != null)
                             {
@@ -487,7 +487,7 @@ namespace IDManager.DAL
         }
 
         /// <summary>
-        /// Replies come either as parsed binary commands (Commands) or as text lines (Commands1);
+        /// Replies come either as parsed binary commands (Commands) or as text lines (TextCommands);
         /// Commands takes priority when both are set.
         /// </summary>
         private void Events_CommandReceived(object sender, CommandEventArgs e)
@@ -682,10 +682,10 @@ namespace IDManager.DAL
                 }
 
             }
-            else if (e.Commands1 != null)
+            else if (e.TextCommands != null)
             {
 
-                foreach ( var Msg in e.Commands1)
+                foreach ( var Msg in e.TextCommands)
                 {
                     // Expected form is CodeDataToManager(length,data); the first field gives how
                     // many characters of the second to keep. A missing comma or a length larger

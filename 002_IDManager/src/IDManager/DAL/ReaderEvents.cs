@@ -143,12 +143,12 @@ namespace IDManager.DAL
         }
 
         /// <summary>
-        /// Either RptReadRate or RptReadRate1 is filled, never both by one constructor.
+        /// Either RptReadRate or TextReadRate is filled, never both by one constructor.
         /// </summary>
         public class ReadRateEventArgs : System.EventArgs
         {
             public Ixtelin.Reader.Test.RptReadRate RptReadRate;
-            public List<CodeResults> RptReadRate1;
+            public List<CodeResults> TextReadRate;
 
             public ReadRateEventArgs(Ixtelin.Reader.Test.RptReadRate rpt)
             {
@@ -156,7 +156,7 @@ namespace IDManager.DAL
             }
             public ReadRateEventArgs(List<CodeResults> rpt)
             {
-                RptReadRate1 = rpt;
+                TextReadRate = rpt;
             }
         }
 

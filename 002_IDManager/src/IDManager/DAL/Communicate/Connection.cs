@@ -15,7 +15,7 @@ namespace IDManager.DAL.Communicate
     /// One link to a device (a TCP channel or the UDP replies of one sender). A worker thread sends
     /// the queued commands and turns received bytes into events: binary frames (ProtocolBase) into
     /// CommandReceived, file packages into FileReceived, image frames into ImageReceived, and the
-    /// text of text readers, cut at CRLF, into CommandReceived with Commands1.
+    /// text of text readers, cut at CRLF, into CommandReceived with TextCommands.
     /// </summary>
     public abstract class Connection : IDisposable
     {

@@ -21,7 +21,7 @@ namespace IDManager.DAL.Communicate
         /// </summary>
         public CommandEventArgs(List<string> command) : base(null)
         {
-            _commands1 = command;
+            _textCommands = command;
         }
     }
     /// <summary>

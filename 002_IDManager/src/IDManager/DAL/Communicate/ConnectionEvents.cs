@@ -138,20 +138,20 @@ namespace IDManager.DAL.Communicate
     }
 
     /// <summary>
-    /// Only one of Commands and Commands1 is set, depending on the constructor used; the other
+    /// Only one of Commands and TextCommands is set, depending on the constructor used; the other
     /// stays null, so handlers must check both.
     /// </summary>
     public partial class CommandEventArgs : CommonEventArgs
     {
         private List<Command> _commands;
-        private List<string> _commands1;
+        private List<string> _textCommands;
         public List<Command> Commands
         {
             get { return _commands; }
         }
-        public List<string> Commands1
+        public List<string> TextCommands
         {
-            get { return _commands1; }
+            get { return _textCommands; }
         }
 
         public CommandEventArgs(string sn, List<Command> cmds) : base(sn)
@@ -160,7 +160,7 @@ namespace IDManager.DAL.Communicate
         }
         public CommandEventArgs(string sn, List<string> cmds) : base(sn)
         {
-            _commands1 = cmds;
+            _textCommands = cmds;
         }
     }
     public partial class DataEventArgs : CommonEventArgs

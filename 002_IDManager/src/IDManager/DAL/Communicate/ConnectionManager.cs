@@ -32,7 +32,7 @@ namespace IDManager.DAL.Communicate
         /// Listens on PORT and raises FoundDevice with string responses; only this one serves
         /// ForceIp(string).
         /// </summary>
-        UDPMananger _UdpManager1;
+        UDPMananger _TextUdpManager;
         ConnectionMgrEvents _Events = new ConnectionMgrEvents();
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace IDManager.DAL.Communicate
         {
             // 要在应用层监听
             _UdpManager = new UDPMananger(Constants.UDP_PORT);
-            _UdpManager1 = new UDPMananger(Constants.PORT);
+            _TextUdpManager = new UDPMananger(Constants.PORT);
             _UdpManager.Events.FoundDevice += delegate (object sender, FindDeviceEventArgs args)
             {
                 _Events.HandleFoundDevice(this, args.DeviceResps);
@@ -86,9 +86,9 @@ namespace IDManager.DAL.Communicate
                 this.PushCommand(sn, cmd);
             });
 
-            _UdpManager1.Events.FoundDevice += delegate (object sender, FindDeviceEventArgs args)
+            _TextUdpManager.Events.FoundDevice += delegate (object sender, FindDeviceEventArgs args)
             {
-                _Events.HandleFoundDevice(this, args.DeviceResps1);
+                _Events.HandleFoundDevice(this, args.TextDeviceResps);
             };
             GlobalEvents.Instance.ComImgType += (sender, e) =>
             {
@@ -791,8 +791,8 @@ namespace IDManager.DAL.Communicate
         }
         public void ForceIp(string record)
         {
-            _UdpManager1.IsForceIpFinished = false;
-            _UdpManager1.ForceIp(record);
+            _TextUdpManager.IsForceIpFinished = false;
+            _TextUdpManager.ForceIp(record);
         }
 
 
@@ -805,8 +805,8 @@ namespace IDManager.DAL.Communicate
             // Both UDP managers search, so devices that answer on either port are found.
             _UdpManager.IsForceIpFinished = false;
             _UdpManager.FindGroup(grpNmae);
-            _UdpManager1.IsForceIpFinished = false;
-            _UdpManager1.FindGroup(grpNmae);
+            _TextUdpManager.IsForceIpFinished = false;
+            _TextUdpManager.FindGroup(grpNmae);
         }
         
         /// <summary>
@@ -861,7 +861,7 @@ namespace IDManager.DAL.Communicate
         public void Dispose()
         {
             _UdpManager?.Dispose();
-            _UdpManager1?.Dispose();
+            _TextUdpManager?.Dispose();
             foreach (var conn in _LinkOfDevices.Values)
             {
                 conn?.Dispose();

@@ -15,9 +15,9 @@ namespace IDManager.DAL.Communicate
         List<Ixtelin.Reader.FindDeviceResp> _deviceResps;
         /// <summary>
         /// Static, so every instance built with a string list shares one list and the last one
-        /// constructed wins, whichever instance reads DeviceResps1.
+        /// constructed wins, whichever instance reads TextDeviceResps.
         /// </summary>
-        static List<string> _deviceResps1;
+        static List<string> _textDeviceResps;
         /// <summary>
         /// Gets coms.
         /// </summary>
@@ -31,11 +31,11 @@ namespace IDManager.DAL.Communicate
         /// <summary>
         /// Gets coms.
         /// </summary>
-        public List<string> DeviceResps1
+        public List<string> TextDeviceResps
         {
             get
             {
-                return FindDeviceEventArgs._deviceResps1;
+                return FindDeviceEventArgs._textDeviceResps;
             }
         }
         /// <summary>
@@ -52,7 +52,7 @@ namespace IDManager.DAL.Communicate
         /// </summary>
         public FindDeviceEventArgs(List<string> resps)
         {
-            FindDeviceEventArgs._deviceResps1 = resps;
+            FindDeviceEventArgs._textDeviceResps = resps;
         }
     }
 

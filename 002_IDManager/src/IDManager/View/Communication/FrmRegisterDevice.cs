@@ -100,8 +100,8 @@ namespace IDManager.View.Communication
             var keys = new List<string>();
             if (args.DeviceResps != null)
                 keys.AddRange(args.DeviceResps.Where(r => r?.DevInfo?.Sn != null).Select(r => r.DevInfo.Sn));
-            else if (args.DeviceResps1 != null)
-                keys.AddRange(args.DeviceResps1.Select(r => r?.Split('+')).Where(w => w != null && w.Length > 6).Select(w => w[2].Replace("-", "")));
+            else if (args.TextDeviceResps != null)
+                keys.AddRange(args.TextDeviceResps.Select(r => r?.Split('+')).Where(w => w != null && w.Length > 6).Select(w => w[2].Replace("-", "")));
             // CoreUIManager stores the found readers after this event is raised, on the event's
             // thread, so the UI thread fills the list and looks again for those not stored yet.
             if (IsHandleCreated)

@@ -31,7 +31,7 @@ namespace IDManager.DAL.Communicate.Ethernet
         object _lock = new object();
         List<Ixtelin.Reader.FindDeviceResp> _foundDevices
             = new List<Ixtelin.Reader.FindDeviceResp>();
-        List<string> _foundDevices1
+        List<string> _foundTextDevices
             = new List<string>();
         List<Ixtelin.Reader.Net.FindGroupingResp> _foundGroup
            = new List<Ixtelin.Reader.Net.FindGroupingResp>();
@@ -55,7 +55,7 @@ namespace IDManager.DAL.Communicate.Ethernet
                 this._timer.Stop();
                 // The string list is reported before the parsed list, so each find raises
                 // FoundDevice twice.
-                this._events.HandleFoundDevice(this, this._foundDevices1);
+                this._events.HandleFoundDevice(this, this._foundTextDevices);
                 this._events.HandleFoundDevice(this, this._foundDevices);
             };
             this._grouptimer.Interval = 2000;
@@ -182,17 +182,17 @@ namespace IDManager.DAL.Communicate.Ethernet
                             }
                         }
                     }
-                    else if(e.Commands1 != null)
+                    else if(e.TextCommands != null)
                     {
-                        foreach (string str in e.Commands1)
+                        foreach (string str in e.TextCommands)
                         {
-                            this._foundDevices1.Add(str);
+                            this._foundTextDevices.Add(str);
                         }
                     }
                 };
                 this._connections.Add(remoteIP, newConn);
             }
-            // Replies from port 10000 take the text path, which fills Commands1 rather than
+            // Replies from port 10000 take the text path, which fills TextCommands rather than
             // Commands.
             if(ports == 10000)
             {
@@ -209,7 +209,7 @@ namespace IDManager.DAL.Communicate.Ethernet
         {
             this._timer.Stop();
             this._foundDevices.Clear();
-            this._foundDevices1.Clear();
+            this._foundTextDevices.Clear();
 
 
             // Two probes go out: a plain-text one to port 10000 and a packed find command to the

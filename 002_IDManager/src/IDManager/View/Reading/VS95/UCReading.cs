@@ -549,7 +549,7 @@ namespace IDManager.View.Reading.VS95
 
             reader.Events.ReportReadRateTest += (object sender, ReaderEvents.ReadRateEventArgs args) =>
             {
-                ucReadTest1.InvokeIfRequired(c => c.UpdateData(args.RptReadRate1));
+                ucReadTest1.InvokeIfRequired(c => c.UpdateData(args.TextReadRate));
             };
 
             reader.Events.ReportFocusResult += (object sender, ReaderEvents.FocusResultEventArgs args) =>
