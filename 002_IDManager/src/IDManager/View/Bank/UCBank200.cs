@@ -156,7 +156,7 @@ namespace IDManager.View.Bank
             // Columns 0 and 1 hold the group and item names, so the 16 bank columns are indexes 2
             // to 17, and column i is headed "Bank i-1". The config code maps column c to Banks[c -
             // 2].
-            for (int i = 2; i < (16 + 2); i++)
+            for (int i = 2; i < (BANK_MAX + 2); i++)
             {
                 dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 if (AppConfig.Instance.Lan == "en")
@@ -246,7 +246,7 @@ namespace IDManager.View.Bank
                         // The CodeDetail cell is read-only because it is edited through the
                         // ZCellButton dialog. The placeholder 1 is later replaced in OnLoadSucc.
                         dataGridViewBank[i, j].ReadOnly = true;
-                        dataGridViewBank[i, j].Value = (int)1;
+                        dataGridViewBank[i, j].Value = 1;
                     }
                     else if (_textNumCellIndexs.Keys.Contains(j))
                     {

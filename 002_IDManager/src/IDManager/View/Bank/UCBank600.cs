@@ -117,7 +117,7 @@ namespace IDManager.View.Bank
             // Columns 2–17 are the sixteen banks (BANK_MAX), and column i is headed with bank
             // number i - 1. Columns.Add appends after the two label columns, so the new column's
             // index is i.
-            for (var i = 2; i < 18; i++)
+            for (var i = 2; i < BANK_MAX + 2; i++)
             {
                 dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 if (IDManager.Common.AppConfig.Instance.Lan == "en")

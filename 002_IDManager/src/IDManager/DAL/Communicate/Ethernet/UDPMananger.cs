@@ -92,7 +92,7 @@ namespace IDManager.DAL.Communicate.Ethernet
             _adaptorIP = adaptorIp;
             // The server is started twice, first on the fixed port and then on port 0, which the
             // system assigns.
-            this._udpClientServer.Start(IPAddress.Parse(_adaptorIP), (int)Constants.PESPORT);
+            this._udpClientServer.Start(IPAddress.Parse(_adaptorIP), Constants.PESPORT);
             this._udpClientServer.Start(IPAddress.Parse(_adaptorIP), 0);
             Logger.Debug("UDPMananger Start");
         }
@@ -194,7 +194,7 @@ namespace IDManager.DAL.Communicate.Ethernet
             }
             // Replies from port 10000 take the text path, which fills TextCommands rather than
             // Commands.
-            if(ports == 10000)
+            if(ports == Constants.PORT)
             {
                 this._connections[remoteIP].RecevieData(data, null);
             }
@@ -233,7 +233,7 @@ namespace IDManager.DAL.Communicate.Ethernet
         {
             // Builds a plain-text force-IP request from the record and DeviceRecord's static
             // device name and IP, joined by '+'.
-            byte[] data = System.Text.Encoding.Default.GetBytes("4f3d-CIP+" + record + "+"+ DeviceRecord.dev_name+"+"+DeviceRecord.IP);
+            byte[] data = System.Text.Encoding.Default.GetBytes(Constants.NORBETO_CHG_IP + Constants.NORBETO_SPLIT + record + Constants.NORBETO_SPLIT + DeviceRecord.dev_name + Constants.NORBETO_SPLIT + DeviceRecord.IP);
 
             this.OnSendForceIp(data);
             _startFindTicks = SysTime.CurrentTickMs();
@@ -263,8 +263,8 @@ namespace IDManager.DAL.Communicate.Ethernet
                     return;
                 }
                 TransmissionResult result = null;
-                if (p == 10000) {
-                    result = await this._udpClientServer.SendAsync("255.255.255.255", 10000, msg);
+                if (p == Constants.PORT) {
+                    result = await this._udpClientServer.SendAsync("255.255.255.255", Constants.PORT, msg);
                 } else result = await this._udpClientServer.SendAsync("255.255.255.255", this._port, msg);
                 
                 Console.Write(result);
@@ -354,7 +354,7 @@ namespace IDManager.DAL.Communicate.Ethernet
 
             byte[] data = Encoding.UTF8.GetBytes(Constants.NORBETO_FOUND);
 
-            this.OnSend(data,p:10000, devIP);
+            this.OnSend(data,p:Constants.PORT, devIP);
         }
 
         private async void SendFindGroup(byte[] data)

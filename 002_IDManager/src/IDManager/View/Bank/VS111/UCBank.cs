@@ -432,7 +432,7 @@ namespace IDManager.View.Bank.VS111
                         var value = this.dataGridViewBank[col, row].Value.ToString();
                         if (value == "-1")
                         {
-                            selected.Add((int)-1);
+                            selected.Add(-1);
                         }
                         else
                         {

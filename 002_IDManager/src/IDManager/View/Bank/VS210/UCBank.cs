@@ -232,15 +232,15 @@ namespace IDManager.View.Bank.VS210
                 });
             }
 
-            ((DataGridView)dataGridViewBank).Columns[0].ReadOnly = true;
-            ((DataGridView)dataGridViewBank).Columns[1].ReadOnly = true;
+            dataGridViewBank.Columns[0].ReadOnly = true;
+            dataGridViewBank.Columns[1].ReadOnly = true;
 
             // The group column holds the group name on every row and is registered for merging, so
             // a run of the same name reads as one cell.
-            dataGridViewBank.MergeColumnNames.Add(((DataGridView)dataGridViewBank).Columns["ColGroup"].Name);
+            dataGridViewBank.MergeColumnNames.Add(dataGridViewBank.Columns["ColGroup"].Name);
 
             //将所有数据行添加到dataGridView中
-            Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
+            Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
             int row_begin = 0;
             // Rows are appended group by group, and row_begin gives each label its absolute row.
             // For example, the first Code label lands on row 7 after the seven Common rows.
@@ -249,54 +249,54 @@ namespace IDManager.View.Bank.VS210
                 int j = 0;
                 foreach (string item in group.Value)
                 {
-                    ((DataGridView)dataGridViewBank).Rows.Add();
-                    ((DataGridView)dataGridViewBank)[1, row_begin + j].Value = item;
-                    ((DataGridView)dataGridViewBank)[0, row_begin + j].Value = group.Key;//为第一列赋值，第一列是隐藏的，只在相等时显示
+                    dataGridViewBank.Rows.Add();
+                    dataGridViewBank[1, row_begin + j].Value = item;
+                    dataGridViewBank[0, row_begin + j].Value = group.Key;//为第一列赋值，第一列是隐藏的，只在相等时显示
                     j++;
                 }
                 // The last row of each group gets a thicker divider to separate it from the next
                 // group.
                 row_begin += j;//更新起始行号，进入下一轮循环
-                ((DataGridView)dataGridViewBank).Rows[row_begin - 1].DividerHeight = 2;
+                dataGridViewBank.Rows[row_begin - 1].DividerHeight = 2;
             }
 
             //将所有数据列添加到dataGridView中
             for (int i = 2; i < 2 + BANK_MAX; i++)
             {
-                ((DataGridView)dataGridViewBank).Columns.Add(new DataGridViewTextBoxColumn());
+                dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 // Bank columns start at index 2, and the header number is i - 1, so column 2 reads
                 // "Bank 1" and column 17 reads "Bank 16".
                 if (AppConfig.Instance.Lan == "en")
                 {
-                    ((DataGridView)dataGridViewBank).Columns[i].HeaderText = "Bank " + (i - 1).ToString();
+                    dataGridViewBank.Columns[i].HeaderText = "Bank " + (i - 1).ToString();
                 }
                 else
                 {
-                    ((DataGridView)dataGridViewBank).Columns[i].HeaderText = "库 " + (i - 1).ToString();
+                    dataGridViewBank.Columns[i].HeaderText = "库 " + (i - 1).ToString();
                 }
 
                 // Each bank cell gets its editor from its row: a drop-down, the button row, or a
                 // numeric cell. The ROI row stays plain text.
-                for (int j = 0; j < ((DataGridView)dataGridViewBank).Rows.Count; j++)
+                for (int j = 0; j < dataGridViewBank.Rows.Count; j++)
                 {
                     //添加下拉框控件样式及其内容
                     if (_comboCellIndexs.Contains(j))
                     {
                         DataGridViewComboBoxCell comBoxCell = new DataGridViewComboBoxCell();//设置下拉框样式
 
-                        ((DataGridView)dataGridViewBank)[i, j] = comBoxCell;//设置下拉框一列的样式
+                        dataGridViewBank[i, j] = comBoxCell;//设置下拉框一列的样式
                         // The default set here only shows until OnLoadSucc fills in the real
                         // values. Item order must match the enum order, since position plus one is
                         // what gets stored.
                         if (j == (int)ItemIndex_E.DecodeType)
                         {
-                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Standard", "Advanced", "Expert" }); ((DataGridView)dataGridViewBank)[i, j].Value = "Advanced"; }
-                            else { comBoxCell.Items.AddRange(new string[] { "轻量级", "中量级", "重量级" }); ((DataGridView)dataGridViewBank)[i, j].Value = "中量级"; }
+                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Standard", "Advanced", "Expert" }); dataGridViewBank[i, j].Value = "Advanced"; }
+                            else { comBoxCell.Items.AddRange(new string[] { "轻量级", "中量级", "重量级" }); dataGridViewBank[i, j].Value = "中量级"; }
                         }
                         else if (j == (int)ItemIndex_E.Polarizing)
                         {
-                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "All off", "Lighting1", "Lighting2", "All on" }); ((DataGridView)dataGridViewBank)[i, j].Value = "All off"; }
-                            else { comBoxCell.Items.AddRange(new string[] { "全关", "开上部", "开下部", "全开" }); ((DataGridView)dataGridViewBank)[i, j].Value = "全关"; }
+                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "All off", "Lighting1", "Lighting2", "All on" }); dataGridViewBank[i, j].Value = "All off"; }
+                            else { comBoxCell.Items.AddRange(new string[] { "全关", "开上部", "开下部", "全开" }); dataGridViewBank[i, j].Value = "全关"; }
                         }
                         else if (j == (int)ItemIndex_E.Filter1Type ||
                             j == (int)ItemIndex_E.Filter2Type ||
@@ -315,7 +315,7 @@ namespace IDManager.View.Bank.VS210
                                     "Morphological Close",
                                     "Median Filter",
                                     "Sharpen"});
-                                ((DataGridView)dataGridViewBank)[i, j].Value = "Disable";
+                                dataGridViewBank[i, j].Value = "Disable";
                             }
                             else
                             {
@@ -328,84 +328,84 @@ namespace IDManager.View.Bank.VS210
                                     "闭运算",
                                     "中值",
                                     "锐化"});
-                                ((DataGridView)dataGridViewBank)[i, j].Value = "禁用";
+                                dataGridViewBank[i, j].Value = "禁用";
                             }
 
                         }
                         // 限制位数输出方向是"正向/反向"
                         else if (j == (int)ItemIndex_E.OutputDirection)
                         {
-                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Forward", "Reverse" }); ((DataGridView)dataGridViewBank)[i, j].Value = "Forward"; }
-                            else { comBoxCell.Items.AddRange(new string[] { "正向", "反向" }); ((DataGridView)dataGridViewBank)[i, j].Value = "正向"; }
+                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Forward", "Reverse" }); dataGridViewBank[i, j].Value = "Forward"; }
+                            else { comBoxCell.Items.AddRange(new string[] { "正向", "反向" }); dataGridViewBank[i, j].Value = "正向"; }
                         }
                         //添加下拉框内容
                         else
                         {
                             // Enable, InverseRead and OutputLengthLimit use this list. "Enable" is
                             // at position 1, which is what the writers treat as true.
-                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Disable", "Enable" }); ((DataGridView)dataGridViewBank)[i, j].Value = "Disable"; }
-                            else { comBoxCell.Items.AddRange(new string[] { "禁用", "启用" }); ((DataGridView)dataGridViewBank)[i, j].Value = "禁用"; }
+                            if (AppConfig.Instance.Lan == "en") { comBoxCell.Items.AddRange(new string[] { "Disable", "Enable" }); dataGridViewBank[i, j].Value = "Disable"; }
+                            else { comBoxCell.Items.AddRange(new string[] { "禁用", "启用" }); dataGridViewBank[i, j].Value = "禁用"; }
                         }
                     }
                     else if (_btnCellIndexs.Contains(j))//多码按钮，按钮格
                     {
 
-                        ((DataGridView)dataGridViewBank)[i, j].ReadOnly = true;
-                        ((DataGridView)dataGridViewBank)[i, j].Value = 1;
+                        dataGridViewBank[i, j].ReadOnly = true;
+                        dataGridViewBank[i, j].Value = 1;
                     }
                     else if (_textNumCellIndexs.Keys.Contains(j))
                     {
                         switch (j)
                         {
                             case (int)ItemIndex_E.TryCount:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(0, 32); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(0, 32); break;
                             case (int)ItemIndex_E.DecTimeout:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(1, 100000); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(1, 100000); break;
                             case (int)ItemIndex_E.ShutterDly:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(0, 2550); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(0, 2550); break;
                             case (int)ItemIndex_E.OutputLength:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(1, 8000); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(1, 8000); break;
                             case (int)ItemIndex_E.StartPosition:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(0, 7999); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(0, 7999); break;
                             case (int)ItemIndex_E.Exposure:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(1, 5000000); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(1, 5000000); break;
                             case (int)ItemIndex_E.Gain:
-                                ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(0, 84); break;
+                                dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(0, 84); break;
                             case (int)ItemIndex_E.Filter1Cnt:
                             case (int)ItemIndex_E.Filter2Cnt:
                             case (int)ItemIndex_E.Filter3Cnt:
-                            case (int)ItemIndex_E.Filter4Cnt: ((DataGridView)dataGridViewBank)[i, j] = new ZDataGridViewTextBoxNumericCell(1, 16); break;
+                            case (int)ItemIndex_E.Filter4Cnt: dataGridViewBank[i, j] = new ZDataGridViewTextBoxNumericCell(1, 16); break;
                         }
                     }
                 }
             }
 
-            ((DataGridView)dataGridViewBank).AllowUserToDeleteRows = false;
-            ((DataGridView)dataGridViewBank).AllowUserToResizeRows = false;
-            ((DataGridView)dataGridViewBank).AllowUserToResizeColumns = false;
+            dataGridViewBank.AllowUserToDeleteRows = false;
+            dataGridViewBank.AllowUserToResizeRows = false;
+            dataGridViewBank.AllowUserToResizeColumns = false;
 
-            ((DataGridView)dataGridViewBank).Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.SortMode = DataGridViewColumnSortMode.NotSortable);
-            ((DataGridView)dataGridViewBank).Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.AutoSizeMode = DataGridViewAutoSizeColumnMode.None);
-            ((DataGridView)dataGridViewBank).CellMouseEnter += dataGridView_CellMouseEnter;
-            ((DataGridView)dataGridViewBank).CellMouseLeave += dataGridView_CellMouseLeave;
-            ((DataGridView)dataGridViewBank).CellValueChanged += DataGridViewBank_CellValueChanged;
-            ((DataGridView)dataGridViewBank).CellBeginEdit += DataGridViewBank_CellBeginEdit;
-            ((DataGridView)dataGridViewBank).EditingControlShowing += DataGridViewBank_EditingControlShowing;
-            ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
-            ((DataGridView)dataGridViewBank).CellLeave += DataGridViewBank_CellLeave;
-            ((DataGridView)dataGridViewBank).CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
+            dataGridViewBank.Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.SortMode = DataGridViewColumnSortMode.NotSortable);
+            dataGridViewBank.Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.AutoSizeMode = DataGridViewAutoSizeColumnMode.None);
+            dataGridViewBank.CellMouseEnter += dataGridView_CellMouseEnter;
+            dataGridViewBank.CellMouseLeave += dataGridView_CellMouseLeave;
+            dataGridViewBank.CellValueChanged += DataGridViewBank_CellValueChanged;
+            dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
+            dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
+            dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
+            dataGridViewBank.CellValidating += (object sender, DataGridViewCellValidatingEventArgs e) =>
             {
                 // This runs whenever a cell is about to lose focus, writing numeric values, and ROI
                 // values being edited, into the config before the edit ends. CellEndEdit writes them again.
-                if (e.RowIndex != (int)ItemIndex_E.ROI || ((DataGridView)dataGridViewBank).IsCurrentCellInEditMode)
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
                     UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
 
-            Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
-            ((DataGridView)dataGridViewBank).EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
+            dataGridViewBank.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 
-            ((DataGridView)dataGridViewBank).Rows[(int)ItemIndex_E.OutputDirection].ReadOnly = true;
-            ((DataGridView)dataGridViewBank).Rows[(int)ItemIndex_E.ShutterDly].Visible = false;
+            dataGridViewBank.Rows[(int)ItemIndex_E.OutputDirection].ReadOnly = true;
+            dataGridViewBank.Rows[(int)ItemIndex_E.ShutterDly].Visible = false;
 
             // This runs after the grid is built. Only English replaces the texts; otherwise the
             // designer texts stay.
@@ -448,7 +448,7 @@ namespace IDManager.View.Bank.VS210
                 // the config is missing or the counts differ, a message is shown and nothing is
                 // written.
                 if (cfg == null || cfg.NormalCfg == null || cfg.NormalCfg.BankOpt == null ||
-                    cfg.NormalCfg.BankOpt.Banks.Count != ((DataGridView)dataGridViewBank).ColumnCount - 2 ||
+                    cfg.NormalCfg.BankOpt.Banks.Count != dataGridViewBank.ColumnCount - 2 ||
                     cfg.NormalCfg.BankOpt.Banks.Count == 0)
                 {
                     MessageBox.Show("BankOpt is null or bank count != column count");
@@ -460,7 +460,7 @@ namespace IDManager.View.Bank.VS210
                 BankChannelOpt bankOpt = cfg.NormalCfg.BankOpt.Banks[col - 2];
                 if (_textNumCellIndexs.Keys.Contains(row))
                 {
-                    ZDataGridViewTextBoxNumericCell zc = ((DataGridView)dataGridViewBank)[col, row] as ZDataGridViewTextBoxNumericCell;
+                    ZDataGridViewTextBoxNumericCell zc = dataGridViewBank[col, row] as ZDataGridViewTextBoxNumericCell;
                     if (zc != null)
                     {
                         switch (row)
@@ -488,7 +488,7 @@ namespace IDManager.View.Bank.VS210
                     {
                         List<int> roiIds = new List<int>();
                         bool isError = false;
-                        string text = ((DataGridView)dataGridViewBank)[col, row].Value.ToString();
+                        string text = dataGridViewBank[col, row].Value.ToString();
                         // "-1" is stored as a single id of -1. OnLoadSucc also shows "-1" when the
                         // list is empty.
                         if (text == "-1")
@@ -563,21 +563,21 @@ namespace IDManager.View.Bank.VS210
             // Only a cell that went through CellBeginEdit is handled here. The tag is reset before
             // anything else because this method also runs on every mouse leave, and the selection
             // must not be applied again on a later leave.
-            if (((DataGridView)dataGridViewBank).CurrentCell != null && ((DataGridView)dataGridViewBank).CurrentCell.Tag != null &&
-                (CellStatus_E)((DataGridView)dataGridViewBank).CurrentCell.Tag == CellStatus_E.BeginEdit
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null &&
+                (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
                 && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
                 //cell leave时，格式状态idle
-                ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.Idle;
+                dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
 
-                ((DataGridView)dataGridViewBank).EndEdit();
+                dataGridViewBank.EndEdit();
 
                 if (e.ColumnIndex > 1)
                 {
                     //watch device config list, bankopt 16 base bank list
                     DeviceConfig cfg = CoreUIManager.Instance.DeviceManager.ChangingConfig(DeviceSN);
                     if (cfg == null || cfg.NormalCfg == null || cfg.NormalCfg.BankOpt == null ||
-                        cfg.NormalCfg.BankOpt.Banks.Count != ((DataGridView)dataGridViewBank).ColumnCount - 2 ||
+                        cfg.NormalCfg.BankOpt.Banks.Count != dataGridViewBank.ColumnCount - 2 ||
                         cfg.NormalCfg.BankOpt.Banks.Count == 0)
                     {
                         MessageBox.Show("BankOpt is null or bank count != column count");
@@ -622,7 +622,7 @@ namespace IDManager.View.Bank.VS210
         private void DataGridViewBank_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             //cell begin edit时，格式状态beginedit
-            ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.BeginEdit;
+            dataGridViewBank.CurrentCell.Tag = CellStatus_E.BeginEdit;
         }
 
         private void _ZCellButton_OnClick(object sender, ZCellButton.ClickEventArgs e)
@@ -652,9 +652,9 @@ namespace IDManager.View.Bank.VS210
 
         private void DataGridViewBank_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (((DataGridView)dataGridViewBank).CurrentCell.ColumnIndex > 1
+            if (dataGridViewBank.CurrentCell.ColumnIndex > 1
                 &&
-                _comboCellIndexs.FindIndex(0, x => x == ((DataGridView)dataGridViewBank).CurrentCell.RowIndex) >= 0)
+                _comboCellIndexs.FindIndex(0, x => x == dataGridViewBank.CurrentCell.RowIndex) >= 0)
             {
                 // The editing ComboBox is kept so that CellLeave can read its SelectedIndex. It is
                 // refreshed each time an edit starts on a combo row of a bank column.
@@ -715,17 +715,17 @@ namespace IDManager.View.Bank.VS210
                 // The row advances in ItemIndex_E order. Every setting bumps it exactly once, even
                 // when no value is written, so later values keep landing on their own rows.
                 int row = 0;
-                ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.Enable.Value ? 1 : 0];
+                dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.Enable.Value ? 1 : 0];
                 row++;
                 // Enum values are list position plus one, so 0 means unset and leaves the cell's
                 // default in place. DecoderType 3 selects item 2.
                 if (bank.CommonOpt.DecoderType > 0)
-                    ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.CommonOpt.DecoderType - 1];
+                    dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.CommonOpt.DecoderType - 1];
                 row++;
 
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.CommonOpt.TryCount.Value;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.CommonOpt.DecodeTimeout.Value;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.CommonOpt.ShutterDelay.Value;
+                dataGridViewBank[col, row++].Value = bank.CommonOpt.TryCount.Value;
+                dataGridViewBank[col, row++].Value = bank.CommonOpt.DecodeTimeout.Value;
+                dataGridViewBank[col, row++].Value = bank.CommonOpt.ShutterDelay.Value;
                 string text = "";
                 if (bank.CommonOpt.RoiIds != null)
                 {
@@ -742,33 +742,33 @@ namespace IDManager.View.Bank.VS210
                         text = t[0].Value.ToString() + "-" + t[bank.CommonOpt.RoiIds.Count - 1].Value.ToString();
                     }
                 }
-                ((DataGridView)dataGridViewBank)[col, row++].Value = text.Length == 0 ? "-1" : text;
-                ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.BInverseRead.Value ? 1 : 0];
+                dataGridViewBank[col, row++].Value = text.Length == 0 ? "-1" : text;
+                dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.BInverseRead.Value ? 1 : 0];
                 row++;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = CodeNamesEnabled(bank.Id.Value);
-                ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[bank.CodeOpt.OutputLenLimit.Value ? 1 : 0];
+                dataGridViewBank[col, row++].Value = CodeNamesEnabled(bank.Id.Value);
+                dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[bank.CodeOpt.OutputLenLimit.Value ? 1 : 0];
                 row++;
                 // CodeMode None leaves the default direction shown.
                 if (bank.CodeOpt.CodeMode != CodeOpt.Types.CodeMode_E.None)
-                    ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
+                    dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
                 row++;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.CodeOpt.OutputLen.Value;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.CodeOpt.StartOffset.Value;
+                dataGridViewBank[col, row++].Value = bank.CodeOpt.OutputLen.Value;
+                dataGridViewBank[col, row++].Value = bank.CodeOpt.StartOffset.Value;
 
                 if (bank.LightOpt.Polarization > 0)
-                    ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.LightOpt.Polarization - 1];
+                    dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.LightOpt.Polarization - 1];
                 row++;
 
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.SensorOpt.Exposure.Value;
-                ((DataGridView)dataGridViewBank)[col, row++].Value = bank.SensorOpt.Gain.Value;
+                dataGridViewBank[col, row++].Value = bank.SensorOpt.Exposure.Value;
+                dataGridViewBank[col, row++].Value = bank.SensorOpt.Gain.Value;
 
                 // Each filter takes two rows, type then count, starting at Filter1Type (row 15).
                 for (int filter = 0; filter < bank.Filters.Count; filter++)
                 {
                     if (bank.Filters[filter].Type != 0)
-                        ((DataGridView)dataGridViewBank)[col, row].Value = (((DataGridView)dataGridViewBank)[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[filter].Type - 1];
+                        dataGridViewBank[col, row].Value = (dataGridViewBank[col, row] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[filter].Type - 1];
                     row++;
-                    ((DataGridView)dataGridViewBank)[col, row++].Value = bank.Filters[filter].Count.Value;
+                    dataGridViewBank[col, row++].Value = bank.Filters[filter].Count.Value;
                 }
             }
 
@@ -790,7 +790,7 @@ namespace IDManager.View.Bank.VS210
 
         private void dataGridView_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewCell cur = ((DataGridView)dataGridViewBank).CurrentCell;
+            DataGridViewCell cur = dataGridViewBank.CurrentCell;
             if (cur == null) return;
             DataGridViewBank_CellLeave(sender, new DataGridViewCellEventArgs(cur.ColumnIndex, cur.RowIndex));
         }
@@ -841,10 +841,10 @@ namespace IDManager.View.Bank.VS210
                 // Committing at once makes CellValueChanged fire as soon as a drop-down selection
                 // changes, rather than when the cell is left. While OnLoadSucc fills the grid
                 // (_isNoise), nothing is committed.
-                if (((DataGridView)dataGridViewBank).IsCurrentCellDirty)
+                if (dataGridViewBank.IsCurrentCellDirty)
                 {
 
-                    ((DataGridView)dataGridViewBank).CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    dataGridViewBank.CommitEdit(DataGridViewDataErrorContexts.Commit);
 
                 }
             }

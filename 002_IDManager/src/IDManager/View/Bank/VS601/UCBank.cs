@@ -153,11 +153,11 @@ namespace IDManager.View.Bank.VS601
                 _ItemGroups.Add("图像预处理", new List<string> { "图像预处理1", "图像预处理1 次数", "图像预处理 2", "图像预处理2 次数", "图像预处理 3", "图像预处理3 次数", "图像预处理4", "图像预处理4 次数" });
             }
 
-            ((DataGridView)dataGridViewBank).Columns[0].ReadOnly = true;
-            ((DataGridView)dataGridViewBank).Columns[1].ReadOnly = true;
+            dataGridViewBank.Columns[0].ReadOnly = true;
+            dataGridViewBank.Columns[1].ReadOnly = true;
             // Merging the group column shows each run of identical group names as a single cell.
             dataGridViewBank.MergeColumnNames.Add("ColGroup");
-            Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
+            Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
             // ix is the first row of the current group. Rows are appended, so ix + j is the row
             // just added.
             int ix = 0;
@@ -166,48 +166,48 @@ namespace IDManager.View.Bank.VS601
                 int j = 0;
                 foreach (var item in g.Value)
                 {
-                    ((DataGridView)dataGridViewBank).Rows.Add();
-                    ((DataGridView)dataGridViewBank)[1, ix + j].Value = item;
-                    ((DataGridView)dataGridViewBank)[0, ix + j].Value = g.Key;
+                    dataGridViewBank.Rows.Add();
+                    dataGridViewBank[1, ix + j].Value = item;
+                    dataGridViewBank[0, ix + j].Value = g.Key;
                     j++;
                 }
                 ix += j;
-                ((DataGridView)dataGridViewBank).Rows[ix - 1].DividerHeight = 2;
+                dataGridViewBank.Rows[ix - 1].DividerHeight = 2;
             }
 
             // Columns 2 through 17 give 16 bank columns, which is 2 + BANK_MAX. Headers show i -
             // 1, so they run from 1 to 16.
-            for (int i = 2; i < 18; i++)
+            for (int i = 2; i < BANK_MAX + 2; i++)
             {
-                ((DataGridView)dataGridViewBank).Columns.Add(new DataGridViewTextBoxColumn());
+                dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 if (AppConfig.Instance.Lan == "en")
                 {
-                    ((DataGridView)dataGridViewBank).Columns[i].HeaderText = "Bank " + (i - 1).ToString();
+                    dataGridViewBank.Columns[i].HeaderText = "Bank " + (i - 1).ToString();
                 }
                 else
                 {
-                    ((DataGridView)dataGridViewBank).Columns[i].HeaderText = "库 " + (i - 1).ToString();
+                    dataGridViewBank.Columns[i].HeaderText = "库 " + (i - 1).ToString();
                 }
 
-                for (int r = 0; r < ((DataGridView)dataGridViewBank).Rows.Count; r++)
+                for (int r = 0; r < dataGridViewBank.Rows.Count; r++)
                 {
                     // Combo cells are created per bank column. Their defaults stay in place until
                     // OnLoadSucc overwrites them with device values.
                     if (_comboCellIndexs.Contains(r))
                     {
                         DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
-                        ((DataGridView)dataGridViewBank)[i, r] = cell;
+                        dataGridViewBank[i, r] = cell;
                         if (r == (int)ItemIndex_E.DecodeType)
                         {
                             if (AppConfig.Instance.Lan == "en")
                             {
                                 cell.Items.AddRange(new object[] { "Standard", "Advanced", "Expert" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "Advanced";
+                                dataGridViewBank[i, r].Value = "Advanced";
                             }
                             else
                             {
                                 cell.Items.AddRange(new object[] { "轻量级", "中量级", "重量级" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "中量级";
+                                dataGridViewBank[i, r].Value = "中量级";
                             }
 
                         }
@@ -216,12 +216,12 @@ namespace IDManager.View.Bank.VS601
                             if (AppConfig.Instance.Lan == "en")
                             {
                                 cell.Items.AddRange(new object[] { "Disable", "Enable" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "Disable";
+                                dataGridViewBank[i, r].Value = "Disable";
                             }
                             else
                             {
                                 cell.Items.AddRange(new object[] { "关", "开" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "关";
+                                dataGridViewBank[i, r].Value = "关";
                             }
                         }
                         else if (r == (int)ItemIndex_E.Filter1Type || r == (int)ItemIndex_E.Filter2Type
@@ -230,12 +230,12 @@ namespace IDManager.View.Bank.VS601
                             if (AppConfig.Instance.Lan == "en")
                             {
                                 cell.Items.AddRange(new object[] { "Disable", "Equalize", "Dilation", "Erosion", "Morphological Open", "Morphological Close", "Median Filter", "Sharpen" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "Disable";
+                                dataGridViewBank[i, r].Value = "Disable";
                             }
                             else
                             {
                                 cell.Items.AddRange(new object[] { "禁用", "均衡化", "扩展", "收缩", "开运算", "闭运算", "中值", "锐化" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "禁用";
+                                dataGridViewBank[i, r].Value = "禁用";
                             }
                         }
                         else if (r == (int)ItemIndex_E.OutputDirection)
@@ -243,12 +243,12 @@ namespace IDManager.View.Bank.VS601
                             if (AppConfig.Instance.Lan == "en")
                             {
                                 cell.Items.AddRange(new object[] { "Forward", "Reverse" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "Forward";
+                                dataGridViewBank[i, r].Value = "Forward";
                             }
                             else
                             {
                                 cell.Items.AddRange(new object[] { "正向", "反向" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "正向";
+                                dataGridViewBank[i, r].Value = "正向";
                             }
                         }
                         else
@@ -256,19 +256,19 @@ namespace IDManager.View.Bank.VS601
                             if (AppConfig.Instance.Lan == "en")
                             {
                                 cell.Items.AddRange(new object[] { "Disable", "Enable" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "Disable";
+                                dataGridViewBank[i, r].Value = "Disable";
                             }
                             else
                             {
                                 cell.Items.AddRange(new object[] { "禁用", "启用" });
-                                ((DataGridView)dataGridViewBank)[i, r].Value = "禁用";
+                                dataGridViewBank[i, r].Value = "禁用";
                             }
                         }
                     }
                     else if (_btnCellIndexs.Contains(r))
                     {
-                        ((DataGridView)dataGridViewBank)[i, r].ReadOnly = true;
-                        ((DataGridView)dataGridViewBank)[i, r].Value = 1;
+                        dataGridViewBank[i, r].ReadOnly = true;
+                        dataGridViewBank[i, r].Value = 1;
                     }
                     else if (_textNumCellIndexs.Keys.Contains(r))
                     {
@@ -278,58 +278,58 @@ namespace IDManager.View.Bank.VS601
                         switch (r)
                         {
                             case (int)ItemIndex_E.TryCount:
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 32);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 32);
                                 break;
                             case (int)ItemIndex_E.DecTimeout:   
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 100000);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 100000);
                                 break;
                             case (int)ItemIndex_E.ShutterDly: 
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 2550);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 2550);
                                 break;
                             case (int)ItemIndex_E.OutputLength: 
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 8000);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 8000);
                                 break;
                             case (int)ItemIndex_E.StartPosition:
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 7999);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 7999);
                                 break;
                             case (int)ItemIndex_E.Exposure:  
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 5000000);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 5000000);
                                 break;
                             case (int)ItemIndex_E.Gain:
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 84);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(0, 84);
                                 break;
                             case (int)ItemIndex_E.Filter1Cnt:   
                             case (int)ItemIndex_E.Filter2Cnt:   
                             case (int)ItemIndex_E.Filter3Cnt:   
                             case (int)ItemIndex_E.Filter4Cnt:   
-                                ((DataGridView)dataGridViewBank)[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 16);
+                                dataGridViewBank[i, r] = new ZTools.UI.DataGrid.ZDataGridViewTextBoxNumericCell(1, 16);
                                 break;
 
                         }
                     }
                 }
             }
-            ((DataGridView)dataGridViewBank).AllowUserToDeleteRows = false;
-            ((DataGridView)dataGridViewBank).AllowUserToResizeRows = false;
-            ((DataGridView)dataGridViewBank).AllowUserToResizeColumns = false;
-            ((DataGridView)dataGridViewBank).Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.SortMode = DataGridViewColumnSortMode.NotSortable);
-            ((DataGridView)dataGridViewBank).Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None);
-            ((DataGridView)dataGridViewBank).CellMouseEnter += dataGridView_CellMouseEnter;
-            ((DataGridView)dataGridViewBank).CellMouseLeave += dataGridView_CellMouseLeave;
-            ((DataGridView)dataGridViewBank).CellValueChanged += DataGridViewBank_CellValueChanged;
-            ((DataGridView)dataGridViewBank).CellBeginEdit += DataGridViewBank_CellBeginEdit;
-            ((DataGridView)dataGridViewBank).EditingControlShowing += DataGridViewBank_EditingControlShowing;
-            ((DataGridView)dataGridViewBank).CellEndEdit += DataGridViewBank_CellEndEdit;
-            ((DataGridView)dataGridViewBank).CellLeave += DataGridViewBank_CellLeave;
-            ((DataGridView)dataGridViewBank).CellValidating += (s, e) =>
+            dataGridViewBank.AllowUserToDeleteRows = false;
+            dataGridViewBank.AllowUserToResizeRows = false;
+            dataGridViewBank.AllowUserToResizeColumns = false;
+            dataGridViewBank.Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.SortMode = DataGridViewColumnSortMode.NotSortable);
+            dataGridViewBank.Columns.Cast<DataGridViewColumn>().ToList().ForEach(f => f.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None);
+            dataGridViewBank.CellMouseEnter += dataGridView_CellMouseEnter;
+            dataGridViewBank.CellMouseLeave += dataGridView_CellMouseLeave;
+            dataGridViewBank.CellValueChanged += DataGridViewBank_CellValueChanged;
+            dataGridViewBank.CellBeginEdit += DataGridViewBank_CellBeginEdit;
+            dataGridViewBank.EditingControlShowing += DataGridViewBank_EditingControlShowing;
+            dataGridViewBank.CellEndEdit += DataGridViewBank_CellEndEdit;
+            dataGridViewBank.CellLeave += DataGridViewBank_CellLeave;
+            dataGridViewBank.CellValidating += (s, e) =>
             {
-                if (e.RowIndex != (int)ItemIndex_E.ROI || ((DataGridView)dataGridViewBank).IsCurrentCellInEditMode)
+                if (e.RowIndex != (int)ItemIndex_E.ROI || dataGridViewBank.IsCurrentCellInEditMode)
                     UpdateTextCellValue(e.RowIndex, e.ColumnIndex);
             };
-            Console.WriteLine("Row:" + ((DataGridView)dataGridViewBank).Rows.Count.ToString());
-            ((DataGridView)dataGridViewBank).EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
-            ((DataGridView)dataGridViewBank).Rows[(int)ItemIndex_E.OutputDirection].ReadOnly = true;
-            ((DataGridView)dataGridViewBank).Rows[(int)ItemIndex_E.ShutterDly].Visible = false;
+            Console.WriteLine("Row:" + dataGridViewBank.Rows.Count.ToString());
+            dataGridViewBank.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            dataGridViewBank.Rows[(int)ItemIndex_E.OutputDirection].ReadOnly = true;
+            dataGridViewBank.Rows[(int)ItemIndex_E.ShutterDly].Visible = false;
             // Runs last so the English text and fonts replace the designer's Chinese defaults.
             SetLanControl();
         }
@@ -373,7 +373,7 @@ namespace IDManager.View.Bank.VS601
                 if (col <= 1) return;
                 DeviceConfig cfg = CoreUIManager.Instance.DeviceManager.ChangingConfig(DeviceSN);
                 if (cfg != null && cfg.NormalCfg != null && cfg.NormalCfg.BankOpt != null
-                    && cfg.NormalCfg.BankOpt.Banks.Count == ((DataGridView)dataGridViewBank).ColumnCount - 2
+                    && cfg.NormalCfg.BankOpt.Banks.Count == dataGridViewBank.ColumnCount - 2
                     && cfg.NormalCfg.BankOpt.Banks.Count > 0)
                 {
                     // Banks is indexed by position (column 2 is Banks[0]), while loading places a
@@ -381,7 +381,7 @@ namespace IDManager.View.Bank.VS601
                     var bankOpt = cfg.NormalCfg.BankOpt.Banks[col - 2];
                     if (_textNumCellIndexs.Keys.Contains(row))
                     {
-                        var cell = ((DataGridView)dataGridViewBank)[col, row] as ZDataGridViewTextBoxNumericCell;
+                        var cell = dataGridViewBank[col, row] as ZDataGridViewTextBoxNumericCell;
                         if (cell != null)
                         {
                             switch (row)
@@ -431,7 +431,7 @@ namespace IDManager.View.Bank.VS601
                         {
                             List<int> rois = new List<int>();
                             bool bErr = false;
-                            var val = ((DataGridView)dataGridViewBank)[col, row].Value.ToString();
+                            var val = dataGridViewBank[col, row].Value.ToString();
                             // "-1" is tested before the dash check because it also contains '-'.
                             // Splitting it would give an empty first part, and Convert.ToInt32
                             // would throw on that.
@@ -505,19 +505,19 @@ namespace IDManager.View.Bank.VS601
             // the current cell. The tag goes back to Idle before EndEdit so that a second leave
             // does not write again. It runs from the mouse-leave handler, using the ComboBox
             // captured in EditingControlShowing.
-            if (((DataGridView)dataGridViewBank).CurrentCell != null && ((DataGridView)dataGridViewBank).CurrentCell.Tag != null
-               && (CellStatus_E)((DataGridView)dataGridViewBank).CurrentCell.Tag == CellStatus_E.BeginEdit
+            if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null
+               && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
             {
-                ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.Idle;
-                e = new DataGridViewCellEventArgs(((DataGridView)dataGridViewBank).CurrentCell.ColumnIndex, ((DataGridView)dataGridViewBank).CurrentCell.RowIndex);
-                ((DataGridView)dataGridViewBank).EndEdit();
+                dataGridViewBank.CurrentCell.Tag = CellStatus_E.Idle;
+                e = new DataGridViewCellEventArgs(dataGridViewBank.CurrentCell.ColumnIndex, dataGridViewBank.CurrentCell.RowIndex);
+                dataGridViewBank.EndEdit();
 
                 if (e.ColumnIndex > 1)
                 {
                     DeviceConfig cfg = CoreUIManager.Instance.DeviceManager.ChangingConfig(DeviceSN);
                     if (cfg != null && cfg.NormalCfg != null && cfg.NormalCfg.BankOpt != null
-                    && cfg.NormalCfg.BankOpt.Banks.Count == ((DataGridView)dataGridViewBank).ColumnCount - 2
+                    && cfg.NormalCfg.BankOpt.Banks.Count == dataGridViewBank.ColumnCount - 2
                     && cfg.NormalCfg.BankOpt.Banks.Count > 0)
                     {
                         var bankOpt = cfg.NormalCfg.BankOpt.Banks[e.ColumnIndex - 2];
@@ -585,7 +585,7 @@ namespace IDManager.View.Bank.VS601
         /// </summary>
         private void DataGridViewBank_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            ((DataGridView)dataGridViewBank).CurrentCell.Tag = CellStatus_E.BeginEdit;
+            dataGridViewBank.CurrentCell.Tag = CellStatus_E.BeginEdit;
         }
 
 
@@ -614,8 +614,8 @@ namespace IDManager.View.Bank.VS601
         private void DataGridViewBank_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
 
-            if (((DataGridView)dataGridViewBank).CurrentCell.ColumnIndex > 1
-                && _comboCellIndexs.FindIndex(0, x => x == ((DataGridView)dataGridViewBank).CurrentCell.RowIndex) >= 0)
+            if (dataGridViewBank.CurrentCell.ColumnIndex > 1
+                && _comboCellIndexs.FindIndex(0, x => x == dataGridViewBank.CurrentCell.RowIndex) >= 0)
             {
                 _currentComboBox = e.Control as ComboBox;
             }
@@ -667,15 +667,15 @@ namespace IDManager.View.Bank.VS601
                 // with the enum.
                 int i = bank.Id.Value + 1, r = 0;//i:列号，r：行号
                                                  //公共参数Group
-                ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.Enable.Value ? 1 : 0];
+                dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.Enable.Value ? 1 : 0];
                 r++;
                 // A DecoderType of 0 has no combo item, so the cell keeps its default of the
                 // middle entry.
-                if (bank.CommonOpt.DecoderType > 0) ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.CommonOpt.DecoderType - 1];
+                if (bank.CommonOpt.DecoderType > 0) dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.CommonOpt.DecoderType - 1];
                 r++;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.CommonOpt.TryCount.Value;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.CommonOpt.DecodeTimeout.Value;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.CommonOpt.ShutterDelay.Value;
+                dataGridViewBank[i, r++].Value = bank.CommonOpt.TryCount.Value;
+                dataGridViewBank[i, r++].Value = bank.CommonOpt.DecodeTimeout.Value;
+                dataGridViewBank[i, r++].Value = bank.CommonOpt.ShutterDelay.Value;
                 // An empty or missing RoiIds list is shown as "-1", which parses back to a single
                 // -1.
                 string roi = "";
@@ -696,39 +696,39 @@ namespace IDManager.View.Bank.VS601
                     }
 
                 }
-                ((DataGridView)dataGridViewBank)[i, r++].Value = roi.Length == 0 ? "-1" : roi;
-                ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.BInverseRead.Value ? 1 : 0];
+                dataGridViewBank[i, r++].Value = roi.Length == 0 ? "-1" : roi;
+                dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[bank.CommonOpt.BInverseRead.Value ? 1 : 0];
                 r++;
                 //条码参数Group
-                ((DataGridView)dataGridViewBank)[i, r++].Value = CodeNamesEnabled(bank.Id.Value);
-                ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[bank.CodeOpt.OutputLenLimit.Value ? 1 : 0];
+                dataGridViewBank[i, r++].Value = CodeNamesEnabled(bank.Id.Value);
+                dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[bank.CodeOpt.OutputLenLimit.Value ? 1 : 0];
                 r++;
-                if (bank.CodeOpt.CodeMode != 0) ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
+                if (bank.CodeOpt.CodeMode != 0) dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.CodeOpt.CodeMode - 1];
                 r++;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.CodeOpt.OutputLen.Value;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.CodeOpt.StartOffset.Value;
+                dataGridViewBank[i, r++].Value = bank.CodeOpt.OutputLen.Value;
+                dataGridViewBank[i, r++].Value = bank.CodeOpt.StartOffset.Value;
                 //照明Group
                 if (bank.LightOpt.Polarization > 0)
                 {
                     // Polarization 1 shows item 0 ("Disable"/"关"); any other positive value shows
                     // item 1. This matches the write side, which sends SelectedIndex + 1.
                     int polarity = (int)bank.LightOpt.Polarization;
-                    ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)
+                    dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)
                         ?.Items[polarity == 1 ? 0 : 1];
                 }
 
                 r++;
                 //SensorGroup
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.SensorOpt.Exposure.Value;
-                ((DataGridView)dataGridViewBank)[i, r++].Value = bank.SensorOpt.Gain.Value;
+                dataGridViewBank[i, r++].Value = bank.SensorOpt.Exposure.Value;
+                dataGridViewBank[i, r++].Value = bank.SensorOpt.Gain.Value;
                 //filter
                 for (int f = 0; f < bank.Filters.Count; f++)
                 {
                     // Type 0 has no combo item, so the cell keeps "Disable".
                     if (bank.Filters[f].Type != 0)
-                        ((DataGridView)dataGridViewBank)[i, r].Value = (((DataGridView)dataGridViewBank)[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[f].Type - 1];
+                        dataGridViewBank[i, r].Value = (dataGridViewBank[i, r] as DataGridViewComboBoxCell)?.Items[(int)bank.Filters[f].Type - 1];
                     r++;
-                    ((DataGridView)dataGridViewBank)[i, r++].Value = bank.Filters[f].Count.Value;
+                    dataGridViewBank[i, r++].Value = bank.Filters[f].Count.Value;
                 }
             }
             _isNoise = false;
@@ -788,9 +788,9 @@ namespace IDManager.View.Bank.VS601
             if (_isNoise) return;
             // Committing at once turns each combo pick into a CellValueChanged immediately,
             // instead of waiting until the cell loses focus.
-            if (((DataGridView)dataGridViewBank).IsCurrentCellDirty)
+            if (dataGridViewBank.IsCurrentCellDirty)
             {
-                ((DataGridView)dataGridViewBank).CommitEdit(DataGridViewDataErrorContexts.Commit);
+                dataGridViewBank.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }
 

@@ -186,8 +186,7 @@ namespace IDManager.View.Bank.VS602
                 dataGridViewBank.Rows[tmp - 1].DividerHeight = 2;
             }
             // This adds 16 bank columns, at indexes 2 to 17, labelled "Bank 1" to "Bank 16".
-            var bankCount = 16;
-            for (int i = 2; i < bankCount + 2; i++)
+            for (int i = 2; i < BANK_MAX + 2; i++)
             {
                 dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 if (AppConfig.Instance.Lan == "en")

@@ -177,7 +177,7 @@ namespace IDManager.View.Bank.VS610
             #region 添加16列
             // Columns 2 to 17 hold the BANK_MAX banks, and the header "Bank n" uses n = column -
             // 1.
-            for (int i = 2; i < 18; i++)
+            for (int i = 2; i < BANK_MAX + 2; i++)
             {
                 dataGridViewBank.Columns.Add(new DataGridViewTextBoxColumn());
                 if (AppConfig.Instance.Lan == "en")

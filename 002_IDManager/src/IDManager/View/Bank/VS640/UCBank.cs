@@ -259,7 +259,7 @@ namespace IDManager.View.Bank.VS640
                         // The CodeDetail cell is not edited in place. The ZCellButton overlay
                         // opens the symbology dialog, and the cell later shows CodeNamesEnabled.
                         dataGridViewBank[cl, row].ReadOnly = true;
-                        dataGridViewBank[cl, row].Value = (int)1;
+                        dataGridViewBank[cl, row].Value = 1;
                     }
                     else if (_textNumCellIndexs.Keys.Contains(row))
                     {
@@ -664,7 +664,7 @@ namespace IDManager.View.Bank.VS640
             {
                 // Ids are 1-based: id 1 fills column 2, headed "Bank 1". Larger ids have no
                 // column.
-                if (!channel.Id.HasValue || channel.Id.Value > 16)
+                if (!channel.Id.HasValue || channel.Id.Value > BANK_MAX)
                 {
                     continue;
                 }
