@@ -32,8 +32,7 @@ namespace IDManager.Midware.UImageViewer
                 this._btnScale.Text = "Original Image";
 
              
-                var cs = this.Controls;
-                foreach (Control c in cs)
+                foreach (Control c in this.Controls)
                 {
                     c.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 }              

@@ -265,8 +265,7 @@ namespace IDManager.View.Bank
             // explicitly in StyleDataGridView.
             if (IDManager.Common.AppConfig.Instance.Lan == "en")
             {
-                var c = Controls;
-                foreach (Control x in c)
+                foreach (Control x in Controls)
                 {
                     x.Font = new Font("Arial", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 }

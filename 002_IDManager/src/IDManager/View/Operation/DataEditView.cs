@@ -118,8 +118,7 @@ namespace IDManager.View.Operation
             var lan = IDManager.Common.AppConfig.Instance.Lan;
             if (lan == "en")
             {
-                var controlCollection = this.Controls;
-                foreach (Control control in controlCollection)
+                foreach (Control control in this.Controls)
                 {
                     control.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 }

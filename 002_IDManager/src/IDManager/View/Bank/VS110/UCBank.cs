@@ -467,8 +467,7 @@ namespace IDManager.View.Bank.VS110
                 _chkBoxEnableLess.Text = "Allow less than number limit";
                 // Font is ambient, so child controls that do not set their own font inherit it.
                 // The grid keeps the fonts set in StyleDataGridView.
-                var ci = this.Controls;
-                foreach (var ctrl in ci)
+                foreach (var ctrl in this.Controls)
                 {
                     (ctrl as Control).Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
                 }

@@ -140,8 +140,7 @@ namespace IDManager.View.Bank.VS120
                 _chkBoxEnableLess.Text = "Allow less than number limit";
                 // Only direct children get Arial here; nested controls take it up only if they
                 // keep the inherited font.
-                var ctrs = Controls;
-                foreach (var i in ctrs)
+                foreach (var i in Controls)
                 {
                     Control c = i as Control;
                     c.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

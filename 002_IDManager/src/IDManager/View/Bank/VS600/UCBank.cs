@@ -390,8 +390,7 @@ namespace IDManager.View.Bank.VS600
                 _chkBoxEnableLess.Text = "Allow less than number limit";
                 // Only the top-level controls get the new font. Child controls take it through
                 // font inheritance unless they set their own.
-                var controls = Controls;
-                foreach (var c in controls)
+                foreach (var c in Controls)
                     ((Control)c).Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             }
         }

@@ -380,8 +380,7 @@ namespace IDManager.View.Bank.VS630
                 // Only direct children get the font here. Nested controls inherit it unless they
                 // set their own, and the grid keeps Segoe UI because StyleDataGridView sets its
                 // cell fonts explicitly.
-                var mamagerscontrols = Controls;
-                foreach (Control item in mamagerscontrols)
+                foreach (Control item in Controls)
                 {
                     item.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
                 }

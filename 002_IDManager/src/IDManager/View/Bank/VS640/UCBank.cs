@@ -360,8 +360,7 @@ namespace IDManager.View.Bank.VS640
                 _btnDetail.Text = "Detail";
                 label1.Text = "Number of codes read";
                 _chkBoxEnableLess.Text = "Allow less than number limit";
-                var ctls = this.Controls;
-                foreach (Control ctl in ctls)
+                foreach (Control ctl in this.Controls)
                 {
                     ctl.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }

@@ -1347,8 +1347,7 @@ namespace IDManager.View.ConfigTable.VS210
                 otherGrp.SubItems = new List<ConfigItem>();
                 otherGrp.SubItems.Add(ConfigItemHelper.CreateString(ConfigItem_E.Misc_ReaderName, "Device name", 0, 64));
                 // Only the controls hosted in the grid get the Arial font, in English mode.
-                var ctrls = this.Controls;
-                foreach (Control item in ctrls)
+                foreach (Control item in this.Controls)
                 {
                     item.Font = new Font("Arial", 9, FontStyle.Regular);
                 }

@@ -14,7 +14,7 @@ namespace IDManager.View.Reading.VS300
 {
     public partial class UCReading : IDManager.View.Reading.IUCReading
     {
-        #region ACV_Load
+        #region Motor
 
         private void _cusMada_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -66,7 +66,7 @@ namespace IDManager.View.Reading.VS300
             }
             ZTools.Logger.Debug("btnMonitor_KeyDown" + canClickButton.ToString());
         }
-        #region ACV_TECH3
+        #region Picture, Chinese output and trigger mode
 
         /// <summary>
         /// 监视图中是否显示照片
