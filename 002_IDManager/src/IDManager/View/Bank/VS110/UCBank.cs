@@ -941,8 +941,8 @@ namespace IDManager.View.Bank.VS110
         private void _numEditCodeCnt_TextChanged(object sender, EventArgs e)
         {
             Logger.Debug(_numEditCodeCnt.Text);
-            // Convert.ToInt32 throws FormatException on empty text, so a cleared box is skipped
-            // until a digit is typed.
+            // A cleared box, or text that is not a count in range, is skipped until a digit is
+            // typed.
             int cnt;
             if (_numEditCodeCnt.Text == "" || !int.TryParse(_numEditCodeCnt.Text, out cnt)
                 || cnt < _numEditCodeCnt.Minimum || cnt > _numEditCodeCnt.Maximum) return;

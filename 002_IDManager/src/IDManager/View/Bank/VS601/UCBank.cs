@@ -503,8 +503,8 @@ namespace IDManager.View.Bank.VS601
         {
             // Combo choices are written to the config only here, and only if CellBeginEdit tagged
             // the current cell. The tag goes back to Idle before EndEdit so that a second leave
-            // does not write again. It runs from the mouse-leave handler, using the ComboBox
-            // captured in EditingControlShowing.
+            // does not write again. It runs from the grid's CellLeave and the mouse-leave handler,
+            // using the ComboBox captured in EditingControlShowing.
             if (dataGridViewBank.CurrentCell != null && dataGridViewBank.CurrentCell.Tag != null
                && (CellStatus_E)dataGridViewBank.CurrentCell.Tag == CellStatus_E.BeginEdit
                && !(_currentComboBox != null && _currentComboBox.DroppedDown))
