@@ -55,6 +55,9 @@ namespace IDManager.Tests.Dal
             bad[21]++;   // header checksum: 2 head + 4 flag + 10 SN + type + index + 3 length
 
             Assert.Single(Feed(bad.Concat(Reply()).ToArray()));
+            // The second parser keeps the same rules and reads the data part.
+            var result = new ProtocolBase.ParseResult();
+            Assert.Equal(Resp.ToByteArray(), Assert.Single(ProtocolBase.ParseFrom1(bad.Concat(Reply()).ToArray(), ref result)).DataPart);
             Assert.Single(Feed(Reply("OTHER00001").Concat(Reply()).ToArray()));
             CoreUIManager.Instance.DeviceSN = null;   // nothing selected yet (discovery): any SN
             Assert.Equal(2, Feed(Reply("OTHER00001").Concat(Reply()).ToArray()).Count);

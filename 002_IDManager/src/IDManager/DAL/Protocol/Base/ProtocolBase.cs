@@ -360,9 +360,30 @@ namespace IDManager.DAL.Protocol.Base
                     if (chkSum1 != revBuf[tmpIndex++])
                     {
                         Logger.Debug("chkSum1 error: " + chkSum1 + " revBuf " + revBuf[tmpIndex - 1] + " tmpIndex " + tmpIndex);
+                        goto End;
                     }
                     int commandLen = tmpIndex - result.ProcessedDataLen + 1;
                     byte[] datagram = null; 
+                    if (tempDataPartLen != 0)
+                    {
+                        commandLen += 2 + (int)tempDataPartLen;
+                        if (revBufLen < commandLen)
+                        {
+                            result.NeededPayloadLen = commandLen;
+                            break;
+                        }
+                        var preIndex = tmpIndex;
+                        tmpIndex += (int)tempDataPartLen;
+                        UInt32 checkSum = (UInt32)revBuf[tmpIndex++] << 8;
+                        checkSum += (UInt32)revBuf[tmpIndex++];
+                        if (checkSum != (CheckSum.GetCheckSum(revBuf, preIndex, (int)tempDataPartLen) & 0xFFFF))
+                            goto End;
+                        datagram = new byte[tempDataPartLen];
+                        Array.Copy(revBuf, preIndex, datagram, 0, tempDataPartLen);
+                    }
+                    //tail
+                    if (revBuf[tmpIndex++] != 0xA5)
+                        goto End;
 
                     cmdList.Add(new Command(false)
                     {
